@@ -1,0 +1,27 @@
+using GartaTo.Models;
+
+namespace DalleVan.UI
+{
+	/// <summary>
+	/// Default skin: no custom icons or background, white loader, black gradient start, and an
+	/// empty gradient end colour.
+	/// </summary>
+	public class AppModelloDefaultSkin : AppSkin
+	{
+		public AppModelloDefaultSkin() : 
+			base(backIconCode: 0, 
+				reloadIconCode : 0, 
+				settingsIconCode : 0,
+				backgroundImage: 0,
+				loaderColor: "#ffffff",
+				gradientEnabled: true,
+				gradientStartColor: "#000000",
+				gradientEndColor: "",
+				buttonLoaderBackgroundColor: null,
+                buttonLoaderInnerStrokeColor: "#E8E8E8",
+				heightButtonLoaderEnabled: true,
+				buttonLoaderProgressColor: "#ffffff")
+		{
+		}
+	}
+}
