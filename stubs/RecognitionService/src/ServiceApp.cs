@@ -29,6 +29,7 @@ namespace RecognitionService
             // Route groups, one file each; add a line here for a new group.
             RecoRoutes.Map(app, data);
             PageRoutes.Map(app, data);
+            CommonsRoutes.Map(app, data);
 
             return app;
         }

@@ -1,0 +1,7 @@
+namespace GartaTo.DataContracts.App
+{
+    public class AuthenticationResponse
+    {
+        public int UserId { get; set; }
+    }
+}

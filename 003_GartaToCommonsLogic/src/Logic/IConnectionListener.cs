@@ -1,0 +1,7 @@
+namespace GartaTo.Commons.Logic
+{
+    public interface IConnectionListener
+    {
+        bool IsInternetConnectionAvailable();
+    }
+}

@@ -1,0 +1,9 @@
+namespace GartaTo.Models
+{
+    public enum AccountProviderType
+    {
+        Facebook,
+        Google,
+        Twitter
+    }
+}
