@@ -30,7 +30,9 @@ namespace Java.Lang
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
 			handle = value;
-			if (JNIEnv.GetPeer (value) == null)
+			// A Java-side object is its own peer until a binding object takes it.
+			var peer = JNIEnv.GetPeer (value);
+			if (peer == null || peer != this && peer == JNIEnv.FromHandle (value))
 				JNIEnv.SetPeer (value, this);
 		}
 
@@ -38,6 +40,11 @@ namespace Java.Lang
 		public object JavaObject => JNIEnv.FromHandle (handle);
 
 		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+		{
+			return (T) GetObject (handle, transfer, typeof (T));
+		}
+
+		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
 		{
 			return (T) GetObject (handle, transfer, typeof (T));
 		}

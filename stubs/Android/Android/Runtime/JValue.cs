@@ -1,0 +1,46 @@
+// Stand-in for Mono.Android's JValue (one JNI argument), JNINativeWrapper and the JavaCast extension.
+using System;
+using System.Runtime.InteropServices;
+
+namespace Android.Runtime
+{
+	[StructLayout (LayoutKind.Explicit)]
+	public struct JValue
+	{
+		[FieldOffset (0)] internal byte z;
+		[FieldOffset (0)] internal sbyte b;
+		[FieldOffset (0)] internal char c;
+		[FieldOffset (0)] internal short s;
+		[FieldOffset (0)] internal int i;
+		[FieldOffset (0)] internal long j;
+		[FieldOffset (0)] internal float f;
+		[FieldOffset (0)] internal double d;
+		[FieldOffset (0)] internal IntPtr l;
+
+		public JValue (bool value) : this () { z = (byte) (value ? 1 : 0); }
+		public JValue (sbyte value) : this () { b = value; }
+		public JValue (char value) : this () { c = value; }
+		public JValue (short value) : this () { s = value; }
+		public JValue (int value) : this () { i = value; }
+		public JValue (long value) : this () { j = value; }
+		public JValue (float value) : this () { f = value; }
+		public JValue (double value) : this () { d = value; }
+		public JValue (IntPtr value) : this () { l = value; }
+		public JValue (IJavaObject value) : this () { l = value == null ? IntPtr.Zero : value.Handle; }
+	}
+
+	public static class JNINativeWrapper
+	{
+		/// <summary>Nothing calls the generated connectors here, so the delegate is returned as it is.</summary>
+		public static Delegate CreateDelegate (Delegate dlg) => dlg;
+	}
+
+	public static class Extensions
+	{
+		/// <summary>The same Java object seen as another binding type (its peer, the object itself, or a new wrapper).</summary>
+		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject
+		{
+			return instance == null ? null : (instance as TResult ?? (TResult) JNIEnv.GetManagedObject (instance.Handle, typeof (TResult)));
+		}
+	}
+}
