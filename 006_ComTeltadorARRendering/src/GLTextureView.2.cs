@@ -5,7 +5,6 @@ using Javax.Microedition.Khronos.Egl;
 
 namespace Com.Teltador.AR.Rendering
 {
-    [Register("com/teltador/ar/rendering/GLTextureView", DoNotGenerateAcw = true)]
     public partial class GLTextureView : TextureView, TextureView.ISurfaceTextureListener, View.IOnLayoutChangeListener
     {
         /// <summary>

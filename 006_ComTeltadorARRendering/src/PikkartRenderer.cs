@@ -4,27 +4,27 @@ using Android.Runtime;
 
 namespace Com.Teltador.AR.Rendering {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.pikkart.ar.rendering']/interface[@name='IRenderingListener']"
-	[Register ("com/pikkart/ar/rendering/IRenderingListener", "", "Com.Pikkart.AR.Rendering.IRenderingListenerInvoker")]
+	[Register ("com/teltador/ar/rendering/IRenderingListener", "", "Com.Teltador.AR.Rendering.IRenderingListenerInvoker")]
 	public interface IRenderingListener : global::Com.Teltador.AR.Recognition.IRecognitionListener, global::Com.Teltador.AR.Recognition.INetworkInfoProvider {
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering']/interface[@name='IRenderingListener']/method[@name='arEventHandler' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='com.pikkart.ar.rendering.RenderingManager.ArEventType'] and parameter[3][@type='java.lang.String']]"
-		[Register ("arEventHandler", "(Ljava/lang/String;Lcom/pikkart/ar/rendering/RenderingManager$ArEventType;Ljava/lang/String;)V", "GetArEventHandler_Ljava_lang_String_Lcom_pikkart_ar_rendering_RenderingManager_ArEventType_Ljava_lang_String_Handler:Com.Pikkart.AR.Rendering.IRenderingListenerInvoker, PikkartRenderer")]
+		[Register ("arEventHandler", "(Ljava/lang/String;Lcom/teltador/ar/rendering/RenderingManager$ArEventType;Ljava/lang/String;)V", "GetArEventHandler_Ljava_lang_String_Lcom_teltador_ar_rendering_RenderingManager_ArEventType_Ljava_lang_String_Handler:Com.Teltador.AR.Rendering.IRenderingListenerInvoker, Com.Teltador.AR.Rendering")]
 		void ArEventHandler (string p0, global::Com.Teltador.AR.Rendering.RenderingManager.ArEventType p1, string p2);
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering']/interface[@name='IRenderingListener']/method[@name='sceneEngineToUpdate' and count(parameter)=0]"
-		[Register ("sceneEngineToUpdate", "()V", "GetSceneEngineToUpdateHandler:Com.Pikkart.AR.Rendering.IRenderingListenerInvoker, PikkartRenderer")]
+		[Register ("sceneEngineToUpdate", "()V", "GetSceneEngineToUpdateHandler:Com.Teltador.AR.Rendering.IRenderingListenerInvoker, Com.Teltador.AR.Rendering")]
 		void SceneEngineToUpdate ();
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering']/interface[@name='IRenderingListener']/method[@name='sceneInfoLoaded' and count(parameter)=1 and parameter[1][@type='com.pikkart.ar.rendering.data.SceneInfo']]"
-		[Register ("sceneInfoLoaded", "(Lcom/pikkart/ar/rendering/data/SceneInfo;)V", "GetSceneInfoLoaded_Lcom_pikkart_ar_rendering_data_SceneInfo_Handler:Com.Pikkart.AR.Rendering.IRenderingListenerInvoker, PikkartRenderer")]
+		[Register ("sceneInfoLoaded", "(Lcom/teltador/ar/rendering/data/SceneInfo;)V", "GetSceneInfoLoaded_Lcom_teltador_ar_rendering_data_SceneInfo_Handler:Com.Teltador.AR.Rendering.IRenderingListenerInvoker, Com.Teltador.AR.Rendering")]
 		void SceneInfoLoaded (global::Com.Teltador.AR.Rendering.Data.SceneInfo p0);
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering']/interface[@name='IRenderingListener']/method[@name='sceneRenderReady' and count(parameter)=0]"
-		[Register ("sceneRenderReady", "()V", "GetSceneRenderReadyHandler:Com.Pikkart.AR.Rendering.IRenderingListenerInvoker, PikkartRenderer")]
+		[Register ("sceneRenderReady", "()V", "GetSceneRenderReadyHandler:Com.Teltador.AR.Rendering.IRenderingListenerInvoker, Com.Teltador.AR.Rendering")]
 		void SceneRenderReady ();
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering']/interface[@name='IRenderingListener']/method[@name='tooMuchRAM' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-		[Register ("tooMuchRAM", "(Ljava/lang/String;)V", "GetTooMuchRAM_Ljava_lang_String_Handler:Com.Pikkart.AR.Rendering.IRenderingListenerInvoker, PikkartRenderer")]
+		[Register ("tooMuchRAM", "(Ljava/lang/String;)V", "GetTooMuchRAM_Ljava_lang_String_Handler:Com.Teltador.AR.Rendering.IRenderingListenerInvoker, Com.Teltador.AR.Rendering")]
 		void TooMuchRAM (string p0);
 		
 	}
@@ -32,23 +32,23 @@ namespace Com.Teltador.AR.Rendering {
 
 namespace Com.Teltador.AR.Rendering.Data {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/interface[@name='IRenderingDataProviderListener']"
-	[Register ("com/pikkart/ar/rendering/data/IRenderingDataProviderListener", "", "Com.Pikkart.AR.Rendering.Data.IRenderingDataProviderListenerInvoker")]
+	[Register ("com/teltador/ar/rendering/data/IRenderingDataProviderListener", "", "Com.Teltador.AR.Rendering.Data.IRenderingDataProviderListenerInvoker")]
 	public interface IRenderingDataProviderListener : global::Com.Teltador.AR.Recognition.Data.IRecognitionDataProviderListener, global::Com.Teltador.AR.Recognition.INetworkInfoProvider {
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/interface[@name='IRenderingDataProviderListener']/method[@name='downloadMediaElementFileError' and count(parameter)=2 and parameter[1][@type='com.pikkart.ar.rendering.data.models.MediaElement'] and parameter[2][@type='java.lang.String']]"
-		[Register ("downloadMediaElementFileError", "(Lcom/pikkart/ar/rendering/data/models/MediaElement;Ljava/lang/String;)V", "GetDownloadMediaElementFileError_Lcom_pikkart_ar_rendering_data_models_MediaElement_Ljava_lang_String_Handler:Com.Pikkart.AR.Rendering.Data.IRenderingDataProviderListenerInvoker, PikkartRenderer")]
+		[Register ("downloadMediaElementFileError", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Ljava/lang/String;)V", "GetDownloadMediaElementFileError_Lcom_teltador_ar_rendering_data_models_MediaElement_Ljava_lang_String_Handler:Com.Teltador.AR.Rendering.Data.IRenderingDataProviderListenerInvoker, Com.Teltador.AR.Rendering")]
 		void DownloadMediaElementFileError (global::Com.Teltador.AR.Rendering.Data.Models.MediaElement p0, string p1);
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/interface[@name='IRenderingDataProviderListener']/method[@name='getMediaElementCallback' and count(parameter)=1 and parameter[1][@type='com.pikkart.ar.rendering.data.models.MediaElement']]"
-		[Register ("getMediaElementCallback", "(Lcom/pikkart/ar/rendering/data/models/MediaElement;)V", "GetGetMediaElementCallback_Lcom_pikkart_ar_rendering_data_models_MediaElement_Handler:Com.Pikkart.AR.Rendering.Data.IRenderingDataProviderListenerInvoker, PikkartRenderer")]
+		[Register ("getMediaElementCallback", "(Lcom/teltador/ar/rendering/data/models/MediaElement;)V", "GetGetMediaElementCallback_Lcom_teltador_ar_rendering_data_models_MediaElement_Handler:Com.Teltador.AR.Rendering.Data.IRenderingDataProviderListenerInvoker, Com.Teltador.AR.Rendering")]
 		void GetMediaElementCallback (global::Com.Teltador.AR.Rendering.Data.Models.MediaElement p0);
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/interface[@name='IRenderingDataProviderListener']/method[@name='getSceneInfoCallback' and count(parameter)=2 and parameter[1][@type='com.pikkart.ar.rendering.data.models.MarkerScene'] and parameter[2][@type='org.json.JSONObject']]"
-		[Register ("getSceneInfoCallback", "(Lcom/pikkart/ar/rendering/data/models/MarkerScene;Lorg/json/JSONObject;)V", "GetGetSceneInfoCallback_Lcom_pikkart_ar_rendering_data_models_MarkerScene_Lorg_json_JSONObject_Handler:Com.Pikkart.AR.Rendering.Data.IRenderingDataProviderListenerInvoker, PikkartRenderer")]
+		[Register ("getSceneInfoCallback", "(Lcom/teltador/ar/rendering/data/models/MarkerScene;Lorg/json/JSONObject;)V", "GetGetSceneInfoCallback_Lcom_teltador_ar_rendering_data_models_MarkerScene_Lorg_json_JSONObject_Handler:Com.Teltador.AR.Rendering.Data.IRenderingDataProviderListenerInvoker, Com.Teltador.AR.Rendering")]
 		void GetSceneInfoCallback (global::Com.Teltador.AR.Rendering.Data.Models.MarkerScene p0, global::Org.Json.JSONObject p1);
 		
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/interface[@name='IRenderingDataProviderListener']/method[@name='mediaElementFileReady' and count(parameter)=2 and parameter[1][@type='com.pikkart.ar.rendering.data.models.MediaElement'] and parameter[2][@type='java.lang.String']]"
-		[Register ("mediaElementFileReady", "(Lcom/pikkart/ar/rendering/data/models/MediaElement;Ljava/lang/String;)V", "GetMediaElementFileReady_Lcom_pikkart_ar_rendering_data_models_MediaElement_Ljava_lang_String_Handler:Com.Pikkart.AR.Rendering.Data.IRenderingDataProviderListenerInvoker, PikkartRenderer")]
+		[Register ("mediaElementFileReady", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Ljava/lang/String;)V", "GetMediaElementFileReady_Lcom_teltador_ar_rendering_data_models_MediaElement_Ljava_lang_String_Handler:Com.Teltador.AR.Rendering.Data.IRenderingDataProviderListenerInvoker, Com.Teltador.AR.Rendering")]
 		void MediaElementFileReady (global::Com.Teltador.AR.Rendering.Data.Models.MediaElement p0, string p1);
 		
 	}

@@ -6,7 +6,7 @@ namespace Com.Teltador.AR.Rendering.Data
     /// <summary>
     /// <para>Complete implementation of a local data manager based on an SQLite database.</para>
     /// </summary>
-    [global::Android.Runtime.Register("com/pikkart/ar/rendering/data/LocalRenderingService", DoNotGenerateAcw = true)]
+    [global::Android.Runtime.Register("com/teltador/ar/rendering/data/LocalRenderingService", DoNotGenerateAcw = true)]
     public class LocalRenderingService : global::Com.Teltador.AR.Recognition.Data.LocalRecognitionService
     {
         /// <summary>
@@ -18,7 +18,7 @@ namespace Com.Teltador.AR.Rendering.Data
         {
             get
             {
-                return JNIEnv.FindClass("com/pikkart/ar/rendering/data/LocalRenderingService", ref java_class_handle);
+                return JNIEnv.FindClass("com/teltador/ar/rendering/data/LocalRenderingService", ref java_class_handle);
             }
         }
 
@@ -224,11 +224,11 @@ namespace Com.Teltador.AR.Rendering.Data
 
         static IntPtr id_getMediaElement_Ljava_lang_String_;
         // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='getMediaElement' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
-        [Register ("getMediaElement", "(Ljava/lang/String;)Lcom/pikkart/ar/rendering/data/models/MediaElement;", "GetGetMediaElement_Ljava_lang_String_Handler")]
+        [Register ("getMediaElement", "(Ljava/lang/String;)Lcom/teltador/ar/rendering/data/models/MediaElement;", "GetGetMediaElement_Ljava_lang_String_Handler")]
         public virtual unsafe global::Com.Teltador.AR.Rendering.Data.Models.MediaElement GetMediaElement (string p0)
         {
             if (id_getMediaElement_Ljava_lang_String_ == IntPtr.Zero)
-                id_getMediaElement_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getMediaElement", "(Ljava/lang/String;)Lcom/pikkart/ar/rendering/data/models/MediaElement;");
+                id_getMediaElement_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getMediaElement", "(Ljava/lang/String;)Lcom/teltador/ar/rendering/data/models/MediaElement;");
             IntPtr native_p0 = JNIEnv.NewString (p0);
             try {
                 JValue* __args = stackalloc JValue [1];
@@ -239,7 +239,7 @@ namespace Com.Teltador.AR.Rendering.Data
                 if (GetType () == ThresholdType)
                     __ret = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Rendering.Data.Models.MediaElement>(JNIEnv.CallObjectMethod  (Handle, id_getMediaElement_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
                 else
-                    __ret = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Rendering.Data.Models.MediaElement>(JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMediaElement", "(Ljava/lang/String;)Lcom/pikkart/ar/rendering/data/models/MediaElement;"), __args), JniHandleOwnership.TransferLocalRef);
+                    __ret = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Rendering.Data.Models.MediaElement>(JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMediaElement", "(Ljava/lang/String;)Lcom/teltador/ar/rendering/data/models/MediaElement;"), __args), JniHandleOwnership.TransferLocalRef);
                 return __ret;
             } finally {
                 JNIEnv.DeleteLocalRef (native_p0);
@@ -248,11 +248,11 @@ namespace Com.Teltador.AR.Rendering.Data
 
         static IntPtr id_getSQLiteStorageOpenHelper_Landroid_content_Context_;
         // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='getSQLiteStorageOpenHelper' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
-        [Register ("getSQLiteStorageOpenHelper", "(Landroid/content/Context;)Lcom/pikkart/ar/rendering/data/SQLiteRenderingStorageOpenHelper;", "")]
+        [Register ("getSQLiteStorageOpenHelper", "(Landroid/content/Context;)Lcom/teltador/ar/rendering/data/SQLiteRenderingStorageOpenHelper;", "")]
         protected static unsafe global::Com.Teltador.AR.Rendering.Data.SQLiteRenderingStorageOpenHelper GetSQLiteStorageOpenHelper (global::Android.Content.Context p0)
         {
             if (id_getSQLiteStorageOpenHelper_Landroid_content_Context_ == IntPtr.Zero)
-                id_getSQLiteStorageOpenHelper_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getSQLiteStorageOpenHelper", "(Landroid/content/Context;)Lcom/pikkart/ar/rendering/data/SQLiteRenderingStorageOpenHelper;");
+                id_getSQLiteStorageOpenHelper_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "getSQLiteStorageOpenHelper", "(Landroid/content/Context;)Lcom/teltador/ar/rendering/data/SQLiteRenderingStorageOpenHelper;");
             try {
                 JValue* __args = stackalloc JValue [1];
                 __args [0] = new JValue (p0);
@@ -333,11 +333,11 @@ namespace Com.Teltador.AR.Rendering.Data
 
         static IntPtr id_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z;
         // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='saveMediaElement' and count(parameter)=2 and parameter[1][@type='com.pikkart.ar.rendering.data.models.MediaElement'] and parameter[2][@type='boolean']]"
-        [Register ("saveMediaElement", "(Lcom/pikkart/ar/rendering/data/models/MediaElement;Z)V", "GetSaveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_ZHandler")]
+        [Register ("saveMediaElement", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Z)V", "GetSaveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_ZHandler")]
         public virtual unsafe void SaveMediaElement (global::Com.Teltador.AR.Rendering.Data.Models.MediaElement p0, bool p1)
         {
             if (id_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z == IntPtr.Zero)
-                id_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z = JNIEnv.GetMethodID (class_ref, "saveMediaElement", "(Lcom/pikkart/ar/rendering/data/models/MediaElement;Z)V");
+                id_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z = JNIEnv.GetMethodID (class_ref, "saveMediaElement", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Z)V");
             try {
                 JValue* __args = stackalloc JValue [2];
                 // The MediaElement is passed by its existing Java handle, so no local reference is
@@ -347,7 +347,7 @@ namespace Com.Teltador.AR.Rendering.Data
                 if (GetType () == ThresholdType)
                     JNIEnv.CallVoidMethod  (Handle, id_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z, __args);
                 else
-                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "saveMediaElement", "(Lcom/pikkart/ar/rendering/data/models/MediaElement;Z)V"), __args);
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "saveMediaElement", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Z)V"), __args);
             } finally {
             }
         }

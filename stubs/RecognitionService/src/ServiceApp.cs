@@ -30,6 +30,7 @@ namespace RecognitionService
             RecoRoutes.Map(app, data);
             PageRoutes.Map(app, data);
             CommonsRoutes.Map(app, data);
+            SdkRoutes.Map(app, data);
 
             return app;
         }
