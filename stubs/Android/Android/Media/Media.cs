@@ -1,0 +1,19 @@
+// Stand-in for Android.Media: the media player's error event arguments used by VideoView.
+using System;
+
+namespace Android.Media
+{
+	public enum MediaError { Unknown = 1, ServerDied = 100 }
+
+	public class MediaPlayer : Java.Lang.Object
+	{
+		public class ErrorEventArgs : EventArgs
+		{
+			public ErrorEventArgs (bool handled, MediaPlayer mp, MediaError what, int extra) { Handled = handled; Mp = mp; What = what; Extra = extra; }
+			public bool Handled { get; set; }
+			public MediaPlayer Mp { get; }
+			public MediaError What { get; }
+			public int Extra { get; }
+		}
+	}
+}

@@ -1,0 +1,29 @@
+// Stand-in for the support design library: NavigationView and FloatingActionButton.
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.Support.Design.Widget
+{
+	public class NavigationView : FrameLayout
+	{
+		public NavigationView (Context context) : base (context) { }
+		public NavigationView (Context context, IAttributeSet attrs) : base (context, attrs) { }
+		public IOnNavigationItemSelectedListener ItemSelectedListener { get; private set; }
+		public void SetNavigationItemSelectedListener (IOnNavigationItemSelectedListener listener) => ItemSelectedListener = listener;
+
+		[Register ("android/support/design/widget/NavigationView$OnNavigationItemSelectedListener", "", "Android.Support.Design.Widget.NavigationView/IOnNavigationItemSelectedListenerInvoker")]
+		public interface IOnNavigationItemSelectedListener : IJavaObject
+		{
+			bool OnNavigationItemSelected (IMenuItem menuItem);
+		}
+	}
+
+	public class FloatingActionButton : ImageButton
+	{
+		public FloatingActionButton (Context context) : base (context) { }
+		public FloatingActionButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
+	}
+}
