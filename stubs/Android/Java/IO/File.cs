@@ -44,6 +44,20 @@ namespace Java.IO
 		public void Close () => stream.Dispose ();
 	}
 
+	public class FileOutputStream : Java.Lang.Object
+	{
+		readonly Stream stream;
+
+		public FileOutputStream (string name)
+		{
+			stream = System.IO.File.Create (name);
+		}
+
+		public void Write (byte [] buffer, int offset, int count) => stream.Write (buffer, offset, count);
+		public void Flush () => stream.Flush ();
+		public void Close () => stream.Dispose ();
+	}
+
 	public class RandomAccessFile : Java.Lang.Object
 	{
 		readonly StreamReader reader;

@@ -16,5 +16,6 @@ namespace Java.Lang
 		public static string GetProperty (string key) => properties.TryGetValue (key, out var v) ? v : null;
 		public static string GetProperty (string key, string def) => GetProperty (key) ?? def;
 		public static string SetProperty (string key, string value) { var old = GetProperty (key); properties [key] = value; return old; }
+		public static void Gc () => System.GC.Collect ();
 	}
 }
