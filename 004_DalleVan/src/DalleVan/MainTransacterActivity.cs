@@ -42,27 +42,23 @@ namespace DalleVan
     using Android.Support.CustomTabs;
     using Android.Support.Design.Widget;
     using Java.Lang;
-    using PikkartApp.Xamarin;
     using GartaTo.Data;
-    using PikkartApp.Xamarin.Commons;
     using Exception = System.Exception;
     using ActionMode = Android.Support.V7.View.ActionMode;
     using GartaTo.DataContracts.App;
     using DalleVan.MasterDetailView;
     using Xamarin.Forms.Platform.Android;
-    using DalleVan.TaskAnimation;
     using DalleVan.Controllers;
-    using GartaTo.Commons.Data.ContentProvider;
     using DalleVan.BitmapUtil;
     using DalleVan.DaltalorMenuListView;
     using ExampleForm;
-    using GartaTo.Commons.Logic.DataProvider;
+    using static GartaTo.Commons.Logic.DataProvider;
     using DalleVan.UI;
-    using GartaTo.Commons.Data.ContentProvider.Logic;
     using DalleVan.ModalViewLayouts;
     using GartaTo.Commons.UI;
     using GartaTo.Models;
     using InfoContent = GartaTo.Models.InfoContent;
+    using IContentLayout = DalleVan.ModalViewLayouts.IContentLayout;
 
     /// <summary>
     /// Defines the <see cref="MainTransacterActivity" />

@@ -14,12 +14,11 @@ using Android.Support.V7.Widget;
 using Android.Support.V4.Content;
 using IWindowManager = Android.Views.IWindowManager;
 using Android.Net;
-using TeltadorApp.Commons.Logic;
+using GartaTo.Commons.Logic;
 using System.Collections.Generic;
-using TeltadorApp.Commons.Utils;
-using TeltadorApp.Models;
-using TeltadorApp.Data;
-using TeltadorApp.DataContracts.App;
+using GartaTo.Models;
+using GartaTo.Data;
+using GartaTo.DataContracts.App;
 using Android.Content.PM;
 using System.Threading.Tasks;
 using SQLite;
@@ -27,7 +26,7 @@ using System.Net.Sockets;
 using Android.Text;
 using Android.Text.Style;
 using Android.Text.Util;
-using TeltadorApp.Commons.Logic.DataProvider;
+using static GartaTo.Commons.Logic.DataProvider;
 
 namespace DalleVan
 {
@@ -115,12 +114,12 @@ namespace DalleVan
         Theme = "@style/AppTheme",
         ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize,
         ScreenOrientation = ScreenOrientation.Nosensor)]
-    public class AppRecognitionFragment : Com.Teltador.AR.Rendering.RenderingFragment, global::Com.Teltador.AR.Rendering.IRenderingListener, global::Com.Teltador.AR.Recognition.IRecognitionListener, global::Com.Teltador.AR.Recognition.INetworkInfoProvider, global::Android.Runtime.IJavaObject, global::System.IDisposable, global::TeltadorApp.Commons.Logic.IRecognitionWorkflowListener, global::TeltadorApp.Commons.Logic.IConnectionListener, global::Android.Content.IDialogInterfaceOnKeyListener
+    public class AppRecognitionFragment : Com.Teltador.AR.Rendering.RenderingFragment, global::Com.Teltador.AR.Rendering.IRenderingListener, global::Com.Teltador.AR.Recognition.IRecognitionListener, global::Com.Teltador.AR.Recognition.INetworkInfoProvider, global::Android.Runtime.IJavaObject, global::System.IDisposable, global::GartaTo.Commons.Logic.IRecognitionWorkflowListener, global::GartaTo.Commons.Logic.IConnectionListener, global::Android.Content.IDialogInterfaceOnKeyListener
     {
         private const string DALTALOR_LOG_TAG = "DALTALOR_LOG"; 
         private bool _neverStarted = true;
         private global::Android.App.ProgressDialog _progressDialog;
-        private global::TeltadorApp.Commons.Logic.RecognitionWorkflow _recognitionWorkflow;
+        private global::GartaTo.Commons.Logic.RecognitionWorkflow _recognitionWorkflow;
         private NetworkChangeReceiver _networkReceiver;
         private AppCloudRecognitionInfo _cloudRecognitionInfo;
         private global::Com.Teltador.AR.Recognition.RecognitionOptions _recognitionOptions;
@@ -159,7 +158,7 @@ namespace DalleVan
         public override void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
-            _cloudRecognitionInfo = new AppCloudRecognitionInfo(TeltadorApp.Data.Provider.CloudListener.GetBaseRequestUri(), new string[0]);
+            _cloudRecognitionInfo = new AppCloudRecognitionInfo(GartaTo.Data.Provider.CloudListener.GetBaseRequestUri(), new string[0]);
             Com.Teltador.AR.Recognition.ARNativeWrapper.SetRecognitionManager(this.RecognitionManager);
             this.InitNetworkReceiver();
         }
@@ -220,7 +219,7 @@ namespace DalleVan
 
         protected virtual RecognitionWorkflow InitRecognitionWorkflow()
         {
-            return new RecognitionWorkflow(TeltadorApp.Data.Provider.GetDataProvider(this.Activity.ApplicationContext), this);
+            return new RecognitionWorkflow(GartaTo.Data.Provider.GetDataProvider(this.Activity.ApplicationContext), this);
         }
 
         private int GetCurrentFreeRAM()
@@ -487,7 +486,7 @@ namespace DalleVan
             });
         }
 
-        public System.Threading.Tasks.Task ChangeAppSkin(TeltadorApp.Models.AppSkin skin)
+        public System.Threading.Tasks.Task ChangeAppSkin(GartaTo.Models.AppSkin skin)
         {
             return ((MainTransacterActivity)this.Activity).ChangeAppSkin(skin);
         }
@@ -521,13 +520,13 @@ namespace DalleVan
         public void SaveMarkerContent(Content content)
         {
             if (content is InfoContent)
-                ((IDataProvider)TeltadorApp.Data.Provider.GetDataProvider(this.Activity)).SaveMarkerContent(content);
+                ((IDataProvider)GartaTo.Data.Provider.GetDataProvider(this.Activity)).SaveMarkerContent(content);
         }
 
         public void SaveMarkerContentGroup(ContentGroup contentGroup)
         {
             if (contentGroup != null)
-                ((IDataProvider)TeltadorApp.Data.Provider.GetDataProvider(this.Activity)).SaveMarkerContentGroup(contentGroup);
+                ((IDataProvider)GartaTo.Data.Provider.GetDataProvider(this.Activity)).SaveMarkerContentGroup(contentGroup);
         }
 
         public void ArEventHandler(string p0, Com.Teltador.AR.Rendering.RenderingManager.ArEventType p1, string p2)

@@ -12,7 +12,6 @@ using Com.Teltador.AR.Recognition.Data;
 using Com.Teltador.AR.Recognition.Data.Models;
 using Android.Widget;
 using System.Threading.Tasks;
-using PikkartAppCommons;
 using Android.Content.PM;
 using Com.Teltador.AR.Recognition;
 using Android.Graphics;
@@ -29,7 +28,6 @@ using GartaTo.Data;
 using GartaTo.Commons.Logic;
 using Com.Teltador.AR.Rendering;
 using Android.Util;
-using PikkartApp.Xamarin;
 using Com.Teltador.AR.Rendering.Data;
 using Com.Teltador.AR.Rendering.Data.Models;
 using Org.Json;
@@ -124,14 +122,14 @@ namespace DalleVan
 						// order: credits page, info page, licence check, then marker sync.
 						anim.AnimationEnd += (object c, Animation.AnimationEndEventArgs e) =>
 						{
-						    ContentProvider.GetFileAsync ("https://content.example/viewer-app/credits.aspx", "credits_webview", "index.html", false, false);
+						    ContentProvider.GetFileAsync (Java.Lang.JavaSystem.GetProperty ("dallevan.content.uri", "https://content.example") + "/viewer-app/credits.aspx", "credits_webview", "index.html", false, false);
 						    // Starts from the bar's current value rather than a constant, so the
 						    // bar continues without jumping back.
 						    ProgressBarAnimation anim1 = new ProgressBarAnimation (_syncMarkerProgress, _syncMarkerProgress.Progress, 20);
 						    anim1.Duration = 200;
 						    _syncMarkerProgress.StartAnimation (anim1);
 						    anim1.AnimationEnd += (object v, Animation.AnimationEndEventArgs x) => {
-						    ContentProvider.GetFileAsync ("https://content.example/viewer-app/info-trial-4-business.aspx", "info_webview", "index.html", false, false);
+						    ContentProvider.GetFileAsync (Java.Lang.JavaSystem.GetProperty ("dallevan.content.uri", "https://content.example") + "/viewer-app/info-trial-4-business.aspx", "info_webview", "index.html", false, false);
 						    ProgressBarAnimation anim2 = new ProgressBarAnimation (_syncMarkerProgress, _syncMarkerProgress.Progress, 30);
 						    anim2.Duration = 200;
 						    _syncMarkerProgress.StartAnimation (anim2);

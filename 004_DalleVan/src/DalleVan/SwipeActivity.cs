@@ -8,7 +8,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Square.Picasso;
-using Com.Teltador.AR.Recognition.Plugin;
 using Android.Support.V7.App;
 using Android.Support.V4.App;
 using Android.Text.Style;

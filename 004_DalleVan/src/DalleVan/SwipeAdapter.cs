@@ -14,7 +14,6 @@ using Android.Support.V4.View;
 using Org.Json;
 using Java.Interop;
 using Android.App;
-using Com.Teltador.AR.Recognition.Plugin;
 using DalleVan;
 
 namespace DalleVan

@@ -55,7 +55,7 @@ namespace GartaTo.Data
         {
             public string GetBaseRequestUri()
             {
-                return "https://ws.recognition-service.example";
+                return Java.Lang.JavaSystem.GetProperty("dallevan.service.uri", "https://ws.recognition-service.example");
             }
 
             public string CreateSignature(string method, string body, string date, string pathAndQuery)

@@ -3,6 +3,7 @@ using Android.App;
 using Android.Graphics;
 using Android.Content;
 using Android.Views;
+using GartaTo.Models;
 
 namespace DalleVan.UI.ListView
 {
