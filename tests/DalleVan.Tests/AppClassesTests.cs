@@ -9,11 +9,8 @@ namespace DalleVan.Tests
 {
 	/// <summary>Job J9 (master/detail) through the app's own list, detail and habitation classes, on the stand-in device.</summary>
 	[Collection ("Device")]
-	public class AppClassesTests : System.IDisposable
+	public class AppClassesTests
 	{
-		/// <summary>Closes the main screen, so its recognition fragment hears no later test's camera.</summary>
-		public void Dispose () => Device.Reset ();
-
 		/// <summary>Saves a habitation favourite, shows the favourites list in the main screen and taps its row.</summary>
 		static void ShowFavouriteDetail ()
 		{
