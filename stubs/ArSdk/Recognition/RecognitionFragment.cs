@@ -42,6 +42,20 @@ namespace ArSdk.Recognition
 			Camera.Detach (this);
 		}
 
+		/// <summary>The camera is released while the fragment is paused.</summary>
+		public override void OnPause ()
+		{
+			base.OnPause ();
+			Camera.Detach (this);
+		}
+
+		public override void OnResume ()
+		{
+			base.OnResume ();
+			if (active)
+				Camera.Attach (this);
+		}
+
 		public void changeRecognitionOptions (RecognitionOptions options) => requestedRecognitionOptions = options;
 		public bool isRecognitionActive () => active;
 		public static ItemMarker getCurrentMarker () => current;
