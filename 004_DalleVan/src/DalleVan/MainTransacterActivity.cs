@@ -805,11 +805,10 @@ namespace DalleVan
                     transaction.Hide(_currentFragment).Remove(_currentFragment).Commit();
             }
             _geoFragmentFragment = new AppGeoFragment();
-            _currentFragment = _geoFragmentFragment;
             ShowToolBar();
             ChangeFragment(_geoFragmentFragment);
             if (_twoPane)
-                ((ItemListFragment)_currentFragment).SetActivateOnItemClick(true);
+                (_currentFragment as ItemListFragment)?.SetActivateOnItemClick(true);
             UnlockDrawer();
             _isInRecognition = false;
 
@@ -1359,10 +1358,12 @@ namespace DalleVan
                 ((DalleVan.ModalViewLayouts.InfoContentLayout)layout).LogoPattern = _logoPattern;
             }
             await ((IContentLayout)layout).ShowContent(new ShowContentParameters(contentToShow, null, markerId));
-            // A found skin is also applied to the action bar. Without one, the default app skin is
-            // restored.
+            // A found skin is applied to the content layout (mended: it reached only the action bar,
+            // so the panel header and the PDF toolbar never took it) and also to the action bar.
+            // Without one, the default app skin is restored.
             if (skinToShow != null && layout is IContentLayout)
             {
+                await ((IContentLayout)layout).ChangeSkin(new ChangeSkinParameters(skinToShow, 0));
                 await ChangeActionBarSkin(skinToShow);
                 _appCurrentSkin = skinToShow;
             }
@@ -1894,8 +1895,7 @@ namespace DalleVan
         protected override void OnPause()
         {
             base.OnPause();
-            // Listeners are removed on pause, and OnResume does not register them again, so the
-            // angle stops tracking tilt after the first pause.
+            // Listeners are removed on pause and registered again in OnResume.
             _sensorManager.UnregisterListener(this);
 
             // Once the render-ready counter has reached 4, pausing closes the activity instead of
@@ -1909,6 +1909,8 @@ namespace DalleVan
         {
             base.OnResume();
             _isOnPauseFromIntent = false;
+            _sensorManager.RegisterListener(this, _accelerometerSensor, SensorDelay.Ui);
+            _sensorManager.RegisterListener(this, _magnetometer, SensorDelay.Ui);
         }   
 
         public void StartMainActivityRecognition()

@@ -13,6 +13,8 @@ namespace ArSdk.Rendering
 	{
 		/// <summary>Free memory below this many bytes is too little for rendering.</summary>
 		public const long MinFreeRAM = 200L * 1024 * 1024;
+		/// <summary>The newest scene engine version this renderer runs.</summary>
+		public const int EngineVersion = 2;
 		bool processing = true;
 
 		public RenderingFragment () : base (new RenderingManager ()) { }
@@ -33,6 +35,9 @@ namespace ArSdk.Rendering
 			List<SceneInfo> scenes = options.storage == RecognitionStorage.GLOBAL
 				? CloudRenderingService.Scenes (options.cloudInfo, marker.id)
 				: LocalRenderingService.Scenes (marker.id);
+			// A scene made for a newer engine than this one is not rendered: the app is asked to upgrade.
+			if (scenes.RemoveAll (scene => scene.EngineVersion > EngineVersion) > 0)
+				listener.SceneEngineToUpdate ();
 			foreach (var scene in scenes)
 				listener.SceneInfoLoaded (JNIEnv.ToManaged<Com.Teltador.AR.Rendering.Data.SceneInfo> (scene));
 			if (scenes.Count > 0 && processing)

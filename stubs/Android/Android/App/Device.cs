@@ -163,9 +163,10 @@ namespace Android.App
 			return true;
 		});
 
-		/// <summary>The device's user picks an options-menu item.</summary>
+		/// <summary>The device's user picks an options-menu item, or the action bar's up arrow (Android.Resource.Id.Home) when it shows one.</summary>
 		public static bool Menu (int id) => Invoke (() => {
-			var item = Current?.OptionsMenu?.FindItem (id);
+			var item = Current?.OptionsMenu?.FindItem (id)
+				?? (id == Android.Resource.Id.Home && (Current as Support.V7.App.AppCompatActivity)?.SupportActionBar?.DisplayHomeAsUp == true ? new MenuItem (id, "up") : null);
 			return item != null && Current.OnOptionsItemSelected (item);
 		});
 
@@ -361,7 +362,7 @@ namespace Android.App
 			return false;
 		}
 
-		/// <summary>Finishes every activity and forgets the session's state (the device folder stays).</summary>
+		/// <summary>Finishes every activity and forgets the session's state, the user's location included (the device folder stays).</summary>
 		public static void Reset () => Invoke (() => {
 			foreach (var a in Activities.ToArray ())
 				a.Destroy ();
@@ -372,6 +373,7 @@ namespace Android.App
 			SensorListeners.Clear ();
 			DenyPermissions = false;
 			Online = true;
+			Location = null;
 		});
 	}
 }

@@ -57,7 +57,9 @@ namespace Android.Hardware
 
 		public bool RegisterListener (ISensorEventListener listener, Sensor sensor, SensorDelay rate)
 		{
-			Device.SensorListeners.Add ((listener, sensor));
+			// A listener registered again for the same sensor still hears each event once.
+			if (!Device.SensorListeners.Contains ((listener, sensor)))
+				Device.SensorListeners.Add ((listener, sensor));
 			return true;
 		}
 
