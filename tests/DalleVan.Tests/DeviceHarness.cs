@@ -37,12 +37,13 @@ namespace DalleVan.Tests
         public static string AppStorage => Path.Combine(Folder, "sdcard", "Android", "data", Device.PackageName);
 
         /// <summary>
-        /// Closes what runs (forgetting granted permissions), then launches the activity (the
-        /// MainLauncher when null); wait with WaitFor or Idle. deny answers permission requests with Denied.
+        /// Closes what runs (forgetting granted permissions, with no marker before the camera), then launches the
+        /// activity (the MainLauncher when null); wait with WaitFor or Idle. deny answers permission requests with Denied.
         /// </summary>
         public static void Launch(Type activity = null, bool deny = false)
         {
             _ = Folder;
+            ArSdk.Recognition.Camera.HideMarker();
             Device.Reset();
             Device.DenyPermissions = deny;
             MarkLog();

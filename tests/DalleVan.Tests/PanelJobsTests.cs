@@ -14,7 +14,7 @@ namespace DalleVan.Tests
     [Collection("Device")]
     public class PanelJobsTests : System.IDisposable
     {
-        /// <summary>The app is closed and the marker taken away, so no recognition runs on after a test.</summary>
+        /// <summary>The marker is taken away and the app closed, so no recognition or tracking runs on after a test.</summary>
         public void Dispose()
         {
             Camera.HideMarker();
@@ -27,7 +27,6 @@ namespace DalleVan.Tests
         /// <summary>Launches the app's AR screen (after one start-up that synced the markers) and shows the marker to the camera.</summary>
         private static void ShowOnArScreen(string marker)
         {
-            Camera.HideMarker();
             if (!_started)
                 DeviceHarness.StartUp();
             _started = true;

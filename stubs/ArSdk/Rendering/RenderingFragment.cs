@@ -1,6 +1,7 @@
 // Stand-in for the AR SDK's com.teltador.ar.rendering.RenderingFragment and RenderingManager (Java side): the
 // recognition fragment that also renders a found marker's scenes, reporting each scene's info and then that
-// rendering is ready, and warning when the device has too little free memory for it.
+// rendering is ready (asking for an engine upgrade for a scene made for a newer engine), and warning when the
+// device has too little free memory for it.
 using System.Collections.Generic;
 using Android.Runtime;
 using ArSdk.Recognition;
