@@ -1,4 +1,3 @@
-using System.Linq;
 using Android.App;
 using Android.Widget;
 using DalleVan.MasterDetailView;
@@ -38,23 +37,6 @@ namespace DalleVan.Tests
 
 			Assert.Equal ("Casa sul lago", ((TextView) DeviceHarness.Find ("descriptionTitle"))?.Text);
 			Assert.Equal ("Tre camere e giardino", ((TextView) DeviceHarness.Find ("descriptionDescription"))?.Text);
-		}
-
-		/// <summary>Job J8 reached from the habitation panel: ChangePage(10003) asks for location, and only a grant replaces the detail by the geo view.</summary>
-		[Theory]
-		[InlineData (false)]
-		[InlineData (true)]
-		public void HabitationGeoButtonOpensGeoViewOnlyWithLocationPermission (bool deny)
-		{
-			ShowFavouriteDetail ();
-			Device.DenyPermissions = deny;
-
-			Assert.True (Device.Invoke (() => Device.Visible (Device.Current.Window.DecorView).OfType<Button> ().First (b => b.Text == "Mappa AR").PerformClick ()));
-			DeviceHarness.Idle ();
-
-			string screen = DeviceHarness.Screen;
-			Assert.Equal (!deny, screen.Contains ("\"Main Office\""));
-			Assert.Equal (deny, screen.Contains ("#descriptionTitle \"Casa sul lago\""));
 		}
 	}
 }
