@@ -73,6 +73,11 @@ namespace DalleVan.Tests
 
             Assert.Equal("BROCHURE 2017", ((TextView)DeviceHarness.Find("detailLayoutTitle"))?.Text);
             Assert.Equal("Tutte le novità", ((TextView)DeviceHarness.Find("detailLayoutText"))?.Text);
+
+            // J3's options menu item opens the linked page of the selected content.
+            DeviceHarness.MarkLog();
+            DeviceHarness.Menu("action_settings");
+            Assert.True(DeviceHarness.Logged("content-redirect.aspx?id=1"));
         }
     }
 }
