@@ -22,8 +22,6 @@ namespace DalleVan.Tests
         private static readonly Lazy<string> _folder = new Lazy<string>(() =>
         {
             var folder = Path.Combine(Path.GetTempPath(), "dallevan-test-" + Guid.NewGuid().ToString("N"));
-            // The personal folder (the app's SQLite file) is the device's files folder, as on Android.
-            Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Directory.CreateDirectory(Path.Combine(folder, "files")).FullName);
             Java.Lang.JavaSystem.SetProperty("dallevan.service.uri", ServiceFixture.BaseUri);
             Java.Lang.JavaSystem.SetProperty("dallevan.content.uri", ServiceFixture.BaseUri);
             Device.Boot(typeof(SplashScreen).Assembly, folder);

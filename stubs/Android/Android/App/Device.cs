@@ -60,8 +60,8 @@ namespace Android.App
 			AppDirectory = Path.GetDirectoryName (app.Location);
 			Folder = Path.GetFullPath (folder);
 			Directory.CreateDirectory (Folder);
-			// The personal folder (System.Environment.SpecialFolder.Personal) is the device folder's "personal".
-			Environment.SetEnvironmentVariable ("HOME", Directory.CreateDirectory (Path.Combine (Folder, "personal")).FullName);
+			// The personal folder (System.Environment.SpecialFolder.Personal) is the app's files folder, as on a device.
+			Environment.SetEnvironmentVariable ("XDG_DOCUMENTS_DIR", Directory.CreateDirectory (Path.Combine (Folder, "files")).FullName);
 			PackageName ??= ReadPackageName () ?? app.GetName ().Name.ToLowerInvariant ();
 			Application.Context = new Application ();
 			lock (gate) {
