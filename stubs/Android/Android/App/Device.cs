@@ -45,7 +45,6 @@ namespace Android.App
 		public static readonly List<Activity> Activities = new List<Activity> ();
 		public static readonly List<Dialog> Dialogs = new List<Dialog> ();
 		internal static readonly HashSet<string> Granted = new HashSet<string> ();
-		internal static readonly List<(BroadcastReceiver receiver, IntentFilter filter, Context context)> Receivers = new List<(BroadcastReceiver, IntentFilter, Context)> ();
 		internal static readonly List<Locations.ILocationListener> LocationListeners = new List<Locations.ILocationListener> ();
 		internal static readonly List<(Hardware.ISensorEventListener listener, Hardware.Sensor sensor)> SensorListeners = new List<(Hardware.ISensorEventListener, Hardware.Sensor)> ();
 
@@ -209,13 +208,8 @@ namespace Android.App
 			}
 		});
 
-		/// <summary>The network goes on or off: connectivity receivers hear of it.</summary>
-		public static void SetOnline (bool online) => Invoke (() => {
-			Online = online;
-			foreach (var (r, f, c) in Receivers.ToArray ())
-				if (f.HasAction (Net.ConnectivityManager.ConnectivityAction))
-					r.OnReceive (c, new Intent (Net.ConnectivityManager.ConnectivityAction));
-		});
+		/// <summary>The network goes on or off.</summary>
+		public static void SetOnline (bool online) => Invoke (() => { Online = online; });
 
 		/// <summary>Writes a line to the device log.</summary>
 		public static void Write (string line)
@@ -368,7 +362,6 @@ namespace Android.App
 				a.Destroy ();
 			Dialogs.Clear ();
 			Granted.Clear ();
-			Receivers.Clear ();
 			LocationListeners.Clear ();
 			SensorListeners.Clear ();
 			DenyPermissions = false;

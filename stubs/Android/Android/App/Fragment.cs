@@ -104,11 +104,7 @@ namespace Android.App
 		}
 
 		/// <summary>Queues a pop of the back stack, in order with the committed transactions.</summary>
-		public void PopBackStack ()
-		{
-			pending.Add (null);
-			Device.Post (() => ExecutePendingTransactions ());
-		}
+		public void PopBackStack () => Enqueue (null);
 
 		public bool PopBackStackImmediate ()
 		{
@@ -161,10 +157,7 @@ namespace Android.App
 		{
 			if (!added.Remove (f))
 				return;
-			if (f.state == 3) {
-				f.OnPause ();
-				f.OnStop ();
-			}
+			Pause (f);
 			f.OnDestroyView ();
 			(f.View?.Parent as ViewGroup)?.RemoveView (f.View);
 			f.View = null;
@@ -202,14 +195,19 @@ namespace Android.App
 				Resume (f);
 		}
 
+		static void Pause (Fragment f)
+		{
+			if (f.state != 3)
+				return;
+			f.OnPause ();
+			f.OnStop ();
+			f.state = 2;
+		}
+
 		internal void Pause ()
 		{
 			foreach (var f in added.ToArray ())
-				if (f.state == 3) {
-					f.OnPause ();
-					f.OnStop ();
-					f.state = 2;
-				}
+				Pause (f);
 		}
 
 		internal void Destroy ()
@@ -225,7 +223,6 @@ namespace Android.App
 		readonly FragmentManager manager;
 		readonly List<(string op, int container, Fragment fragment, string tag)> ops = new List<(string, int, Fragment, string)> ();
 		readonly List<Fragment> replaced = new List<Fragment> ();
-		internal string backStackName;
 		internal bool addToBackStack;
 
 		internal FragmentTransaction (FragmentManager manager) { this.manager = manager; }
@@ -241,7 +238,7 @@ namespace Android.App
 		public FragmentTransaction SetTransition (FragmentTransit transit) => this;
 		public FragmentTransaction SetTransition (int transit) => this;
 		public FragmentTransaction SetCustomAnimations (int enter, int exit) => this;
-		public FragmentTransaction AddToBackStack (string name) { addToBackStack = true; backStackName = name; return this; }
+		public FragmentTransaction AddToBackStack (string name) { addToBackStack = true; return this; }
 		public int Commit () { manager.Enqueue (this); return 0; }
 		public int CommitAllowingStateLoss () => Commit ();
 

@@ -54,14 +54,6 @@ namespace Android.Content
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) => new SharedPreferences (name);
 
-		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
-		{
-			Device.Receivers.Add ((receiver, filter, this));
-			return null;
-		}
-
-		public virtual void UnregisterReceiver (BroadcastReceiver receiver) => Device.Receivers.RemoveAll (r => r.receiver == receiver);
-
 		public TypedArray ObtainStyledAttributes (Util.IAttributeSet set, int [] attrs) => new TypedArray (set, attrs);
 
 		public virtual Permission CheckSelfPermission (string permission) => Device.Granted.Contains (permission) ? Permission.Granted : Permission.Denied;
@@ -143,15 +135,6 @@ namespace Android.Content
 				parts.Add ("extra " + e.Key + "=" + (e.Value is string [] a ? string.Join (",", a) : e.Value));
 			return string.Join (" ", parts);
 		}
-	}
-
-	public class IntentFilter : Java.Lang.Object
-	{
-		readonly List<string> actions = new List<string> ();
-		public IntentFilter () { }
-		public IntentFilter (string action) { actions.Add (action); }
-		public void AddAction (string action) => actions.Add (action);
-		public bool HasAction (string action) => actions.Contains (action);
 	}
 
 	public abstract class BroadcastReceiver : Java.Lang.Object

@@ -100,8 +100,7 @@ namespace Android.Graphics
 				var name = Content.Res.Resources.NameOf (kind, id);
 				if (name == null)
 					continue;
-				var root = Path.Combine (App.Device.AppDirectory, "Resources");
-				foreach (var dir in Directory.GetDirectories (root, kind.ToLowerInvariant () + "*"))
+				foreach (var dir in Directory.GetDirectories (Content.Res.Resources.Root, kind.ToLowerInvariant () + "*"))
 					foreach (var f in Directory.GetFiles (dir, name + ".*"))
 						return DecodeFile (f);
 			}

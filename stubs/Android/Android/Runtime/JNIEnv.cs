@@ -21,7 +21,7 @@ namespace Android.Runtime
 
 	public static partial class JNIEnv
 	{
-		sealed class Member { public MemberInfo Info; public string [] Params; public string Return; }
+		sealed class Member { public MemberInfo Info; public string [] Params; public Type [] ParamTypes; }
 
 		const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic;
 		static readonly object registry_lock = new object ();
@@ -87,10 +87,7 @@ namespace Android.Runtime
 
 		public static IntPtr FindClass (string classname)
 		{
-			return class_handles.GetOrAdd (classname, n => {
-				var t = GetJavaType (n) ?? BindingType (n) ?? throw new Java.Lang.NoClassDefFoundError (n);
-				return ToHandle (new JavaClass (n, t));
-			});
+			return class_handles.GetOrAdd (classname, n => ClassOf (GetJavaType (n) ?? BindingType (n) ?? throw new Java.Lang.NoClassDefFoundError (n)));
 		}
 
 		public static IntPtr FindClass (string classname, ref IntPtr cachedJclass)
@@ -168,7 +165,7 @@ namespace Android.Runtime
 			foreach (var n in new [] { name, Pascal (name) }) {
 				MemberInfo f = cls.Type.GetField (n, flags) ?? (MemberInfo) cls.Type.GetProperty (n, flags);
 				if (f != null)
-					return new Member { Info = f, Return = sig };
+					return new Member { Info = f };
 			}
 			throw new Java.Lang.NoSuchFieldError ($"{cls.Name}.{name} {sig}");
 		}
@@ -184,7 +181,6 @@ namespace Android.Runtime
 				i = sig [i] == 'L' ? sig.IndexOf (';', i) + 1 : i + 1;
 				ps.Add (sig.Substring (s, i - s));
 			}
-			var ret = sig.Substring (i + 1);
 			var flags = All | (isStatic ? BindingFlags.Static | BindingFlags.FlattenHierarchy : BindingFlags.Instance);
 			IEnumerable<MethodBase> cands;
 			if (name == "<init>")
@@ -218,7 +214,7 @@ namespace Android.Runtime
 			}
 			if (best == null)
 				throw new Java.Lang.NoSuchMethodError ($"{cls.Name}.{name}{sig}");
-			return new Member { Info = best, Params = ps.ToArray (), Return = ret };
+			return new Member { Info = best, Params = ps.ToArray (), ParamTypes = best.GetParameters ().Select (p => p.ParameterType).ToArray () };
 		}
 
 		static int Fits (string desc, Type t)
@@ -257,13 +253,8 @@ namespace Android.Runtime
 				return javaValue;
 			if (javaValue.GetType ().IsPrimitive || javaValue is string && !typeof (IJavaObject).IsAssignableFrom (type))
 				return Convert.ChangeType (javaValue, type);
-			if (javaValue is Array a && type.IsArray) {
-				var e = type.GetElementType ();
-				var r = Array.CreateInstance (e, a.Length);
-				for (int i = 0; i < a.Length; i++)
-					r.SetValue (ToManaged (a.GetValue (i), e), i);
-				return r;
-			}
+			if (javaValue is Array a && type.IsArray)
+				return ToManagedArray (a, type.GetElementType ());
 			var h = ToHandle (javaValue);
 			var p = GetPeer (h);
 			if (p != null && type.IsInstanceOfType (p))
@@ -274,6 +265,15 @@ namespace Android.Runtime
 		}
 
 		public static T ToManaged<T> (object javaValue) => (T) ToManaged (javaValue, typeof (T));
+
+		/// <summary>A Java array as a managed array of the given element type.</summary>
+		static Array ToManagedArray (Array a, Type e)
+		{
+			var r = Array.CreateInstance (e, a.Length);
+			for (int i = 0; i < a.Length; i++)
+				r.SetValue (ToManaged (a.GetValue (i), e), i);
+			return r;
+		}
 
 		/// <summary>A handle as the argument of a Java-side member of the given parameter type.</summary>
 		static object ToParameter (IntPtr handle, Type type)
@@ -322,10 +322,9 @@ namespace Android.Runtime
 		{
 			var m = GetMember (id);
 			var mb = (MethodBase) m.Info;
-			var pis = mb.GetParameters ();
-			var a = new object [pis.Length];
+			var a = new object [m.ParamTypes.Length];
 			for (int i = 0; i < a.Length; i++)
-				a [i] = FromJValue (args [i], m.Params [i], pis [i].ParameterType);
+				a [i] = FromJValue (args [i], m.Params [i], m.ParamTypes [i]);
 			try {
 				if (mb is ConstructorInfo ci)
 					return ci.Invoke (a);
@@ -536,12 +535,7 @@ namespace Android.Runtime
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type)
 		{
 			var a = (Array) FromHandle (array_ptr);
-			if (a == null)
-				return null;
-			var r = Array.CreateInstance (element_type, a.Length);
-			for (int i = 0; i < a.Length; i++)
-				r.SetValue (ToManaged (a.GetValue (i), element_type), i);
-			return r;
+			return a == null ? null : ToManagedArray (a, element_type);
 		}
 
 		public static T [] GetArray<T> (IntPtr array_ptr) => (T []) GetArray (array_ptr, JniHandleOwnership.DoNotTransfer, typeof (T));

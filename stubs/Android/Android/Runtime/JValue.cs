@@ -1,4 +1,4 @@
-// Stand-in for Mono.Android's JValue (one JNI argument), JNINativeWrapper and the JavaCast extension.
+// Stand-in for Mono.Android's JValue (one JNI argument) and JNINativeWrapper.
 using System;
 using System.Runtime.InteropServices;
 
@@ -33,14 +33,5 @@ namespace Android.Runtime
 	{
 		/// <summary>Nothing calls the generated connectors here, so the delegate is returned as it is.</summary>
 		public static Delegate CreateDelegate (Delegate dlg) => dlg;
-	}
-
-	public static class Extensions
-	{
-		/// <summary>The same Java object seen as another binding type (its peer, the object itself, or a new wrapper).</summary>
-		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject
-		{
-			return instance == null ? null : (instance as TResult ?? (TResult) JNIEnv.GetManagedObject (instance.Handle, typeof (TResult)));
-		}
 	}
 }

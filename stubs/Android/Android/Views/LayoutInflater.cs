@@ -15,7 +15,9 @@ namespace Android.Views
 {
 	public class LayoutInflater : Java.Lang.Object
 	{
-		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
+		/// <summary>The XML namespace of the android: attributes in layouts and menus.</summary>
+		internal const string AndroidNamespace = "http://schemas.android.com/apk/res/android";
+		static readonly XNamespace android = AndroidNamespace;
 		static readonly string [] standard = { "Android.Widget.", "Android.Views.", "Android.Webkit." };
 		readonly Context context;
 
@@ -59,8 +61,7 @@ namespace Android.Views
 					"start" => Support.V4.Widget.GravityCompat.Start, "left" => (int) GravityFlags.Left,
 					"end" => Support.V4.Widget.GravityCompat.End, "right" => (int) GravityFlags.Right, _ => 0 };
 			view.LayoutParameters = lp;
-			(view as Widget.TextView)?.Inflated (attrs);
-			(view as Widget.ImageView)?.Inflated (attrs);
+			view.Inflated (attrs);
 			if (view is ViewGroup group)
 				foreach (var c in e.Elements ()) {
 					var child = Build (c, group);
@@ -117,7 +118,7 @@ namespace Android.Views
 
 	public class MenuInflater : Java.Lang.Object
 	{
-		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
+		static readonly XNamespace android = LayoutInflater.AndroidNamespace;
 		internal MenuInflater (Context context) { }
 
 		public void Inflate (int menuRes, IMenu menu)

@@ -1,5 +1,5 @@
 // Stand-in for Android.Views.View: a view keeps its state (id, visibility, layout params, listeners, animations)
-// and raises Click/Touch when the stand-in device's user acts on it.
+// and raises Click when the stand-in device's user taps it.
 using System;
 using System.Collections.Generic;
 using Android.App;
@@ -77,7 +77,8 @@ namespace Android.Views
 		}
 
 		public event EventHandler Click;
-		public event EventHandler<TouchEventArgs> Touch;
+		/// <summary>The stand-in device's user only taps, so the view is never touched: handlers are not kept.</summary>
+		public event EventHandler<TouchEventArgs> Touch { add { } remove { } }
 		public event EventHandler<ViewDetachedFromWindowEventArgs> ViewDetachedFromWindow;
 
 		public void SetOnClickListener (IOnClickListener l) => clickListener = l;
@@ -95,17 +96,8 @@ namespace Android.Views
 			return handled;
 		}
 
-		/// <summary>The device's user touches the view.</summary>
-		public virtual bool DispatchTouchEvent (MotionEvent e)
-		{
-			var args = new TouchEventArgs (true, e);
-			if (Touch == null)
-				return OnTouchEvent (e);
-			Touch (this, args);
-			return args.Handled;
-		}
-
-		public virtual bool OnTouchEvent (MotionEvent e) => false;
+		/// <summary>Reads the attributes of the view's layout element once the inflater has set its id, visibility and layout params.</summary>
+		internal virtual void Inflated (IAttributeSet attrs) { }
 
 		internal void FinishInflate () => OnFinishInflate ();
 		protected virtual void OnFinishInflate () { }

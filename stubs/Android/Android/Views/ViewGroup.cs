@@ -163,14 +163,5 @@ namespace Android.Views
 			outSize.X = App.Device.ScreenWidth;
 			outSize.Y = App.Device.ScreenHeight;
 		}
-
-		public void GetMetrics (DisplayMetrics outMetrics)
-		{
-			var m = Content.Res.Resources.Instance.DisplayMetrics;
-			outMetrics.WidthPixels = m.WidthPixels;
-			outMetrics.HeightPixels = m.HeightPixels;
-			outMetrics.Density = m.Density;
-			outMetrics.DensityDpi = m.DensityDpi;
-		}
 	}
 }

@@ -107,8 +107,6 @@ namespace Android.Widget
 	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
 	public class TextView : View
 	{
-		static readonly string android = "http://schemas.android.com/apk/res/android";
-
 		public TextView (Context context) : base (context) { }
 		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public TextView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
@@ -133,12 +131,12 @@ namespace Android.Widget
 		public void SetTextSize (ComplexUnitType unit, float size) => TextSize = size;
 		public void SetTypeface (Typeface tf, TypefaceStyle style) => Typeface = tf;
 
-		internal void Inflated (IAttributeSet attrs)
+		internal override void Inflated (IAttributeSet attrs)
 		{
-			var text = attrs.GetAttributeValue (android, "text");
+			var text = attrs.GetAttributeValue (LayoutInflater.AndroidNamespace, "text");
 			if (text != null)
 				Text = Content.Res.Resources.Resolve (text);
-			Hint = Content.Res.Resources.Resolve (attrs.GetAttributeValue (android, "hint"));
+			Hint = Content.Res.Resources.Resolve (attrs.GetAttributeValue (LayoutInflater.AndroidNamespace, "hint"));
 		}
 
 		internal override string Describe () => "\"" + Text + "\"";
@@ -173,8 +171,6 @@ namespace Android.Widget
 	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
 	public class ImageView : View
 	{
-		static readonly string android = "http://schemas.android.com/apk/res/android";
-
 		public ImageView (Context context) : base (context) { }
 		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public ImageView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
@@ -189,9 +185,9 @@ namespace Android.Widget
 		public void SetScaleType (ScaleType scaleType) => this.scaleType = scaleType;
 		public ScaleType GetScaleType () => scaleType;
 
-		internal void Inflated (IAttributeSet attrs)
+		internal override void Inflated (IAttributeSet attrs)
 		{
-			var src = attrs.GetAttributeResourceValue (android, "src", 0);
+			var src = attrs.GetAttributeResourceValue (LayoutInflater.AndroidNamespace, "src", 0);
 			if (src != 0)
 				SetImageResource (src);
 		}

@@ -1,19 +1,13 @@
 // Stand-in for Mono.Android's Java.Interop.TypeManager and EventHelper.
 using System;
-using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Java.Interop
 {
 	public static class TypeManager
 	{
-		static readonly List<(string [] packages, Converter<string, Type> [] lookups)> registrations = new List<(string [], Converter<string, Type> [])> ();
-
-		public static void RegisterPackages (string [] packages, Converter<string, Type> [] lookups)
-		{
-			lock (registrations)
-				registrations.Add ((packages, lookups));
-		}
+		/// <summary>JNIEnv finds types by their [JavaClass] and [Register] attributes, so the generated registrations are not needed.</summary>
+		public static void RegisterPackages (string [] packages, Converter<string, Type> [] lookups) { }
 
 		/// <summary>Mappings are "javaName:ManagedName" pairs; returns the managed name of a Java type.</summary>
 		public static string LookupTypeMapping (string [] mappings, string javaType)

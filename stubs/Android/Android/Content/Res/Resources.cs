@@ -15,7 +15,6 @@ namespace Android.Content.Res
 	public class Resources : Java.Lang.Object
 	{
 		internal static readonly Resources Instance = new Resources ();
-		static readonly XNamespace android = "http://schemas.android.com/apk/res/android";
 		static Dictionary<string, XElement> values;
 
 		public Util.DisplayMetrics DisplayMetrics => new Util.DisplayMetrics {
@@ -45,15 +44,18 @@ namespace Android.Content.Res
 			return f == null ? 0 : (int) f.GetValue (null);
 		}
 
+		/// <summary>The app's Resources folder.</summary>
+		internal static string Root => Path.Combine (Device.AppDirectory, "Resources");
+
 		/// <summary>A file under the app's Resources folder.</summary>
-		public static string FilePath (string folder, string name) => Path.Combine (Device.AppDirectory, "Resources", folder, name);
+		public static string FilePath (string folder, string name) => Path.Combine (Root, folder, name);
 
 		/// <summary>The element of a values resource ("string:app_name").</summary>
 		static XElement Value (string type, string name)
 		{
 			if (values == null) {
 				var all = new Dictionary<string, XElement> ();
-				var dir = Path.Combine (Device.AppDirectory, "Resources", "values");
+				var dir = Path.Combine (Root, "values");
 				if (Directory.Exists (dir))
 					foreach (var f in Directory.GetFiles (dir, "*.xml"))
 						foreach (var e in XDocument.Load (f).Root.Elements ())
