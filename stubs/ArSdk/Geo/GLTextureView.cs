@@ -39,7 +39,7 @@ namespace ArSdk.Geo
 
 		readonly IEGL10 egl = new Egl ();
 		readonly EGLDisplay display = new EGLDisplay ();
-		int debugFlags, renderMode = RENDERMODE_CONTINUOUSLY, clientVersion, width, height;
+		int debugFlags, renderMode = RENDERMODE_CONTINUOUSLY, width, height;
 		bool preserveEGLContextOnPause, paused;
 		Binding.IEGLConfigChooser configChooser;
 		Binding.IEGLContextFactory contextFactory;
@@ -65,7 +65,7 @@ namespace ArSdk.Geo
 		public void setPreserveEGLContextOnPause (bool preserve) => preserveEGLContextOnPause = preserve;
 		public int getRenderMode () => renderMode;
 		public void setRenderMode (int mode) => renderMode = mode;
-		public void setEGLContextClientVersion (int version) => clientVersion = version;
+		public void setEGLContextClientVersion (int version) { }
 		public void setEGLConfigChooser (bool needDepth) => configChooser = null;
 		public void setEGLConfigChooser (Binding.IEGLConfigChooser chooser) => configChooser = chooser;
 		public void setEGLConfigChooser (int redSize, int greenSize, int blueSize, int alphaSize, int depthSize, int stencilSize) => configChooser = null;

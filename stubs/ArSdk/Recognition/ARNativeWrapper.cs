@@ -1,5 +1,5 @@
 // Stand-in for the AR SDK's com.teltador.ar.recognition.ARNativeWrapper (Java side): the licence check, which
-// always refuses, the request signature, and the recognition manager in use.
+// always refuses, and the request signature.
 using System;
 using System.Security.Cryptography;
 using System.Text;
@@ -13,8 +13,6 @@ namespace ArSdk.Recognition
 	{
 		/// <summary>Fixed salt of the device-side signature (no secret key is involved).</summary>
 		static readonly byte [] salt = Encoding.UTF8.GetBytes ("com.teltador.ar.recognition");
-
-		public static RecognitionManager Manager { get; private set; }
 
 		/// <summary>This device holds no licence: the check is refused.</summary>
 		public static bool checkLicense (AssetManager assets)
@@ -30,7 +28,7 @@ namespace ArSdk.Recognition
 			return Convert.ToBase64String (hmac.ComputeHash (Encoding.UTF8.GetBytes (method + "\n" + body + "\n" + date + "\n" + pathAndQuery)));
 		}
 
-		public static void setRecognitionManager (RecognitionManager manager) => Manager = manager;
+		public static void setRecognitionManager (RecognitionManager manager) { }
 	}
 
 	[JavaClass ("com/teltador/ar/recognition/RecognitionManager")]

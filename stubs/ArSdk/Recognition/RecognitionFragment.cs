@@ -16,7 +16,7 @@ namespace ArSdk.Recognition
 		public RecognitionOptions requestedRecognitionOptions;
 		public IRecognitionListener requestedRecognitionCallback;
 		public string saved_focus_mode = "continuous-picture";
-		bool active, torch;
+		bool active;
 
 		/// <summary>The marker being tracked, by any fragment.</summary>
 		static ItemMarker current;
@@ -62,8 +62,8 @@ namespace ArSdk.Recognition
 		public static bool isTracking () => current != null;
 		public string getFocusMode () => saved_focus_mode;
 		public void setFocusMode (string mode) => saved_focus_mode = mode;
-		public bool enableTorch () => torch = true;
-		public bool disableTorch () => torch = false;
+		public bool enableTorch () => true;
+		public bool disableTorch () => false;
 
 		/// <summary>The camera sees a marker: found where the options say to look, or not found.</summary>
 		internal void See (string id)

@@ -9,6 +9,7 @@ using Android.Content;
 using Android.Runtime;
 using ArSdk.Recognition;
 using DraneTix.WebService;
+using DraneTix.WebService.Models.Rendering;
 using Newtonsoft.Json;
 using Org.Json;
 
@@ -20,25 +21,19 @@ namespace ArSdk.Rendering
 		public CloudRenderingService (CloudRecognitionInfo authInfo, string deviceId) : base (authInfo, deviceId) { }
 
 		/// <summary>The marker's scenes as the service lists them.</summary>
-		public static List<Scene> Fetch (CloudRecognitionInfo info, string markerId)
+		public static List<MarkerSceneInfo> Fetch (CloudRecognitionInfo info, string markerId)
 		{
 			Sign ();
 			var response = Request.SendServerRequest (info.requestUrl + "/ar/rendering/markers/" + markerId + "/scenes", null, "GET", null);
-			return response.Result.Success ? JsonConvert.DeserializeObject<List<Scene>> (response.Data.ToString ()) : new List<Scene> ();
+			return response.Result.Success ? JsonConvert.DeserializeObject<List<MarkerSceneInfo>> (response.Data.ToString ()) : new List<MarkerSceneInfo> ();
 		}
 
 		public static List<SceneInfo> Scenes (CloudRecognitionInfo info, string markerId) => Fetch (info, markerId).Select (ToSceneInfo).ToList ();
 
-		/// <summary>A scene as the service lists it.</summary>
-		public class Scene
+		internal static SceneInfo ToSceneInfo (MarkerSceneInfo s)
 		{
-			public string markerId, sceneId, sceneJSON;
-		}
-
-		internal static SceneInfo ToSceneInfo (Scene s)
-		{
-			var json = new JSONObject (s.sceneJSON ?? "{}");
-			return new SceneInfo { SceneId = s.sceneId, SceneScriptContent = s.sceneJSON, EngineVersion = int.TryParse (Opt (json, "engineVersion"), out var v) ? v : 0 };
+			var json = new JSONObject (s.SceneJSON ?? "{}");
+			return new SceneInfo { SceneId = s.SceneUniqueId, SceneScriptContent = s.SceneJSON, EngineVersion = int.TryParse (Opt (json, "engineVersion"), out var v) ? v : 0 };
 		}
 
 		static string Opt (JSONObject json, string name)
@@ -58,14 +53,14 @@ namespace ArSdk.Rendering
 
 		static string File (string markerId) => Path.Combine (Dir, markerId + ".scenes.json");
 
-		public static void Save (string markerId, List<CloudRenderingService.Scene> scenes) => System.IO.File.WriteAllText (File (markerId), JsonConvert.SerializeObject (scenes));
+		public static void Save (string markerId, List<MarkerSceneInfo> scenes) => System.IO.File.WriteAllText (File (markerId), JsonConvert.SerializeObject (scenes));
 
 		/// <summary>The scenes kept for a marker (none when it has none or is not kept).</summary>
 		public static List<SceneInfo> Scenes (string markerId)
 		{
 			if (!System.IO.File.Exists (File (markerId)))
 				return new List<SceneInfo> ();
-			return JsonConvert.DeserializeObject<List<CloudRenderingService.Scene>> (System.IO.File.ReadAllText (File (markerId))).Select (CloudRenderingService.ToSceneInfo).ToList ();
+			return JsonConvert.DeserializeObject<List<MarkerSceneInfo>> (System.IO.File.ReadAllText (File (markerId))).Select (CloudRenderingService.ToSceneInfo).ToList ();
 		}
 	}
 
@@ -84,10 +79,11 @@ namespace ArSdk.Rendering
 		/// <summary>Downloads the marker and its scenes from the service and keeps them on the device; null when the service has no such marker.</summary>
 		public Marker syncMarker (string markerId)
 		{
-			if (cloud.getMarker (markerId, true).getCode () != 200)
+			var response = cloud.getMarker (markerId, true);
+			if (response.getCode () != 200)
 				return null;
 			LocalRenderingService.Save (markerId, CloudRenderingService.Fetch (cloud._authInfo, markerId));
-			var marker = LocalRecognitionService.Find (markerId);
+			var marker = cloud.getMarkerFromJSON (response.getData ());
 			listener?.GetMarkerCallback (JNIEnv.ToManaged<Com.Teltador.AR.Recognition.Data.Models.Marker> (marker));
 			return marker;
 		}

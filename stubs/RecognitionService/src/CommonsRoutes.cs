@@ -34,22 +34,22 @@ namespace RecognitionService
         }
 
         /// <summary>
-        /// The app's MarkerData of a marker (null when unknown), with "/files/…" addresses on
-        /// baseUri: a found pattern brings its own brand and content, and the skin follows the
+        /// The app's MarkerData of a marker (null when unknown), with the seed's "/files/…"
+        /// addresses: a found pattern brings its own brand and content, and the skin follows the
         /// content when there is one. It is also what a marker's custom data holds.
         /// </summary>
-        public JObject CommonsMarkerData(string crsId, int patternCode, string baseUri)
+        public JObject CommonsMarkerData(string crsId, int patternCode)
         {
             var marker = CommonsFind("markers", m => (string)m["CrsId"] == crsId);
             if (marker == null)
                 return null;
             var pattern = patternCode > 0 ? CommonsFind("patterns", p => (int)p["MarkerId"] == (int)marker["Id"] && (int)p["PatternCode"] == patternCode) : null;
             var content = CommonsById("contents", (int)(pattern ?? marker)["LinkedContentId"]);
-            return (JObject)CommonsRoutes.Absolute(baseUri, new JObject {
+            return new JObject {
                 ["MarkerInfo"] = marker, ["PatternInfo"] = pattern,
                 ["MarkerBrand"] = CommonsById("brands", pattern != null ? (int)pattern["BrandId"] : (int)marker["MarkerBrandId"]),
                 ["MarkerContent"] = content, ["MarkerSkin"] = CommonsById("skins", (int)(content ?? pattern ?? marker)["SkinId"]),
-                ["MarkerContentGroup"] = content == null ? null : CommonsById("groups", (int)content["GroupId"]) });
+                ["MarkerContentGroup"] = content == null ? null : CommonsById("groups", (int)content["GroupId"]) };
         }
     }
 
@@ -64,8 +64,8 @@ namespace RecognitionService
             commons.MapGet("/markers", () => ServiceApp.Ok(new JArray(data.Commons["markers"].Select(m => new JObject { ["Id"] = m["Id"], ["CrsId"] = m["CrsId"], ["UpdateDate"] = m["UpdateDate"] }))));
             commons.MapGet("/markers/{crsId}", (HttpRequest request, string crsId, int pattern) =>
             {
-                var markerData = data.CommonsMarkerData(crsId, pattern, request.Scheme + "://" + request.Host);
-                return markerData == null ? ServiceApp.Fail(404, "Marker " + crsId + " not found") : ServiceApp.Ok(markerData);
+                var markerData = data.CommonsMarkerData(crsId, pattern);
+                return markerData == null ? ServiceApp.Fail(404, "Marker " + crsId + " not found") : Ok(request, markerData);
             });
 
             // Info contents: by view (and author when positive), near a place, or one by id.
@@ -96,7 +96,7 @@ namespace RecognitionService
                 lock (data.Sync)
                 {
                     if (!data.CommonsAccounts.TryGetValue((string)account["Id"], out userId))
-                        data.CommonsAccounts[(string)account["Id"]] = userId = data.CommonsAccounts.Values.Distinct().Count() + 1;
+                        data.CommonsAccounts[(string)account["Id"]] = userId = data.CommonsAccounts.Count + 1;
                 }
                 return ServiceApp.Ok(new JObject { ["UserId"] = userId });
             });
@@ -152,7 +152,7 @@ namespace RecognitionService
             return ServiceApp.Ok(Absolute(request.Scheme + "://" + request.Host, reply));
         }
 
-        public static JToken Absolute(string baseUri, JToken reply)
+        private static JToken Absolute(string baseUri, JToken reply)
         {
             return JToken.Parse(reply.ToString().Replace("\"/files/", "\"" + baseUri + "/files/"));
         }

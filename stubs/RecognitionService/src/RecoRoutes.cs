@@ -46,7 +46,7 @@ namespace RecognitionService
                 foreach (var file in post.Files)
                 {
                     string path = data.StoreUpload(file);
-                    stored.Add(new { fileUrl = "/files/" + path, size = data.Uploads[path].Length });
+                    stored.Add(new { fileUrl = "/files/" + path, size = file.Length });
                 }
                 return ServiceApp.Ok(stored);
             });

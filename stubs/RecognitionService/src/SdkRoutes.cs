@@ -3,9 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DraneTix.WebService.Models.Recognition;
+using DraneTix.WebService.Models.Rendering;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
-using Newtonsoft.Json;
 
 namespace RecognitionService
 {
@@ -27,23 +27,14 @@ namespace RecognitionService
                 return ServiceApp.Ok(new MarkersSyncResponse(toDelete, toUpdate, toDownload));
             }).RequireSignature();
 
-            app.MapGet("/ar/rendering/markers/{id}/scenes", (string id) => ServiceApp.Ok(data.Scenes.FindAll(s => s.MarkerId == id))).RequireSignature();
+            app.MapGet("/ar/rendering/markers/{id}/scenes", (string id) => ServiceApp.Ok(data.Scenes.FindAll(s => s.MarkerUniqueId == id))).RequireSignature();
         }
     }
 
     public partial class ServiceData
     {
-        private List<SceneRecord> _scenes;
+        private List<MarkerSceneInfo> _scenes;
         /// <summary>The markers' scenes of scenes.json.</summary>
-        public List<SceneRecord> Scenes => _scenes ?? (_scenes = Load<List<SceneRecord>>("scenes.json"));
-    }
-
-    /// <summary>A scene of scenes.json: its marker, its id and its content as JSON text.</summary>
-    public class SceneRecord
-    {
-        [JsonProperty("markerId")] public string MarkerId { get; set; }
-        [JsonProperty("sceneId")] public string SceneId { get; set; }
-        [JsonProperty("sceneJSON")] public string SceneJson { get; set; }
-        [JsonProperty("updateDate")] public DateTime UpdateDate { get; set; }
+        public List<MarkerSceneInfo> Scenes => _scenes ?? (_scenes = Load<List<MarkerSceneInfo>>("scenes.json"));
     }
 }

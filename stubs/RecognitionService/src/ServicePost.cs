@@ -4,6 +4,7 @@ using System.IO;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.WebUtilities;
+using Microsoft.Extensions.Primitives;
 using Microsoft.Net.Http.Headers;
 
 namespace RecognitionService
@@ -16,12 +17,13 @@ namespace RecognitionService
     {
         public string JsonData { get; private set; }
         public List<byte[]> Files { get; } = new List<byte[]>();
+        private Dictionary<string, StringValues> _fields;
 
         /// <summary>A value of form-encoded json-data, e.g. Field("deviceId"); null when absent.</summary>
         public string Field(string name)
         {
-            var fields = QueryHelpers.ParseQuery(JsonData);
-            return fields.ContainsKey(name) ? fields[name].ToString() : null;
+            var fields = _fields ?? (_fields = QueryHelpers.ParseQuery(JsonData));
+            return fields.TryGetValue(name, out var value) ? value.ToString() : null;
         }
 
         /// <summary>
@@ -41,12 +43,16 @@ namespace RecognitionService
             while ((section = await reader.ReadNextSectionAsync()) != null)
             {
                 var disposition = ContentDispositionHeaderValue.Parse(section.ContentDisposition);
-                var bytes = new MemoryStream();
-                await section.Body.CopyToAsync(bytes);
                 if (disposition.Name.Value.Trim('"') == "json-data")
-                    post.JsonData = new StreamReader(new MemoryStream(bytes.ToArray())).ReadToEnd();
+                {
+                    post.JsonData = await new StreamReader(section.Body).ReadToEndAsync();
+                }
                 else
+                {
+                    var bytes = new MemoryStream();
+                    await section.Body.CopyToAsync(bytes);
                     post.Files.Add(bytes.ToArray());
+                }
             }
             return post;
         }
