@@ -18,19 +18,14 @@ namespace GartaTo.Commons.Data
     /// success false throws with the service's message, except where the caller reads the
     /// outcome itself.
     /// </summary>
-    public class CloudService : IRequestListener
+    public class CloudService
     {
         private ICloudServiceListener _listener;
 
         public CloudService(ICloudServiceListener listener)
         {
             _listener = listener;
-            Request.RequestListener = this;
-        }
-
-        public string CreateSignature(string method, string body, string date, string pathAndQuery)
-        {
-            return _listener.CreateSignature(method, body, date, pathAndQuery);
+            Request.RequestListener = listener;
         }
 
         private Task<Response> Send(string path, object body, string method)

@@ -1,11 +1,12 @@
+using DraneTix.WebService;
+
 namespace GartaTo.Commons.Data
 {
     /// <summary>
     /// Gives CloudService the service address and signs its requests.
     /// </summary>
-    public interface ICloudServiceListener
+    public interface ICloudServiceListener : IRequestListener
     {
         string GetBaseRequestUri();
-        string CreateSignature(string method, string body, string date, string pathAndQuery);
     }
 }

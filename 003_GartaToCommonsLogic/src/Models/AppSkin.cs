@@ -48,11 +48,6 @@ namespace GartaTo.Models
             ButtonLoaderInnerStrokeColor = buttonLoaderInnerStrokeColor;
             HeightButtonLoaderEnabled = heightButtonLoaderEnabled;
             ButtonLoaderProgressColor = buttonLoaderProgressColor;
-            // An app's own skin keeps the default header and panel colours, so restoring it
-            // recolours the toolbar back (mended: without them the last content's colours stayed).
-            HeaderBackgroundColor = "#212121";
-            HeaderFontColor = "#FFFFFF";
-            ModalViewBackgroundColor = "#FFFFFF";
         }
     }
 }

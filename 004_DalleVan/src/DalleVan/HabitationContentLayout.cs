@@ -13,8 +13,7 @@ using IContentLayout = DalleVan.ModalViewLayouts.IContentLayout;
 namespace DalleVan
 {
     /// <summary>
-    /// Panel for a habitation: its title and description, a button that opens the geo AR view and,
-    /// for a content with a place, a button for directions to it.
+    /// Panel for a habitation: its title and description and a button that opens the geo AR view.
     /// </summary>
     public class HabitationContentLayout : RelativeLayout, IContentLayout
     {
@@ -27,13 +26,13 @@ namespace DalleVan
         TextView _title;
         TextView _description;
         Button _geoButton;
-        Button _navigatorButton;
         Content _currentContent;
-        ModalView _modalView;
-        bool _isModalView = false;
         bool _instantiated = false;
 
         public bool _showAugmentedGeolocation = true;
+        /// <summary>
+        /// Set by the activity; this panel has no directions button, so it has no effect here.
+        /// </summary>
         public bool _showNavigator = true;
 
         public HabitationContentLayout(Context context, IAttributeSet attrs) : base(context, attrs)
@@ -46,33 +45,23 @@ namespace DalleVan
             _title = FindViewById<TextView>(Resource.Id.descriptionTitle);
             _description = FindViewById<TextView>(Resource.Id.descriptionDescription);
 
-            _geoButton = AddButtonBelow("Mappa AR", false);
+            _geoButton = AddButtonBelow("Mappa AR");
             _geoButton.Click += delegate
             {
                 ((IEmbeddedContentListener)_context).ChangePage(GEO_PAGE_CODE, _currentContent);
-            };
-
-            _navigatorButton = AddButtonBelow("Indicazioni", true);
-            _navigatorButton.Click += delegate
-            {
-                GeoContent place = (GeoContent)_currentContent;
-                var uri = Android.Net.Uri.Parse("http://maps.google.com/maps?daddr=" + place.Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + place.Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture));
-                _context.StartActivity(new Intent(Intent.ActionView, uri));
             };
             _instantiated = true;
         }
 
         /// <summary>
-        /// Adds a button under the description, at the left or the right edge.
+        /// Adds a button under the description.
         /// </summary>
-        Button AddButtonBelow(string text, bool alignRight)
+        Button AddButtonBelow(string text)
         {
             Button button = new Button(_context);
             button.Text = text;
             var layoutParams = new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
             layoutParams.AddRule(LayoutRules.Below, Resource.Id.descriptionDescription);
-            if (alignRight)
-                layoutParams.AddRule(LayoutRules.AlignParentRight);
             AddView(button, layoutParams);
             return button;
         }
@@ -88,7 +77,6 @@ namespace DalleVan
                 _title.Text = _currentContent.Title;
                 _description.Text = _currentContent.Description;
                 _geoButton.Visibility = _showAugmentedGeolocation ? ViewStates.Visible : ViewStates.Gone;
-                _navigatorButton.Visibility = _showNavigator && _currentContent is GeoContent ? ViewStates.Visible : ViewStates.Gone;
             });
         }
 
@@ -106,12 +94,10 @@ namespace DalleVan
 
         public void SetModalView(ModalView modalView)
         {
-            _modalView = modalView;
         }
 
         public void IsModalView(bool isModalView)
         {
-            _isModalView = isModalView;
         }
     }
 }

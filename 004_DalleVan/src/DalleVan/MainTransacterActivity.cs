@@ -807,8 +807,6 @@ namespace DalleVan
             _geoFragmentFragment = new AppGeoFragment();
             ShowToolBar();
             ChangeFragment(_geoFragmentFragment);
-            if (_twoPane)
-                (_currentFragment as ItemListFragment)?.SetActivateOnItemClick(true);
             UnlockDrawer();
             _isInRecognition = false;
 

@@ -22,6 +22,11 @@ namespace DalleVan.UI
 				heightButtonLoaderEnabled: true,
 				buttonLoaderProgressColor: "#ffffff")
 		{
+			// The app's own skin keeps the default header and panel colours, so restoring it
+			// recolours the toolbar back (mended: without them the last content's colours stayed).
+			HeaderBackgroundColor = "#212121";
+			HeaderFontColor = "#FFFFFF";
+			ModalViewBackgroundColor = "#FFFFFF";
 		}
 	}
 }
