@@ -10,14 +10,15 @@ namespace DalleVan.Tests
 	[Collection ("Device")]
 	public class AppClassesTests
 	{
-		/// <summary>Saves a habitation favourite, shows the favourites list in the main screen and taps its row.</summary>
-		static void ShowFavouriteDetail ()
+		[Fact]
+		public async System.Threading.Tasks.Task TappedFavouriteIsShownInTheDetailPane ()
 		{
+			// Saves a habitation favourite, shows the favourites list in the main screen and taps its row.
 			DeviceHarness.Launch (typeof (MainTransacterActivity));
 			DeviceHarness.Idle ();
 			var mta = (MainTransacterActivity) Device.Current;
 			var provider = GartaTo.Data.Provider.GetDataProvider (mta);
-			provider.SaveFavoriteContent (new FavoriteContent { Id = 9001, ContentView = 5, Title = "Casa sul lago", Description = "Tre camere e giardino" }, null).Wait ();
+			await provider.SaveFavoriteContent (new FavoriteContent { Id = 9001, ContentView = 5, Title = "Casa sul lago", Description = "Tre camere e giardino" }, null);
 			ItemListFragment list = null;
 			Device.Invoke (() => {
 				list = new ItemListFragment (mta, false, new FavoriteListAdapter (mta, Resource.Layout.ListViewRow, false));
@@ -28,12 +29,6 @@ namespace DalleVan.Tests
 
 			Device.Invoke (() => ((ListView) list.View).PerformItemClick (position));
 			DeviceHarness.Idle ();
-		}
-
-		[Fact]
-		public void TappedFavouriteIsShownInTheDetailPane ()
-		{
-			ShowFavouriteDetail ();
 
 			Assert.Equal ("Casa sul lago", ((TextView) DeviceHarness.Find ("descriptionTitle"))?.Text);
 			Assert.Equal ("Tre camere e giardino", ((TextView) DeviceHarness.Find ("descriptionDescription"))?.Text);

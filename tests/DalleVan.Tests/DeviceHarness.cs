@@ -34,15 +34,21 @@ namespace DalleVan.Tests
         /// <summary>The app's folder on external storage, where assets are copied and pages fetched.</summary>
         public static string AppStorage => Path.Combine(Folder, "sdcard", "Android", "data", Device.PackageName);
 
+        /// <summary>Closes what runs: takes the marker away from the camera and resets the device (closing the app, forgetting granted permissions).</summary>
+        public static void Close()
+        {
+            ArSdk.Recognition.Camera.HideMarker();
+            Device.Reset();
+        }
+
         /// <summary>
-        /// Closes what runs (forgetting granted permissions, with no marker before the camera), then launches the
-        /// activity (the MainLauncher when null); wait with WaitFor or Idle. deny answers permission requests with Denied.
+        /// Closes what runs (see Close), then launches the activity (the MainLauncher when null);
+        /// wait with WaitFor or Idle. deny answers permission requests with Denied.
         /// </summary>
         public static void Launch(Type activity = null, bool deny = false)
         {
             _ = Folder;
-            ArSdk.Recognition.Camera.HideMarker();
-            Device.Reset();
+            Close();
             Device.DenyPermissions = deny;
             MarkLog();
             if (activity == null)
@@ -78,8 +84,17 @@ namespace DalleVan.Tests
         public static bool Item(string id, int position) => After(Device.Item(Id(id), position));
         public static bool Page(string id, int n) => After(Device.Page(Id(id), n));
         public static bool Menu(string id) => After(Device.Menu(Id(id)));
-        public static void Back() => After(Invoke(Device.Back));
-        public static void Online(bool online) => After(Invoke(() => Device.SetOnline(online)));
+        public static void Back()
+        {
+            Device.Back();
+            Idle();
+        }
+
+        public static void Online(bool online)
+        {
+            Device.SetOnline(online);
+            Idle();
+        }
 
         /// <summary>What the screen shows (see Device.Screen).</summary>
         public static string Screen => Device.Screen();
@@ -89,12 +104,6 @@ namespace DalleVan.Tests
 
         /// <summary>Whether a device log line written since the last Launch or MarkLog contains the text.</summary>
         public static bool Logged(string text) => Device.Log.Skip(_logMark).Any(l => l.Contains(text));
-
-        private static bool Invoke(Action a)
-        {
-            a();
-            return true;
-        }
 
         private static bool After(bool done)
         {

@@ -17,8 +17,7 @@ namespace DalleVan.Tests
         /// <summary>The marker is taken away and the app closed, so no recognition or tracking runs on after a test.</summary>
         public void Dispose()
         {
-            Camera.HideMarker();
-            Device.Reset();
+            DeviceHarness.Close();
             Device.AvailableMemory = 1536L << 20;
         }
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Android.App;
 using Android.Content;
@@ -21,8 +20,7 @@ namespace DalleVan.Tests
 	{
 		static RecognitionRenderingTests ()
 		{
-			if (Device.Folder == null)
-				Device.Boot (typeof (RecognitionRenderingTests).Assembly, Path.Combine (Path.GetTempPath (), "dallevan-reco-tests"));
+			_ = DeviceHarness.Folder;
 		}
 
 		/// <summary>Records every SDK callback as a short line, as the app's recognition fragment receives them.</summary>

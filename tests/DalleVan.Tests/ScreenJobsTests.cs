@@ -15,7 +15,6 @@ namespace DalleVan.Tests
 
         private static MainTransacterActivity Open(int width = 1080, float density = 3f)
         {
-            ArSdk.Recognition.Camera.HideMarker();
             Device.ScreenWidth = width;
             Device.Density = density;
             DeviceHarness.Launch(typeof(MainTransacterActivity));
