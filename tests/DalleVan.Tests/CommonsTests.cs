@@ -233,6 +233,7 @@ namespace DalleVan.Tests
             var env = new Env();
             env.Db.Insert(new Marker { Id = 2, CrsId = "mk-0002", UpdateDate = new DateTime(2016, 1, 1) });
             env.Db.Insert(new Marker { Id = 3, CrsId = "mk-0003", UpdateDate = new DateTime(2030, 1, 1) });
+            env.Db.Insert(new Marker { Id = 4, CrsId = "mk-0004", UpdateDate = new DateTime(2030, 1, 1) });
             env.Db.Insert(new Marker { Id = 9, CrsId = "mk-gone", UpdateDate = new DateTime(2016, 1, 1) });
             env.Online = false;
             await env.Provider.SyncCloudMarkers(env, env);
@@ -243,7 +244,7 @@ namespace DalleVan.Tests
             await env.Provider.SyncCloudMarkers(env, env);
             Assert.Equal(new[] { "progress 0", "download mk-0001", "progress 0.5", "download mk-0002", "progress 1", "delete mk-gone", "progress 1" }, env.Log);
             var markers = env.Db.Table<Marker>().OrderBy(m => m.Id).ToList();
-            Assert.Equal(new[] { 1, 2, 3 }, markers.Select(m => m.Id));
+            Assert.Equal(new[] { 1, 2, 3, 4 }, markers.Select(m => m.Id));
             Assert.Equal(new DateTime(2017, 4, 2, 15, 0, 0), markers[1].UpdateDate);
             Assert.Equal("Teltador", env.Db.Find<Brand>(1).Name);
             Assert.Null(env.Db.Find<Brand>(2));

@@ -24,21 +24,21 @@ namespace DalleVan.Tests
         private static bool _started;
 
         /// <summary>Launches the app's AR screen (after one start-up that synced the markers) and shows the marker to the camera.</summary>
-        private static void ShowOnArScreen(string marker)
+        private static void ShowOnArScreen(string marker, int logoPattern = 0)
         {
             if (!_started)
                 DeviceHarness.StartUp();
             _started = true;
             DeviceHarness.Launch(typeof(MainTransacterActivity));
             DeviceHarness.Idle();
-            Show(marker);
+            Show(marker, logoPattern);
         }
 
         /// <summary>Shows the marker and waits until its content's button shows (or 3 s for one that has none).</summary>
-        private static void Show(string marker)
+        private static void Show(string marker, int logoPattern = 0)
         {
             DeviceHarness.MarkLog();
-            Camera.ShowMarker(marker);
+            Camera.ShowMarker(marker, logoPattern);
             Device.WaitFor(() => Device.Find(DeviceHarness.Id("modalViewExpandBtn")) != null && DeviceHarness.Logged("ShowModalView"), 3000);
             DeviceHarness.Idle(500);
         }
@@ -75,6 +75,21 @@ namespace DalleVan.Tests
             Device.AvailableMemory = 100L << 20;
             ShowOnArScreen("mk-0001");
             Assert.Contains("dialog: \"Memoria insufficiente\"", DeviceHarness.Screen);
+        }
+
+        [Fact]
+        public void J4_ArLogoInViewShowsItsPatternsContentWithItsSkin()
+        {
+            ShowOnArScreen("mk-0004", 104);
+            Assert.True(DeviceHarness.Logged("ARLogoFound: markerId = mk-0004 logoPattern = 104"));
+            Assert.True(DeviceHarness.Tap("modalViewExpandBtn"));
+            Assert.Equal("Offerta partner", Text("descriptionTitle"));
+            Assert.Contains("TextView \"Partner\"", DeviceHarness.Screen);
+
+            Camera.HideMarker();
+            Show("mk-0004", 999);
+            Assert.True(DeviceHarness.Logged("logoPattern = 999"));
+            Assert.False(Shown("modalViewExpandBtn"));
         }
 
         [Fact]

@@ -570,7 +570,7 @@ namespace DalleVan
             {
                 markerData = getMarkerData.Result;
 
-                Log.Error(DALTALOR_LOG_TAG, "MarkerData PatternCode: " + getMarkerData.Result.PatternInfo.PatternCode);
+                Log.Error(DALTALOR_LOG_TAG, "MarkerData PatternCode: " + getMarkerData.Result?.PatternInfo?.PatternCode);
             });
 		}
 

@@ -1,5 +1,5 @@
 // Stand-in for the device camera as the AR SDK's recognition engine sees it (Java side): the marker the
-// device's user holds in front of it, shown to every started recognition fragment.
+// device's user holds in front of it (with its AR logo, if it carries one), shown to every started recognition fragment.
 using System.Collections.Generic;
 
 namespace ArSdk.Recognition
@@ -12,13 +12,17 @@ namespace ArSdk.Recognition
 		/// <summary>The id of the marker in view, or null.</summary>
 		public static string Shown { get; private set; }
 
-		/// <summary>The device's user shows the marker with this id to the camera.</summary>
-		public static void ShowMarker (string id)
+		/// <summary>The AR logo pattern in view with the marker, or 0.</summary>
+		public static int Pattern { get; private set; }
+
+		/// <summary>The device's user shows the marker with this id to the camera, with its AR logo of this pattern when one is given.</summary>
+		public static void ShowMarker (string id, int pattern = 0)
 		{
 			HideMarker ();
 			Shown = id;
+			Pattern = pattern;
 			foreach (var e in Engines ())
-				e.See (id);
+				e.See (id, pattern);
 		}
 
 		/// <summary>The device's user takes the marker away.</summary>

@@ -2,6 +2,7 @@
 // kept on the device, one file of data and one marker file per marker in the app's files folder.
 using System;
 using System.IO;
+using System.Linq;
 using System.Text.Json;
 using Android.Content;
 using Android.Runtime;
@@ -40,7 +41,8 @@ namespace ArSdk.Recognition
 			if (!File.Exists (f))
 				return null;
 			var e = JsonSerializer.Deserialize<Entry> (File.ReadAllText (f));
-			return new Marker (e.id, e.customData, e.updateDate);
+			// The marker file's first line names the marker, then "arlogo" when it carries an AR logo.
+			return new Marker (e.id, e.customData, e.updateDate) { arLogoEnabled = File.ReadLines (Path.ChangeExtension (f, ".dat")).FirstOrDefault ()?.EndsWith (" arlogo") == true };
 		}
 	}
 }

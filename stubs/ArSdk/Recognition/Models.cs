@@ -29,6 +29,8 @@ namespace ArSdk.Recognition
 	{
 		public string id, customData;
 		public DateTime updateDate;
+		/// <summary>Whether the marker carries an AR logo (its marker file says so).</summary>
+		public bool arLogoEnabled;
 
 		public Marker (string id, string customData, DateTime updateDate)
 		{

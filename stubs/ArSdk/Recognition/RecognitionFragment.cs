@@ -33,7 +33,7 @@ namespace ArSdk.Recognition
 			active = true;
 			Camera.Attach (this);
 			if (Camera.Shown != null)
-				See (Camera.Shown);
+				See (Camera.Shown, Camera.Pattern);
 		}
 
 		public void stopRecognition ()
@@ -65,8 +65,11 @@ namespace ArSdk.Recognition
 		public bool enableTorch () => true;
 		public bool disableTorch () => false;
 
-		/// <summary>The camera sees a marker: found where the options say to look, or not found.</summary>
-		internal void See (string id)
+		/// <summary>
+		/// The camera sees a marker: found where the options say to look, or not found. A marker that carries an AR logo
+		/// is found with the logo enabled, and its logo, when in view, is reported by its pattern.
+		/// </summary>
+		internal void See (string id, int pattern)
 		{
 			var listener = requestedRecognitionCallback;
 			if (!active || listener == null)
@@ -90,9 +93,11 @@ namespace ArSdk.Recognition
 				listener.MarkerNotFound ();
 				return;
 			}
-			current = new ItemMarker (marker.id, marker.customData, false);
+			current = new ItemMarker (marker.id, marker.customData, marker.arLogoEnabled);
 			listener.MarkerFound (JNIEnv.ToManaged<Com.Teltador.AR.Recognition.Items.Marker> (current));
 			Found (marker, options);
+			if (marker.arLogoEnabled && pattern > 0)
+				listener.ARLogoFound (marker.id, pattern);
 		}
 
 		/// <summary>What follows a found marker; the rendering fragment loads its scene.</summary>
