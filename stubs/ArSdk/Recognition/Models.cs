@@ -63,11 +63,5 @@ namespace ArSdk.Recognition
 	public class MarkerSyncRequestData : Java.Lang.Object
 	{
 		public DateTime updateDate, lastAccessDate;
-
-		public MarkerSyncRequestData (DateTime updateDate, DateTime lastAccessDate)
-		{
-			this.updateDate = updateDate;
-			this.lastAccessDate = lastAccessDate;
-		}
 	}
 }

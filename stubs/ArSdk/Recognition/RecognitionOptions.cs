@@ -7,13 +7,11 @@ namespace ArSdk.Recognition
 	public class RecognitionOptions : Java.Lang.Object
 	{
 		public RecognitionStorage storage;
-		public RecognitionMode mode;
 		public CloudRecognitionInfo cloudInfo;
 
 		public RecognitionOptions (RecognitionStorage storage, RecognitionMode mode, CloudRecognitionInfo cloudInfo)
 		{
 			this.storage = storage;
-			this.mode = mode;
 			this.cloudInfo = cloudInfo;
 		}
 	}
@@ -40,12 +38,10 @@ namespace ArSdk.Recognition
 	public class CloudRecognitionInfo : Java.Lang.Object
 	{
 		public string requestUrl;
-		public string [] databases;
 
 		public CloudRecognitionInfo (string requestUrl, string [] databases)
 		{
 			this.requestUrl = requestUrl;
-			this.databases = databases;
 		}
 	}
 }

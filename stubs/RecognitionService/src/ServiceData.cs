@@ -58,15 +58,14 @@ namespace RecognitionService
     }
 
     /// <summary>
-    /// A marker of markers.json: the fields of the service's marker info, the pattern code the
-    /// camera recognises, and its marker file below the data folder.
+    /// A marker of markers.json: the fields of the service's marker info and its marker file
+    /// below the data folder.
     /// </summary>
     public class MarkerRecord
     {
         [JsonProperty("id")] public string Id { get; set; }
         [JsonProperty("name")] public string Name { get; set; }
         [JsonProperty("dbCode")] public string DatabaseCode { get; set; }
-        [JsonProperty("patternCode")] public int PatternCode { get; set; }
         [JsonProperty("width")] public double Width { get; set; }
         [JsonProperty("customData")] public string CustomData { get; set; }
         [JsonProperty("publishedFrom")] public DateTime? PublishedFrom { get; set; }
