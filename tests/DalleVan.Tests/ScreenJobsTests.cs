@@ -30,6 +30,7 @@ namespace DalleVan.Tests
         public void J7_TiltForcesTheVideoAngleOnPhoneAndTwoPane(int width, float density, int up, int down, int right, int left)
         {
             Open(width, density);
+            int mark = Device.Log.Length;
             int Angle(double pitch, double roll)
             {
                 Device.Tilt(pitch, roll);
@@ -41,7 +42,7 @@ namespace DalleVan.Tests
             DeviceHarness.Idle();
             DeviceHarness.Back();
             Assert.Equal(new[] { up, down, right, left }, new[] { first, Angle(-40, 0), Angle(10, 50), Angle(10, -50) });
-            Assert.True(DeviceHarness.Logged("video angle " + left));
+            Assert.Equal(new[] { up, down, right, left }.Select(a => "video angle " + a), Device.Log.Skip(mark).Where(l => l.StartsWith("video angle ")));
         }
 
         [Theory]

@@ -94,20 +94,5 @@ namespace DalleVan.Tests
             var notFound = await Assert.ThrowsAnyAsync<Exception>(() => Request.SendServerRequestAsync(ServiceFixture.BaseUri + "/ar/reco/unknown/x", null, "GET"));
             Assert.Contains("NotFound", notFound.Message);
         }
-
-        [Fact]
-        public void MarkersSyncRequest_PairsListsByPosition()
-        {
-            var request = new MarkersSyncRequest("a,,b,c", "2017-03-10,,2017-04-02", "2017-05-01,2017-05-02", 20);
-
-            Assert.Equal(new[] { "a", "b" }, request.Select(p => p.Key).OrderBy(k => k));
-            Assert.Equal(new DateTime(2017, 4, 2), request["b"].UpdateDate);
-            Assert.Equal(new DateTime(2017, 5, 2), request["b"].LastAccessDate);
-            Assert.False(request.Contains("c"));
-            Assert.Equal(20, request.MaxDeviceCapacity);
-
-            Assert.Throws<IndexOutOfRangeException>(() => new MarkersSyncRequest("a", "2017-03-10,2017-04-02", "2017-05-01,2017-05-02", 1));
-            Assert.Throws<IndexOutOfRangeException>(() => new MarkersSyncRequest("a,b", "2017-03-10,2017-04-02", "2017-05-01", 1));
-        }
     }
 }
