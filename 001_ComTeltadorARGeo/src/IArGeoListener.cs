@@ -8,15 +8,15 @@ namespace Com.Teltador.AR.Geo {
 	public partial interface IArGeoListener : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.geo']/interface[@name='IArGeoListener']/method[@name='onGeoElementClicked' and count(parameter)=1 and parameter[1][@type='com.teltador.ar.geo.GeoElement']]"
-		[Register ("onGeoElementClicked", "(Lcom/teltador/ar/geo/GeoElement;)V", "GetOnGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_Handler:Com.Teltador.AR.Geo.IArGeoListenerInvoker, Com.Teltador.AR.Geo")]
+		[Register ("onGeoElementClicked", "(Lcom/teltador/ar/geo/GeoElement;)V", "")]
 		void OnGeoElementClicked (global::Com.Teltador.AR.Geo.GeoElement p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.geo']/interface[@name='IArGeoListener']/method[@name='onGeolocationChanged' and count(parameter)=1 and parameter[1][@type='android.location.Location']]"
-		[Register ("onGeolocationChanged", "(Landroid/location/Location;)V", "GetOnGeolocationChanged_Landroid_location_Location_Handler:Com.Teltador.AR.Geo.IArGeoListenerInvoker, Com.Teltador.AR.Geo")]
+		[Register ("onGeolocationChanged", "(Landroid/location/Location;)V", "")]
 		void OnGeolocationChanged (global::Android.Locations.Location p0);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.geo']/interface[@name='IArGeoListener']/method[@name='onMapOrCameraClicked' and count(parameter)=0]"
-		[Register ("onMapOrCameraClicked", "()V", "GetOnMapOrCameraClickedHandler:Com.Teltador.AR.Geo.IArGeoListenerInvoker, Com.Teltador.AR.Geo")]
+		[Register ("onMapOrCameraClicked", "()V", "")]
 		void OnMapOrCameraClicked ();
 
 	}
@@ -35,11 +35,6 @@ namespace Com.Teltador.AR.Geo {
 		}
 
 		IntPtr class_ref;
-
-		public static IArGeoListener GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return global::Java.Lang.Object.GetObject<IArGeoListener> (handle, transfer);
-		}
 
 		static IntPtr Validate (IntPtr handle)
 		{
@@ -64,23 +59,6 @@ namespace Com.Teltador.AR.Geo {
 			JNIEnv.DeleteLocalRef (local_ref);
 		}
 
-		static Delegate cb_onGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_;
-#pragma warning disable 0169
-		static Delegate GetOnGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_Handler ()
-		{
-			if (cb_onGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_ == null)
-				cb_onGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_);
-			return cb_onGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_;
-		}
-
-		static void n_OnGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Teltador.AR.Geo.IArGeoListener __this = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Geo.IArGeoListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Teltador.AR.Geo.GeoElement p0 = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Geo.GeoElement> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.OnGeoElementClicked (p0);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_onGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_;
 		public unsafe void OnGeoElementClicked (global::Com.Teltador.AR.Geo.GeoElement p0)
 		{
@@ -91,23 +69,6 @@ namespace Com.Teltador.AR.Geo {
 			JNIEnv.CallVoidMethod (Handle, id_onGeoElementClicked_Lcom_teltador_ar_geo_GeoElement_, __args);
 		}
 
-		static Delegate cb_onGeolocationChanged_Landroid_location_Location_;
-#pragma warning disable 0169
-		static Delegate GetOnGeolocationChanged_Landroid_location_Location_Handler ()
-		{
-			if (cb_onGeolocationChanged_Landroid_location_Location_ == null)
-				cb_onGeolocationChanged_Landroid_location_Location_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnGeolocationChanged_Landroid_location_Location_);
-			return cb_onGeolocationChanged_Landroid_location_Location_;
-		}
-
-		static void n_OnGeolocationChanged_Landroid_location_Location_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Teltador.AR.Geo.IArGeoListener __this = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Geo.IArGeoListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Android.Locations.Location p0 = global::Java.Lang.Object.GetObject<global::Android.Locations.Location> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.OnGeolocationChanged (p0);
-		}
-#pragma warning restore 0169
-
 		IntPtr id_onGeolocationChanged_Landroid_location_Location_;
 		public unsafe void OnGeolocationChanged (global::Android.Locations.Location p0)
 		{
@@ -117,22 +78,6 @@ namespace Com.Teltador.AR.Geo {
 			__args [0] = new JValue (p0);
 			JNIEnv.CallVoidMethod (Handle, id_onGeolocationChanged_Landroid_location_Location_, __args);
 		}
-
-		static Delegate cb_onMapOrCameraClicked;
-#pragma warning disable 0169
-		static Delegate GetOnMapOrCameraClickedHandler ()
-		{
-			if (cb_onMapOrCameraClicked == null)
-				cb_onMapOrCameraClicked = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_OnMapOrCameraClicked);
-			return cb_onMapOrCameraClicked;
-		}
-
-		static void n_OnMapOrCameraClicked (IntPtr jnienv, IntPtr native__this)
-		{
-			global::Com.Teltador.AR.Geo.IArGeoListener __this = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Geo.IArGeoListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.OnMapOrCameraClicked ();
-		}
-#pragma warning restore 0169
 
 		IntPtr id_onMapOrCameraClicked;
 		public unsafe void OnMapOrCameraClicked ()
@@ -149,12 +94,6 @@ namespace Com.Teltador.AR.Geo {
 
 		public GeoElementClickedEventArgs (global::Com.Teltador.AR.Geo.GeoElement p0)
 		{
-			this.p0 = p0;
-		}
-
-		global::Com.Teltador.AR.Geo.GeoElement p0;
-		public global::Com.Teltador.AR.Geo.GeoElement P0 {
-			get { return p0; }
 		}
 	}
 
@@ -163,12 +102,6 @@ namespace Com.Teltador.AR.Geo {
 
 		public GeolocationChangedEventArgs (global::Android.Locations.Location p0)
 		{
-			this.p0 = p0;
-		}
-
-		global::Android.Locations.Location p0;
-		public global::Android.Locations.Location P0 {
-			get { return p0; }
 		}
 	}
 

@@ -19,9 +19,6 @@ namespace Com.Teltador.AR.Recognition {
 		[Register ("internetConnectionNeeded", "()V", "")]
 		void InternetConnectionNeeded ();
 
-		[Register ("markerEngineToUpdate", "(I)V", "")]
-		void MarkerEngineToUpdate (int p0);
-
 		[Register ("markerFound", "(Lcom/teltador/ar/recognition/items/Marker;)V", "")]
 		void MarkerFound (global::Com.Teltador.AR.Recognition.Items.Marker p0);
 
@@ -30,9 +27,6 @@ namespace Com.Teltador.AR.Recognition {
 
 		[Register ("markerTrackingLost", "(Ljava/lang/String;)V", "")]
 		void MarkerTrackingLost (string p0);
-
-		[Register ("similarMarkersFound", "([Ljava/lang/String;)V", "")]
-		void SimilarMarkersFound (string[] p0);
 	}
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.teltador.ar.recognition']/interface[@name='INetworkInfoProvider']"

@@ -39,25 +39,8 @@ namespace Com.Teltador.AR.Recognition
 			}
 		}
 
-		static Delegate cb_findMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_;
-#pragma warning disable 0169
-		static Delegate GetFindMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_Handler ()
-		{
-			if (cb_findMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_ == null)
-				cb_findMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_FindMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_);
-			return cb_findMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_;
-		}
-
-		static void n_FindMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Teltador.AR.Recognition.RecognitionManager __this = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Recognition.RecognitionManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Teltador.AR.Recognition.Data.Models.Marker p0 = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Recognition.Data.Models.Marker> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.FindMarkerCallback (p0);
-		}
-#pragma warning restore 0169
-
 		static IntPtr id_findMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_;
-		[Register ("findMarkerCallback", "(Lcom/teltador/ar/recognition/data/models/Marker;)V", "GetFindMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_Handler")]
+		[Register ("findMarkerCallback", "(Lcom/teltador/ar/recognition/data/models/Marker;)V", "")]
 		public virtual unsafe void FindMarkerCallback (global::Com.Teltador.AR.Recognition.Data.Models.Marker p0)
 		{
 			if (id_findMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_ == IntPtr.Zero)
@@ -73,27 +56,8 @@ namespace Com.Teltador.AR.Recognition
 			}
 		}
 
-		static Delegate cb_findSimilarMarkerCallback_arrayLjava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetFindSimilarMarkerCallback_arrayLjava_lang_String_Handler ()
-		{
-			if (cb_findSimilarMarkerCallback_arrayLjava_lang_String_ == null)
-				cb_findSimilarMarkerCallback_arrayLjava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_FindSimilarMarkerCallback_arrayLjava_lang_String_);
-			return cb_findSimilarMarkerCallback_arrayLjava_lang_String_;
-		}
-
-		static void n_FindSimilarMarkerCallback_arrayLjava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Teltador.AR.Recognition.RecognitionManager __this = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Recognition.RecognitionManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string[] p0 = (string[]) JNIEnv.GetArray (native_p0, JniHandleOwnership.DoNotTransfer, typeof (string));
-			__this.FindSimilarMarkerCallback (p0);
-			if (p0 != null)
-				JNIEnv.CopyArray (p0, native_p0);
-		}
-#pragma warning restore 0169
-
 		static IntPtr id_findSimilarMarkerCallback_arrayLjava_lang_String_;
-		[Register ("findSimilarMarkerCallback", "([Ljava/lang/String;)V", "GetFindSimilarMarkerCallback_arrayLjava_lang_String_Handler")]
+		[Register ("findSimilarMarkerCallback", "([Ljava/lang/String;)V", "")]
 		public virtual unsafe void FindSimilarMarkerCallback (string[] p0)
 		{
 			if (id_findSimilarMarkerCallback_arrayLjava_lang_String_ == IntPtr.Zero)
@@ -114,27 +78,8 @@ namespace Com.Teltador.AR.Recognition
 			}
 		}
 
-		static Delegate cb_getCameraParamCallback_arrayD;
-#pragma warning disable 0169
-		static Delegate GetGetCameraParamCallback_arrayDHandler ()
-		{
-			if (cb_getCameraParamCallback_arrayD == null)
-				cb_getCameraParamCallback_arrayD = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_GetCameraParamCallback_arrayD);
-			return cb_getCameraParamCallback_arrayD;
-		}
-
-		static void n_GetCameraParamCallback_arrayD (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Teltador.AR.Recognition.RecognitionManager __this = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Recognition.RecognitionManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			double[] p0 = (double[]) JNIEnv.GetArray (native_p0, JniHandleOwnership.DoNotTransfer, typeof (double));
-			__this.GetCameraParamCallback (p0);
-			if (p0 != null)
-				JNIEnv.CopyArray (p0, native_p0);
-		}
-#pragma warning restore 0169
-
 		static IntPtr id_getCameraParamCallback_arrayD;
-		[Register ("getCameraParamCallback", "([D)V", "GetGetCameraParamCallback_arrayDHandler")]
+		[Register ("getCameraParamCallback", "([D)V", "")]
 		public virtual unsafe void GetCameraParamCallback (double[] p0)
 		{
 			if (id_getCameraParamCallback_arrayD == IntPtr.Zero)
@@ -155,25 +100,8 @@ namespace Com.Teltador.AR.Recognition
 			}
 		}
 
-		static Delegate cb_getMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_;
-#pragma warning disable 0169
-		static Delegate GetGetMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_Handler ()
-		{
-			if (cb_getMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_ == null)
-				cb_getMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_GetMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_);
-			return cb_getMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_;
-		}
-
-		static void n_GetMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Teltador.AR.Recognition.RecognitionManager __this = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Recognition.RecognitionManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Com.Teltador.AR.Recognition.Data.Models.Marker p0 = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Recognition.Data.Models.Marker> (native_p0, JniHandleOwnership.DoNotTransfer);
-			__this.GetMarkerCallback (p0);
-		}
-#pragma warning restore 0169
-
 		static IntPtr id_getMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_;
-		[Register ("getMarkerCallback", "(Lcom/teltador/ar/recognition/data/models/Marker;)V", "GetGetMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_Handler")]
+		[Register ("getMarkerCallback", "(Lcom/teltador/ar/recognition/data/models/Marker;)V", "")]
 		public virtual unsafe void GetMarkerCallback (global::Com.Teltador.AR.Recognition.Data.Models.Marker p0)
 		{
 			if (id_getMarkerCallback_Lcom_teltador_ar_recognition_data_models_Marker_ == IntPtr.Zero)
@@ -189,25 +117,8 @@ namespace Com.Teltador.AR.Recognition
 			}
 		}
 
-		static Delegate cb_isConnectionAvailable_Landroid_content_Context_;
-#pragma warning disable 0169
-		static Delegate GetIsConnectionAvailable_Landroid_content_Context_Handler ()
-		{
-			if (cb_isConnectionAvailable_Landroid_content_Context_ == null)
-				cb_isConnectionAvailable_Landroid_content_Context_ = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr, bool>) n_IsConnectionAvailable_Landroid_content_Context_);
-			return cb_isConnectionAvailable_Landroid_content_Context_;
-		}
-
-		static bool n_IsConnectionAvailable_Landroid_content_Context_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			global::Com.Teltador.AR.Recognition.RecognitionManager __this = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Recognition.RecognitionManager> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Android.Content.Context p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
-			return __this.IsConnectionAvailable (p0);
-		}
-#pragma warning restore 0169
-
 		static IntPtr id_isConnectionAvailable_Landroid_content_Context_;
-		[Register ("isConnectionAvailable", "(Landroid/content/Context;)Z", "GetIsConnectionAvailable_Landroid_content_Context_Handler")]
+		[Register ("isConnectionAvailable", "(Landroid/content/Context;)Z", "")]
 		public virtual unsafe bool IsConnectionAvailable (global::Android.Content.Context p0)
 		{
 			if (id_isConnectionAvailable_Landroid_content_Context_ == IntPtr.Zero)

@@ -81,11 +81,6 @@ namespace DalleVan
 
 		public partial class String
 		{
-			public const int action_settings = 0x7f090000;
-			public const int app_name = 0x7f090001;
-			public const int buy = 0x7f090002;
-			public const int discover_more = 0x7f090003;
-			public const int dont_show_again = 0x7f090004;
 			public const int helpText1 = 0x7f090005;
 			public const int helpText2 = 0x7f090006;
 			public const int helpText3 = 0x7f090007;
@@ -95,11 +90,6 @@ namespace DalleVan
 			public const int start = 0x7f09000b;
 			public const int too_much_ram = 0x7f09000c;
 			public const int too_much_ram_title = 0x7f09000d;
-		}
-
-		public partial class Style
-		{
-			public const int AppTheme = 0x7f0a0000;
 		}
 
 		public partial class Id

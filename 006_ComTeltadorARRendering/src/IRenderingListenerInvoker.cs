@@ -434,61 +434,6 @@ namespace Com.Teltador.AR.Rendering {
 			JNIEnv.DeleteLocalRef (native_p0);
 		}
 
-		static Delegate cb_markerEngineToUpdate_I;
-#pragma warning disable 0169
-		static Delegate GetMarkerEngineToUpdate_IHandler ()
-		{
-			if (cb_markerEngineToUpdate_I == null)
-				cb_markerEngineToUpdate_I = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, int>) n_MarkerEngineToUpdate_I);
-			return cb_markerEngineToUpdate_I;
-		}
-
-		static void n_MarkerEngineToUpdate_I (IntPtr jnienv, IntPtr native__this, int p0)
-		{
-			IRenderingListener __this = global::Java.Lang.Object.GetObject<IRenderingListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			__this.MarkerEngineToUpdate (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_markerEngineToUpdate_I;
-		public unsafe void MarkerEngineToUpdate (int p0)
-		{
-			if (id_markerEngineToUpdate_I == IntPtr.Zero)
-				id_markerEngineToUpdate_I = JNIEnv.GetMethodID (class_ref, "markerEngineToUpdate", "(I)V");
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (p0);
-			JNIEnv.CallVoidMethod  (Handle, id_markerEngineToUpdate_I, __args);
-		}
-
-		static Delegate cb_similarMarkersFound_arrayLjava_lang_String_;
-#pragma warning disable 0169
-		static Delegate GetSimilarMarkersFound_arrayLjava_lang_String_Handler ()
-		{
-			if (cb_similarMarkersFound_arrayLjava_lang_String_ == null)
-				cb_similarMarkersFound_arrayLjava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SimilarMarkersFound_arrayLjava_lang_String_);
-			return cb_similarMarkersFound_arrayLjava_lang_String_;
-		}
-
-		static void n_SimilarMarkersFound_arrayLjava_lang_String_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
-		{
-			IRenderingListener __this = global::Java.Lang.Object.GetObject<IRenderingListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			string[] p0 = (string[]) JNIEnv.GetArray (native_p0, JniHandleOwnership.DoNotTransfer, typeof (string));
-			__this.SimilarMarkersFound (p0);
-		}
-#pragma warning restore 0169
-
-		IntPtr id_similarMarkersFound_arrayLjava_lang_String_;
-		public unsafe void SimilarMarkersFound (string[] p0)
-		{
-			if (id_similarMarkersFound_arrayLjava_lang_String_ == IntPtr.Zero)
-				id_similarMarkersFound_arrayLjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "similarMarkersFound", "([Ljava/lang/String;)V");
-			IntPtr native_p0 = JNIEnv.NewArray (p0);
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (native_p0);
-			JNIEnv.CallVoidMethod  (Handle, id_similarMarkersFound_arrayLjava_lang_String_, __args);
-			JNIEnv.DeleteLocalRef (native_p0);
-		}
-
 		static Delegate cb_isConnectionAvailable_Landroid_content_Context_;
 #pragma warning disable 0169
 		static Delegate GetIsConnectionAvailable_Landroid_content_Context_Handler ()

@@ -253,7 +253,7 @@ namespace DalleVan.Tests
         public async Task NearGeoContents_OnlineFromTheCloud_OfflineFromStorageByDistance()
         {
             var env = new Env();
-            var here = new GeoLocation(44.6472, 10.9253);
+            var here = new GeoLocation { Latitude = 44.6472, Longitude = 10.9253 };
             var near = await env.Provider.GetNearGeoContents(here, 1000, 1);
             Assert.Equal(new[] { 1, 2 }, near.Select(c => c.Id).OrderBy(id => id));
             Assert.IsType<InfoContent>(near[0]);

@@ -27,11 +27,9 @@ namespace DalleVan.Tests
 			public void CloudMarkerNotFound () => Calls.Add ("cloud-not-found");
 			public void ExecutingCloudSearch () => Calls.Add ("cloud-search");
 			public void InternetConnectionNeeded () => Calls.Add ("internet");
-			public void MarkerEngineToUpdate (int p0) => Calls.Add ("engine");
 			public void MarkerFound (Com.Teltador.AR.Recognition.Items.Marker p0) => Calls.Add ("found " + p0.Id + " " + p0.CustomData);
 			public void MarkerNotFound () => Calls.Add ("not-found");
 			public void MarkerTrackingLost (string p0) => Calls.Add ("lost " + p0);
-			public void SimilarMarkersFound (string [] p0) => Calls.Add ("similar");
 			public bool IsConnectionAvailable (Context p0) => true;
 			public void ArEventHandler (string p0, RenderingManager.ArEventType p1, string p2) => Calls.Add ("event");
 			public void SceneEngineToUpdate () => Calls.Add ("scene-engine");

@@ -24,29 +24,9 @@ namespace Com.Teltador.AR.Recognition.Data {
 
 		protected LocalRecognitionService (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		static Delegate cb_deleteMarkers_Landroid_content_Context_arrayLjava_lang_String_Z;
-#pragma warning disable 0169
-		static Delegate GetDeleteMarkers_Landroid_content_Context_arrayLjava_lang_String_ZHandler ()
-		{
-			if (cb_deleteMarkers_Landroid_content_Context_arrayLjava_lang_String_Z == null)
-				cb_deleteMarkers_Landroid_content_Context_arrayLjava_lang_String_Z = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr, bool>) n_DeleteMarkers_Landroid_content_Context_arrayLjava_lang_String_Z);
-			return cb_deleteMarkers_Landroid_content_Context_arrayLjava_lang_String_Z;
-		}
-
-		static void n_DeleteMarkers_Landroid_content_Context_arrayLjava_lang_String_Z (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, bool p2)
-		{
-			global::Com.Teltador.AR.Recognition.Data.LocalRecognitionService __this = global::Java.Lang.Object.GetObject<global::Com.Teltador.AR.Recognition.Data.LocalRecognitionService> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Android.Content.Context p0 = global::Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
-			string[] p1 = (string[]) JNIEnv.GetArray (native_p1, JniHandleOwnership.DoNotTransfer, typeof (string));
-			__this.DeleteMarkers (p0, p1, p2);
-			if (p1 != null)
-				JNIEnv.CopyArray (p1, native_p1);
-		}
-#pragma warning restore 0169
-
 		static IntPtr id_deleteMarkers_Landroid_content_Context_arrayLjava_lang_String_Z;
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.recognition.data']/class[@name='LocalRecognitionService']/method[@name='deleteMarkers' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='java.lang.String[]'] and parameter[3][@type='boolean']]"
-		[Register ("deleteMarkers", "(Landroid/content/Context;[Ljava/lang/String;Z)V", "GetDeleteMarkers_Landroid_content_Context_arrayLjava_lang_String_ZHandler")]
+		[Register ("deleteMarkers", "(Landroid/content/Context;[Ljava/lang/String;Z)V", "")]
 		public virtual unsafe void DeleteMarkers (global::Android.Content.Context p0, string[] p1, bool p2)
 		{
 			if (id_deleteMarkers_Landroid_content_Context_arrayLjava_lang_String_Z == IntPtr.Zero)

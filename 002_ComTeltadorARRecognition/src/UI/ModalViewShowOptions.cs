@@ -45,18 +45,8 @@ namespace Com.Teltador.UI {
 			}
 		}
 
-		static IntPtr id_isClosable;
 		static IntPtr id_setClosable_Z;
 		public unsafe bool Closable {
-			[Register ("isClosable", "()Z", "")]
-			get {
-				if (id_isClosable == IntPtr.Zero)
-					id_isClosable = JNIEnv.GetMethodID (class_ref, "isClosable", "()Z");
-				try {
-					return JNIEnv.CallBooleanMethod  (Handle, id_isClosable);
-				} finally {
-				}
-			}
 			[Register ("setClosable", "(Z)V", "")]
 			set {
 				if (id_setClosable_Z == IntPtr.Zero)

@@ -4,11 +4,5 @@ namespace GartaTo.Models
     {
         public double Latitude { get; set; }
         public double Longitude { get; set; }
-
-        public GeoLocation(double latitude, double longitude)
-        {
-            Latitude = latitude;
-            Longitude = longitude;
-        }
     }
 }

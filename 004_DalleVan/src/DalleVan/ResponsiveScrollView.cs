@@ -14,7 +14,6 @@ namespace DalleVan
         /// </summary>
         public interface OnEndScrollListener
         {
-            void OnEndScroll();
         }
 
         public ResponsiveScrollView(Context context, IAttributeSet attrs) : base(context, attrs)

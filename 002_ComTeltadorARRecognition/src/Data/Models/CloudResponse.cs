@@ -23,33 +23,5 @@ namespace Com.Teltador.AR.Recognition.Data.Models {
 		}
 
 		internal CloudResponse (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
-		static IntPtr id_getCode;
-		public unsafe int Code {
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.recognition.data.models']/class[@name='CloudResponse']/method[@name='getCode' and count(parameter)=0]"
-			[Register ("getCode", "()I", "")]
-			get {
-				if (id_getCode == IntPtr.Zero)
-					id_getCode = JNIEnv.GetMethodID (class_ref, "getCode", "()I");
-				try {
-					return JNIEnv.CallIntMethod  (Handle, id_getCode);
-				} finally {
-				}
-			}
-		}
-
-		static IntPtr id_getData;
-		public unsafe global::Org.Json.JSONObject Data {
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.recognition.data.models']/class[@name='CloudResponse']/method[@name='getData' and count(parameter)=0]"
-			[Register ("getData", "()Lorg/json/JSONObject;", "")]
-			get {
-				if (id_getData == IntPtr.Zero)
-					id_getData = JNIEnv.GetMethodID (class_ref, "getData", "()Lorg/json/JSONObject;");
-				try {
-					return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallObjectMethod  (Handle, id_getData), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
-			}
-		}
 	}
 }

@@ -37,19 +37,5 @@ namespace Com.Teltador.AR.Recognition.Data.Models {
 				}
 			}
 		}
-
-		static IntPtr id_getId;
-		public unsafe string Id {
-			// Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.recognition.data.models']/class[@name='Marker']/method[@name='getId' and count(parameter)=0]"
-			[Register ("getId", "()Ljava/lang/String;", "")]
-			get {
-				if (id_getId == IntPtr.Zero)
-					id_getId = JNIEnv.GetMethodID (class_ref, "getId", "()Ljava/lang/String;");
-				try {
-					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getId), JniHandleOwnership.TransferLocalRef);
-				} finally {
-				}
-			}
-		}
 	}
 }

@@ -9,11 +9,8 @@ namespace DalleVan.BitmapUtil
     /// </summary>
     public class BitmapCache
     {
-        private string _cacheDir;
-
         private BitmapCache(string cacheDir)
         {
-            _cacheDir = cacheDir;
         }
 
         /// <summary>
