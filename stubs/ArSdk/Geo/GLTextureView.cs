@@ -35,7 +35,7 @@ namespace ArSdk.Geo
 			public void destroySurface (IEGL10 egl, EGLDisplay display, EGLSurface surface) { }
 		}
 
-		public const int RENDERMODE_WHEN_DIRTY = 0, RENDERMODE_CONTINUOUSLY = 1;
+		public const int RENDERMODE_CONTINUOUSLY = 1;
 
 		readonly IEGL10 egl = new Egl ();
 		readonly EGLDisplay display = new EGLDisplay ();

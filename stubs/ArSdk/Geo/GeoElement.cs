@@ -8,12 +8,11 @@ namespace ArSdk.Geo
 	public class GeoElement : Java.Lang.Object
 	{
 		public Location location;
-		public string id, name;
+		public string name;
 
 		public GeoElement (Location location, string id, string name)
 		{
 			this.location = location;
-			this.id = id;
 			this.name = name;
 		}
 	}

@@ -92,11 +92,10 @@ namespace ArSdk.Rendering
 	[JavaClass ("com/teltador/ar/rendering/RenderingNativeWrapper")]
 	public class RenderingNativeWrapper : Java.Lang.Object
 	{
-		/// <summary>Whether videos may float out of their marker; the angle forced on videos (-1 until one is forced).</summary>
-		public static bool FloatingVideo { get; private set; }
+		/// <summary>The angle forced on videos (-1 until one is forced).</summary>
 		public static int VideoAngle { get; private set; } = -1;
 
-		public static void enableFloatingVideo (bool enable) => FloatingVideo = enable;
+		public static void enableFloatingVideo (bool enable) { }
 
 		public static void forceVideoAngle (int angle)
 		{
