@@ -55,8 +55,8 @@ namespace Android.Runtime
 					try { types = a.GetTypes (); } catch (ReflectionTypeLoadException e) { types = e.Types.Where (t => t != null).ToArray (); }
 					foreach (var t in types) {
 						var j = t.GetCustomAttribute<JavaClassAttribute> (false);
-						if (j != null)
-							jt [j.JniName] = t;
+						if (j != null && !jt.TryAdd (j.JniName, t))
+							throw new InvalidOperationException ($"JNI name {j.JniName} is claimed by both {jt [j.JniName]} and {t}");
 						var r = t.GetCustomAttribute<RegisterAttribute> (false);
 						if (r != null && (!bt.TryGetValue (r.Name, out var old) || old.Name.EndsWith ("Invoker")))
 							bt [r.Name] = t;
