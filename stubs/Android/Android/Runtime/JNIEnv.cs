@@ -341,11 +341,7 @@ namespace Android.Runtime
 
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => Invoke (jobject, jmethod, parms, false);
 		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => As<bool> (Invoke (jobject, jmethod, parms, false));
-		public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => As<sbyte> (Invoke (jobject, jmethod, parms, false));
-		public static unsafe char CallCharMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => As<char> (Invoke (jobject, jmethod, parms, false));
-		public static unsafe short CallShortMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => As<short> (Invoke (jobject, jmethod, parms, false));
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => As<int> (Invoke (jobject, jmethod, parms, false));
-		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => As<long> (Invoke (jobject, jmethod, parms, false));
 		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => As<float> (Invoke (jobject, jmethod, parms, false));
 		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => As<double> (Invoke (jobject, jmethod, parms, false));
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => ResultHandle (Invoke (jobject, jmethod, parms, false));
@@ -353,7 +349,6 @@ namespace Android.Runtime
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => Invoke (jobject, jmethod, parms, false);
 		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => As<bool> (Invoke (jobject, jmethod, parms, false));
 		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => As<int> (Invoke (jobject, jmethod, parms, false));
-		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => As<long> (Invoke (jobject, jmethod, parms, false));
 		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => As<float> (Invoke (jobject, jmethod, parms, false));
 		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => As<double> (Invoke (jobject, jmethod, parms, false));
 		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, JValue* parms) => ResultHandle (Invoke (jobject, jmethod, parms, false));
@@ -361,31 +356,22 @@ namespace Android.Runtime
 		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => Invoke (jclass, jmethod, parms, true);
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => As<bool> (Invoke (jclass, jmethod, parms, true));
 		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => As<int> (Invoke (jclass, jmethod, parms, true));
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => As<long> (Invoke (jclass, jmethod, parms, true));
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => As<float> (Invoke (jclass, jmethod, parms, true));
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => As<double> (Invoke (jclass, jmethod, parms, true));
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, JValue* parms) => ResultHandle (Invoke (jclass, jmethod, parms, true));
 
 		public static unsafe void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) CallVoidMethod (jobject, jmethod, p); }
 		public static unsafe bool CallBooleanMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallBooleanMethod (jobject, jmethod, p); }
 		public static unsafe int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallIntMethod (jobject, jmethod, p); }
-		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallLongMethod (jobject, jmethod, p); }
 		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallFloatMethod (jobject, jmethod, p); }
 		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallDoubleMethod (jobject, jmethod, p); }
 		public static unsafe IntPtr CallObjectMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallObjectMethod (jobject, jmethod, p); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) CallNonvirtualVoidMethod (jobject, jclass, jmethod, p); }
 		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallNonvirtualBooleanMethod (jobject, jclass, jmethod, p); }
 		public static unsafe int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallNonvirtualIntMethod (jobject, jclass, jmethod, p); }
-		public static unsafe long CallNonvirtualLongMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallNonvirtualLongMethod (jobject, jclass, jmethod, p); }
 		public static unsafe float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallNonvirtualFloatMethod (jobject, jclass, jmethod, p); }
 		public static unsafe double CallNonvirtualDoubleMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallNonvirtualDoubleMethod (jobject, jclass, jmethod, p); }
 		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallNonvirtualObjectMethod (jobject, jclass, jmethod, p); }
-		public static unsafe void CallStaticVoidMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) CallStaticVoidMethod (jclass, jmethod, p); }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallStaticBooleanMethod (jclass, jmethod, p); }
 		public static unsafe int CallStaticIntMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallStaticIntMethod (jclass, jmethod, p); }
-		public static unsafe long CallStaticLongMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallStaticLongMethod (jclass, jmethod, p); }
-		public static unsafe float CallStaticFloatMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallStaticFloatMethod (jclass, jmethod, p); }
-		public static unsafe double CallStaticDoubleMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallStaticDoubleMethod (jclass, jmethod, p); }
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr jmethod, params JValue [] parms) { fixed (JValue* p = parms) return CallStaticObjectMethod (jclass, jmethod, p); }
 
 		// ---- fields ----
@@ -410,30 +396,17 @@ namespace Android.Runtime
 		}
 
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr jfieldID) => ResultHandle (GetFieldValue (jobject, jfieldID, false));
-		public static bool GetBooleanField (IntPtr jobject, IntPtr jfieldID) => As<bool> (GetFieldValue (jobject, jfieldID, false));
 		public static int GetIntField (IntPtr jobject, IntPtr jfieldID) => As<int> (GetFieldValue (jobject, jfieldID, false));
-		public static long GetLongField (IntPtr jobject, IntPtr jfieldID) => As<long> (GetFieldValue (jobject, jfieldID, false));
 		public static float GetFloatField (IntPtr jobject, IntPtr jfieldID) => As<float> (GetFieldValue (jobject, jfieldID, false));
 		public static double GetDoubleField (IntPtr jobject, IntPtr jfieldID) => As<double> (GetFieldValue (jobject, jfieldID, false));
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr jfieldID) => ResultHandle (GetFieldValue (jclass, jfieldID, true));
-		public static bool GetStaticBooleanField (IntPtr jclass, IntPtr jfieldID) => As<bool> (GetFieldValue (jclass, jfieldID, true));
 		public static int GetStaticIntField (IntPtr jclass, IntPtr jfieldID) => As<int> (GetFieldValue (jclass, jfieldID, true));
-		public static long GetStaticLongField (IntPtr jclass, IntPtr jfieldID) => As<long> (GetFieldValue (jclass, jfieldID, true));
-		public static float GetStaticFloatField (IntPtr jclass, IntPtr jfieldID) => As<float> (GetFieldValue (jclass, jfieldID, true));
-		public static double GetStaticDoubleField (IntPtr jclass, IntPtr jfieldID) => As<double> (GetFieldValue (jclass, jfieldID, true));
 
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, IntPtr val) => SetFieldValue (jobject, jfieldID, false, val);
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, bool val) => SetFieldValue (jobject, jfieldID, false, val);
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, int val) => SetFieldValue (jobject, jfieldID, false, val);
-		public static void SetField (IntPtr jobject, IntPtr jfieldID, long val) => SetFieldValue (jobject, jfieldID, false, val);
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, float val) => SetFieldValue (jobject, jfieldID, false, val);
 		public static void SetField (IntPtr jobject, IntPtr jfieldID, double val) => SetFieldValue (jobject, jfieldID, false, val);
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, IntPtr val) => SetFieldValue (jclass, jfieldID, true, val);
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, bool val) => SetFieldValue (jclass, jfieldID, true, val);
 		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, int val) => SetFieldValue (jclass, jfieldID, true, val);
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, long val) => SetFieldValue (jclass, jfieldID, true, val);
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, float val) => SetFieldValue (jclass, jfieldID, true, val);
-		public static void SetStaticField (IntPtr jclass, IntPtr jfieldID, double val) => SetFieldValue (jclass, jfieldID, true, val);
 
 		// ---- instances ----
 

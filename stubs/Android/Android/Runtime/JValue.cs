@@ -18,9 +18,6 @@ namespace Android.Runtime
 		[FieldOffset (0)] internal IntPtr l;
 
 		public JValue (bool value) : this () { z = (byte) (value ? 1 : 0); }
-		public JValue (sbyte value) : this () { b = value; }
-		public JValue (char value) : this () { c = value; }
-		public JValue (short value) : this () { s = value; }
 		public JValue (int value) : this () { i = value; }
 		public JValue (long value) : this () { j = value; }
 		public JValue (float value) : this () { f = value; }

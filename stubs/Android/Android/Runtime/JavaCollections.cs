@@ -15,7 +15,6 @@ namespace Android.Runtime
 
 		public JavaList () { items = new ArrayList (); }
 		public JavaList (IEnumerable items) : this () { foreach (var i in items) Add (JNIEnv.ToJava (i)); }
-		public JavaList (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { items = (IList) JNIEnv.FromHandle (handle); }
 
 		public object this [int index] { get => items [index]; set => items [index] = value; }
 		public int Count => items.Count;
@@ -32,8 +31,6 @@ namespace Android.Runtime
 		public void RemoveAt (int index) => items.RemoveAt (index);
 		public void CopyTo (Array array, int index) => items.CopyTo (array, index);
 		public IEnumerator GetEnumerator () => items.GetEnumerator ();
-
-		public static IntPtr ToLocalJniHandle (IList items) => items == null ? IntPtr.Zero : items is JavaList j ? j.Handle : new JavaList (items).Handle;
 	}
 
 	public class JavaList<T> : JavaList
@@ -62,7 +59,6 @@ namespace Android.Runtime
 
 		public JavaDictionary () { items = new Hashtable (); }
 		public JavaDictionary (IDictionary items) : this () { foreach (DictionaryEntry e in items) Add (JNIEnv.ToJava (e.Key), JNIEnv.ToJava (e.Value)); }
-		public JavaDictionary (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { items = (IDictionary) JNIEnv.FromHandle (handle); }
 
 		public object this [object key] { get => items [key]; set => items [key] = value; }
 		public ICollection Keys => items.Keys;
@@ -108,29 +104,8 @@ namespace Android.Runtime
 		}
 	}
 
-	/// <summary>java.util.HashSet: holds Java-side values.</summary>
-	public class JavaSet : Java.Lang.Object, ICollection
-	{
-		readonly ICollection items;
-
-		public JavaSet () { items = new SetOf (); }
-		public JavaSet (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { items = (ICollection) JNIEnv.FromHandle (handle); }
-
-		public int Count => items.Count;
-		public bool IsSynchronized => false;
-		public object SyncRoot => items;
-		public void Add (object item) => ((SetOf) items).Add (item);
-		public bool Contains (object item) => items.Cast<object> ().Contains (item);
-		public void CopyTo (Array array, int index) => items.CopyTo (array, index);
-		public IEnumerator GetEnumerator () => items.GetEnumerator ();
-
-		sealed class SetOf : HashSet<object>, ICollection
-		{
-			bool ICollection.IsSynchronized => false;
-			object ICollection.SyncRoot => this;
-			void ICollection.CopyTo (Array array, int index) { foreach (var i in this) array.SetValue (i, index++); }
-		}
-	}
+	/// <summary>java.util.HashSet (a binding only names the type).</summary>
+	public class JavaSet : Java.Lang.Object { }
 
 	public static class CharSequence
 	{
