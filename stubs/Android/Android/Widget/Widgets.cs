@@ -19,8 +19,6 @@ namespace Android.Widget
 	{
 		public FrameLayout (Context context) : base (context) { }
 		public FrameLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public FrameLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		protected FrameLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		internal override ViewGroup.LayoutParams GenerateLayoutParams (int width, int height) => new LayoutParams (width, height);
 
 		public new class LayoutParams : MarginLayoutParams
@@ -38,16 +36,12 @@ namespace Android.Widget
 	{
 		public LinearLayout (Context context) : base (context) { }
 		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public Orientation Orientation { get; set; }
 		internal override ViewGroup.LayoutParams GenerateLayoutParams (int width, int height) => new LayoutParams (width, height);
 
 		public new class LayoutParams : MarginLayoutParams
 		{
 			public LayoutParams (int width, int height) : base (width, height) { }
-			public LayoutParams (int width, int height, float weight) : base (width, height) { Weight = weight; }
-			public float Weight { get; set; }
-			public GravityFlags Gravity { get; set; }
 		}
 	}
 
@@ -58,7 +52,6 @@ namespace Android.Widget
 	{
 		public RelativeLayout (Context context) : base (context) { }
 		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public RelativeLayout (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		protected RelativeLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		internal override ViewGroup.LayoutParams GenerateLayoutParams (int width, int height) => new LayoutParams (width, height);
 
@@ -78,30 +71,14 @@ namespace Android.Widget
 	[Register ("android/widget/ScrollView", DoNotGenerateAcw = true)]
 	public class ScrollView : FrameLayout
 	{
-		public ScrollView (Context context) : base (context) { }
 		public ScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public int ScrollY { get; private set; }
-		public bool FullScroll (FocusSearchDirection direction)
-		{
-			ScrollY = direction == FocusSearchDirection.Up ? 0 : GetChildAt (0)?.Height ?? 0;
-			return true;
-		}
-		public void ScrollTo (int x, int y) => ScrollY = y;
+		public bool FullScroll (FocusSearchDirection direction) => true;
 	}
 
 	public class HorizontalScrollView : FrameLayout
 	{
-		public HorizontalScrollView (Context context) : base (context) { }
 		public HorizontalScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public int ScrollX { get; private set; }
-		public void ScrollTo (int x, int y) => ScrollX = x;
-		public void SmoothScrollTo (int x, int y) => ScrollX = x;
-		public void SmoothScrollBy (int dx, int dy) => ScrollX += dx;
-		public bool FullScroll (FocusSearchDirection direction)
-		{
-			ScrollX = direction == FocusSearchDirection.Left ? 0 : GetChildAt (0)?.Width ?? 0;
-			return true;
-		}
+		public void SmoothScrollBy (int dx, int dy) { }
 	}
 
 	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
@@ -109,34 +86,22 @@ namespace Android.Widget
 	{
 		public TextView (Context context) : base (context) { }
 		public TextView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public TextView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public string Text { get; set; } = "";
-		public Java.Lang.ICharSequence TextFormatted {
-			get => new Java.Lang.String (Text);
-			set => Text = value?.ToString () ?? "";
-		}
-		public string Hint { get; set; }
 		public Typeface Typeface { get; set; }
 		public PaintFlags PaintFlags { get; set; }
 		public float TextSize { get; set; } = 14;
 		public Color CurrentTextColor { get; private set; } = Color.Black;
-		public GravityFlags Gravity { get; set; }
 
 		public void SetText (int resid) => Text = Resources.GetString (resid);
 		public void SetText (string text, BufferType type) => Text = text ?? "";
-		public void SetText (Java.Lang.ICharSequence text, BufferType type) => TextFormatted = text;
 		public void SetTextColor (Color color) => CurrentTextColor = color;
-		public void SetTextSize (ComplexUnitType unit, float size) => TextSize = size;
-		public void SetTypeface (Typeface tf, TypefaceStyle style) => Typeface = tf;
 
 		internal override void Inflated (IAttributeSet attrs)
 		{
 			var text = attrs.GetAttributeValue (LayoutInflater.AndroidNamespace, "text");
 			if (text != null)
 				Text = Content.Res.Resources.Resolve (text);
-			Hint = Content.Res.Resources.Resolve (attrs.GetAttributeValue (LayoutInflater.AndroidNamespace, "hint"));
 		}
 
 		internal override string Describe () => "\"" + Text + "\"";
@@ -150,22 +115,6 @@ namespace Android.Widget
 	{
 		public Button (Context context) : base (context) { }
 		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		protected Button (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-
-	public class EditText : TextView
-	{
-		public EditText (Context context) : base (context) { }
-		public EditText (Context context, IAttributeSet attrs) : base (context, attrs) { }
-	}
-
-	public class CheckBox : Button
-	{
-		public CheckBox (Context context) : base (context) { }
-		public CheckBox (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public bool Checked { get; set; }
-		public override bool PerformClick () { Checked = !Checked; return base.PerformClick (); }
-		internal override string Describe () => (Checked ? "[x] " : "[ ] ") + base.Describe ();
 	}
 
 	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
@@ -174,16 +123,13 @@ namespace Android.Widget
 		public ImageView (Context context) : base (context) { }
 		public ImageView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public ImageView (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		protected ImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Drawable Drawable { get; private set; }
-		ScaleType scaleType = ScaleType.FitCenter;
 
 		public virtual void SetImageResource (int resId) => Drawable = Resources.GetDrawable (resId);
 		public virtual void SetImageBitmap (Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable (bm);
 		public virtual void SetImageDrawable (Drawable drawable) => Drawable = drawable;
-		public void SetScaleType (ScaleType scaleType) => this.scaleType = scaleType;
-		public ScaleType GetScaleType () => scaleType;
+		public void SetScaleType (ScaleType scaleType) { }
 
 		internal override void Inflated (IAttributeSet attrs)
 		{
@@ -202,12 +148,7 @@ namespace Android.Widget
 		{
 			readonly string name;
 			ScaleType (string name) { this.name = name; }
-			public static readonly ScaleType Center = new ScaleType ("CENTER");
-			public static readonly ScaleType CenterCrop = new ScaleType ("CENTER_CROP");
-			public static readonly ScaleType CenterInside = new ScaleType ("CENTER_INSIDE");
-			public static readonly ScaleType FitCenter = new ScaleType ("FIT_CENTER");
 			public static readonly ScaleType FitXy = new ScaleType ("FIT_XY");
-			public static readonly ScaleType Matrix = new ScaleType ("MATRIX");
 			public override string ToString () => name;
 		}
 	}
@@ -217,14 +158,12 @@ namespace Android.Widget
 		public ImageButton (Context context) : base (context) { }
 		public ImageButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public ImageButton (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
-		protected ImageButton (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	public class ProgressBar : View
 	{
 		public ProgressBar (Context context) : base (context) { }
 		public ProgressBar (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public ProgressBar (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		int progress;
 		public int Max { get; set; } = 100;
 		public int Progress { get => progress; set => progress = Math.Max (0, Math.Min (Max, value)); }
@@ -268,7 +207,6 @@ namespace Android.Widget
 		readonly int resource;
 		readonly List<T> items;
 
-		public ArrayAdapter (Context context, int textViewResourceId) : this (context, textViewResourceId, new List<T> ()) { }
 		public ArrayAdapter (Context context, int textViewResourceId, T [] objects) : this (context, textViewResourceId, objects.ToList ()) { }
 		public ArrayAdapter (Context context, int textViewResourceId, IList<T> objects)
 		{
@@ -281,11 +219,6 @@ namespace Android.Widget
 		public override int Count => items.Count;
 		public override T this [int position] => items [position];
 		public override long GetItemId (int position) => position;
-		public void Add (T item) { items.Add (item); NotifyDataSetChanged (); }
-		public void AddAll (ICollection<T> collection) { items.AddRange (collection); NotifyDataSetChanged (); }
-		public void Remove (T item) { items.Remove (item); NotifyDataSetChanged (); }
-		public void Clear () { items.Clear (); NotifyDataSetChanged (); }
-		public int GetPosition (T item) => items.IndexOf (item);
 
 		public override View GetView (int position, View convertView, ViewGroup parent)
 		{
@@ -333,8 +266,6 @@ namespace Android.Widget
 		public ListView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
 		public int DividerHeight { get; set; }
-		public Drawable Divider { get; set; }
-		public int ChoiceMode { get; set; }
 
 		public IListAdapter Adapter {
 			get => adapter;
@@ -375,7 +306,6 @@ namespace Android.Widget
 		public event EventHandler Completion;
 		public event EventHandler<MediaPlayer.ErrorEventArgs> Error;
 		public bool IsPlaying { get; private set; }
-		public int CurrentPosition { get; private set; }
 
 		public void SetVideoURI (Android.Net.Uri uri)
 		{
@@ -404,14 +334,12 @@ namespace Android.Widget
 				if (token != playing || !IsPlaying)
 					return;
 				IsPlaying = false;
-				CurrentPosition = Device.ClipMillis;
 				Completion?.Invoke (this, EventArgs.Empty);
 			}, Device.ClipMillis);
 		}
 
 		public void Pause () { IsPlaying = false; playing++; }
-		public void StopPlayback () => Pause ();
-		public void SeekTo (int msec) => CurrentPosition = msec;
+		public void SeekTo (int msec) { }
 		internal override string Describe () => uri == null ? null : "(video " + (IsPlaying ? "playing" : "paused") + ")";
 	}
 
@@ -430,7 +358,6 @@ namespace Android.Widget
 		readonly string text;
 		Toast (string text) { this.text = text; }
 		public static Toast MakeText (Context context, string text, ToastLength duration) => new Toast (text);
-		public static Toast MakeText (Context context, int resId, ToastLength duration) => new Toast (context.Resources.GetString (resId));
 		public void Show () => Device.Write ("toast " + text);
 	}
 }
