@@ -11,14 +11,7 @@ namespace Android.Graphics
 		readonly int argb;
 
 		public Color (int argb) { this.argb = argb; }
-		public Color (int r, int g, int b) : this (r, g, b, 255) { }
-		public Color (int r, int g, int b, int a) { argb = (a & 255) << 24 | (r & 255) << 16 | (g & 255) << 8 | (b & 255); }
 
-		public byte A => (byte) (argb >> 24);
-		public byte R => (byte) (argb >> 16);
-		public byte G => (byte) (argb >> 8);
-		public byte B => (byte) argb;
-		public int ToArgb () => argb;
 		public static implicit operator int (Color c) => c.argb;
 		public override string ToString () => "#" + ((uint) argb).ToString ("X8");
 
@@ -55,9 +48,7 @@ namespace Android.Graphics
 		internal Bitmap (int width, int height) { Width = width; Height = height; }
 		public int Width { get; }
 		public int Height { get; }
-		public bool IsRecycled { get; private set; }
-		public void Recycle () => IsRecycled = true;
-		public int ByteCount => Width * Height * 4;
+		public void Recycle () { }
 
 		public static Bitmap CreateBitmap (int width, int height, Config config) => new Bitmap (width, height);
 		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter) => new Bitmap (dstWidth, dstHeight);
@@ -65,7 +56,6 @@ namespace Android.Graphics
 		public sealed class Config : Java.Lang.Object
 		{
 			public static readonly Config Argb8888 = new Config ();
-			public static readonly Config Rgb565 = new Config ();
 		}
 	}
 
@@ -111,9 +101,7 @@ namespace Android.Graphics
 	[Register ("android/graphics/Canvas", DoNotGenerateAcw = true)]
 	public class Canvas : Java.Lang.Object
 	{
-		public Canvas () { }
 		public Canvas (Bitmap bitmap) { Bitmap = bitmap; }
-		protected Canvas (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public Bitmap Bitmap { get; }
 		public int Width => Bitmap?.Width ?? 0;
 		public int Height => Bitmap?.Height ?? 0;
@@ -124,24 +112,18 @@ namespace Android.Graphics
 		public void DrawText (string text, float x, float y, Paint paint) { }
 		public void DrawLine (float startX, float startY, float stopX, float stopY, Paint paint) { }
 		public void DrawRect (float left, float top, float right, float bottom, Paint paint) { }
-		public void DrawColor (Color color) { }
 	}
 
 	[Register ("android/graphics/Paint", DoNotGenerateAcw = true)]
 	public class Paint : Java.Lang.Object
 	{
 		public Paint () { }
-		public Paint (PaintFlags flags) { Flags = flags; }
 		public Color Color { get; set; }
-		public PaintFlags Flags { get; set; }
 		public bool AntiAlias { get; set; }
 		public bool FilterBitmap { get; set; }
 		public bool Dither { get; set; }
 		public float TextSize { get; set; }
-		public float StrokeWidth { get; set; }
-		public Typeface Typeface { get; set; }
-		public Xfermode Xfermode { get; private set; }
-		public Xfermode SetXfermode (Xfermode mode) => Xfermode = mode;
+		public Xfermode SetXfermode (Xfermode mode) => mode;
 	}
 
 	[Flags]
@@ -165,40 +147,24 @@ namespace Android.Graphics
 	[Register ("android/graphics/SurfaceTexture", DoNotGenerateAcw = true)]
 	public class SurfaceTexture : Java.Lang.Object
 	{
-		public SurfaceTexture (int texName) { TexName = texName; }
-		protected SurfaceTexture (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public int TexName { get; }
 	}
 
 	public class Point : Java.Lang.Object
 	{
 		public Point () { }
-		public Point (int x, int y) { X = x; Y = y; }
-		public int X { get; set; }
 		public int Y { get; set; }
 	}
 
 	public class Rect : Java.Lang.Object
 	{
-		public Rect () { }
-		public Rect (int left, int top, int right, int bottom) { Left = left; Top = top; Right = right; Bottom = bottom; }
-		public int Left { get; set; }
-		public int Top { get; set; }
-		public int Right { get; set; }
-		public int Bottom { get; set; }
-		public int Width () => Right - Left;
-		public int Height () => Bottom - Top;
+		public Rect (int left, int top, int right, int bottom) { }
 	}
-
-	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
 
 	/// <summary>A typeface; one made from an asset needs the asset file to exist, as on a device.</summary>
 	public class Typeface : Java.Lang.Object
 	{
-		Typeface (string name) { Name = name; }
-		public string Name { get; }
+		Typeface (string name) { }
 		public static Typeface Default { get; } = new Typeface ("default");
-		public static Typeface DefaultBold { get; } = new Typeface ("default-bold");
 
 		public static Typeface CreateFromAsset (Content.Res.AssetManager mgr, string path)
 		{
@@ -206,7 +172,5 @@ namespace Android.Graphics
 				throw new Java.Lang.Exception ("Font asset not found " + path);
 			return new Typeface (path);
 		}
-
-		public static Typeface Create (Typeface family, TypefaceStyle style) => family;
 	}
 }

@@ -39,32 +39,20 @@ namespace Android.Views
 
 		public Context Context { get; private set; }
 		public virtual int Id { get; set; }
-		public Java.Lang.Object Tag { get; set; }
 		public virtual ViewStates Visibility { get; set; }
 		public float Alpha { get; set; } = 1f;
-		public float TranslationX { get; set; }
 		public float TranslationY { get; set; }
 		public float Elevation { get; set; }
-		public virtual bool Enabled { get; set; } = true;
-		public bool Clickable { get; set; }
-		public bool Focusable { get; set; }
 		public bool Selected { get; set; }
 		public StatusBarVisibility SystemUiVisibility { get; set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public IViewParent Parent { get; internal set; }
-		public View RootView => Parent is View p ? p.RootView : this;
 		public Drawable Background { get; set; }
-		public int PaddingLeft { get; private set; }
-		public int PaddingTop { get; private set; }
-		public int PaddingRight { get; private set; }
-		public int PaddingBottom { get; private set; }
 		public Content.Res.Resources Resources => Content.Res.Resources.Instance;
-		public Animation Animation { get; private set; }
 
 		/// <summary>The width: exact from the layout params, the parent's (or the screen's) for match_parent, else what was measured.</summary>
 		public int Width => Size (LayoutParameters?.Width ?? -2, measuredWidth, Device.ScreenWidth, p => p.Width);
 		public int Height => Size (LayoutParameters?.Height ?? -2, measuredHeight, Device.ScreenHeight, p => p.Height);
-		public int MeasuredWidth => measuredWidth;
 		public int MeasuredHeight => measuredHeight;
 
 		int Size (int param, int measured, int screen, Func<View, int> parent)
@@ -88,8 +76,6 @@ namespace Android.Views
 		/// <summary>The device's user taps the view.</summary>
 		public virtual bool PerformClick ()
 		{
-			if (!Enabled)
-				return false;
 			bool handled = Click != null || clickListener != null;
 			Click?.Invoke (this, EventArgs.Empty);
 			clickListener?.OnClick (this);
@@ -104,10 +90,7 @@ namespace Android.Views
 
 		internal void Detached () => ViewDetachedFromWindow?.Invoke (this, new ViewDetachedFromWindowEventArgs (this));
 
-		public void SetPadding (int left, int top, int right, int bottom)
-		{
-			PaddingLeft = left; PaddingTop = top; PaddingRight = right; PaddingBottom = bottom;
-		}
+		public void SetPadding (int left, int top, int right, int bottom) { }
 
 		public virtual void SetBackgroundColor (Color color) => Background = new ColorDrawable (color);
 		public void SetBackgroundResource (int resid) => Background = Resources.GetDrawable (resid);
@@ -118,11 +101,8 @@ namespace Android.Views
 
 		public void StartAnimation (Animation animation)
 		{
-			Animation = animation;
 			animation.Run (this);
 		}
-
-		public void ClearAnimation () => Animation = null;
 
 		public ViewPropertyAnimator Animate () => new ViewPropertyAnimator (this);
 
@@ -147,12 +127,10 @@ namespace Android.Views
 
 		public void GetLocationOnScreen (int [] location)
 		{
-			location [0] = (int) TranslationX;
+			location [0] = 0;
 			location [1] = (int) TranslationY;
-			for (var p = Parent as View; p != null; p = p.Parent as View) {
-				location [0] += (int) p.TranslationX;
+			for (var p = Parent as View; p != null; p = p.Parent as View)
 				location [1] += (int) p.TranslationY;
-			}
 		}
 
 		public virtual void RequestLayout ()
@@ -161,15 +139,6 @@ namespace Android.Views
 				l.OnLayoutChange (this, 0, 0, Width, Height, 0, 0, Width, Height);
 		}
 
-		public void Invalidate () { }
-		public void PostInvalidate () { }
-
-		public bool Post (Action action) { Device.Post (action); return true; }
-		public bool PostDelayed (Action action, long delayMillis) { Device.PostDelayed (action, delayMillis); return true; }
-
-		public virtual void Draw (Canvas canvas) => OnDraw (canvas);
-		protected virtual void OnDraw (Canvas canvas) { }
-
 		/// <summary>What the device's screen prints for this view (its text, image…), or null.</summary>
 		internal virtual string Describe () => null;
 
@@ -177,19 +146,12 @@ namespace Android.Views
 		{
 			public static int GetSize (int measureSpec) => measureSpec & 0x3fffffff;
 			public static MeasureSpecMode GetMode (int measureSpec) => (MeasureSpecMode) (measureSpec & unchecked((int) 0xc0000000));
-			public static int MakeMeasureSpec (int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int) mode;
 		}
 
 		[Register ("android/view/View$OnClickListener", "", "Android.Views.View/IOnClickListenerInvoker")]
 		public interface IOnClickListener : IJavaObject
 		{
 			void OnClick (View v);
-		}
-
-		[Register ("android/view/View$OnTouchListener", "", "Android.Views.View/IOnTouchListenerInvoker")]
-		public interface IOnTouchListener : IJavaObject
-		{
-			bool OnTouch (View v, MotionEvent e);
 		}
 
 		[Register ("android/view/View$OnLayoutChangeListener", "", "Android.Views.View/IOnLayoutChangeListenerInvoker")]
@@ -226,7 +188,6 @@ namespace Android.Views
 		}
 
 		public ViewPropertyAnimator TranslationY (float value) { changes.Add (() => view.TranslationY = value); return this; }
-		public ViewPropertyAnimator TranslationX (float value) { changes.Add (() => view.TranslationX = value); return this; }
 		public ViewPropertyAnimator Alpha (float value) { changes.Add (() => view.Alpha = value); return this; }
 		public ViewPropertyAnimator AlphaBy (float value) { changes.Add (() => view.Alpha += value); return this; }
 		public ViewPropertyAnimator SetDuration (long value) { duration = value; return this; }
@@ -236,12 +197,9 @@ namespace Android.Views
 
 	public class MotionEvent : Java.Lang.Object
 	{
-		public MotionEvent (MotionEventActions action, float x, float y) { Action = action; RawX = x; RawY = y; }
+		public MotionEvent (MotionEventActions action, float x, float y) { Action = action; RawY = y; }
 		public MotionEventActions Action { get; }
-		public float RawX { get; }
 		public float RawY { get; }
-		public float GetX () => RawX;
-		public float GetY () => RawY;
 	}
 
 	public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
@@ -252,9 +210,7 @@ namespace Android.Views
 
 	public class KeyEvent : Java.Lang.Object
 	{
-		public KeyEvent (KeyEventActions action, Keycode code) { Action = action; KeyCode = code; }
-		public KeyEventActions Action { get; }
-		public Keycode KeyCode { get; }
+		public KeyEvent (KeyEventActions action, Keycode code) { }
 		public bool IsCanceled => false;
 	}
 }

@@ -160,7 +160,6 @@ namespace Android.Views
 	{
 		public void GetSize (Point outSize)
 		{
-			outSize.X = App.Device.ScreenWidth;
 			outSize.Y = App.Device.ScreenHeight;
 		}
 	}
