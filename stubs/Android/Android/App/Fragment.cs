@@ -26,13 +26,7 @@ namespace Android.App
 		public View View { get; internal set; }
 		public bool IsAdded => activity != null && state > 0;
 		public bool IsHidden { get; internal set; }
-		public bool IsVisible => IsAdded && !IsHidden && View != null && View.Visibility == ViewStates.Visible;
-		public bool IsResumed => state == 3;
 		public string Tag { get; internal set; }
-		public int Id => containerId;
-		public bool RetainInstance { get; set; }
-		public FragmentManager FragmentManager => activity?.FragmentManager;
-		public Content.Res.Resources Resources => Content.Res.Resources.Instance;
 
 		/// <summary>The Java-side fragment of a binding fragment (its base behaviour), sharing this one's host and arguments; null for a plain fragment.</summary>
 		Fragment JavaSide {
@@ -61,8 +55,6 @@ namespace Android.App
 		public virtual void OnDetach () => JavaSide?.OnDetach ();
 		public virtual void OnHiddenChanged (bool hidden) => JavaSide?.OnHiddenChanged (hidden);
 
-		public void StartActivity (Intent intent) => activity.StartActivity (intent);
-		public string GetString (int resId) => Resources.GetString (resId);
 	}
 
 	public class FragmentManager : Java.Lang.Object
@@ -75,7 +67,6 @@ namespace Android.App
 		internal FragmentManager (Activity host) { this.host = host; }
 
 		public int BackStackEntryCount => backStack.Count;
-		public IList<Fragment> Fragments => added.ToList ();
 
 		public FragmentTransaction BeginTransaction () => new FragmentTransaction (this);
 
@@ -106,12 +97,6 @@ namespace Android.App
 		/// <summary>Queues a pop of the back stack, in order with the committed transactions.</summary>
 		public void PopBackStack () => Enqueue (null);
 
-		public bool PopBackStackImmediate ()
-		{
-			ExecutePendingTransactions ();
-			return Pop ();
-		}
-
 		bool Pop ()
 		{
 			if (backStack.Count == 0)
@@ -123,7 +108,6 @@ namespace Android.App
 		}
 
 		public Fragment FindFragmentById (int id) => added.LastOrDefault (f => f.containerId == id);
-		public Fragment FindFragmentByTag (string tag) => added.LastOrDefault (f => f.Tag == tag);
 
 		internal void Add (Fragment f, int containerId, string tag)
 		{
@@ -228,19 +212,13 @@ namespace Android.App
 		internal FragmentTransaction (FragmentManager manager) { this.manager = manager; }
 
 		public FragmentTransaction Add (int containerViewId, Fragment fragment) => Op ("add", containerViewId, fragment, null);
-		public FragmentTransaction Add (int containerViewId, Fragment fragment, string tag) => Op ("add", containerViewId, fragment, tag);
 		public FragmentTransaction Add (Fragment fragment, string tag) => Op ("add", 0, fragment, tag);
 		public FragmentTransaction Replace (int containerViewId, Fragment fragment) => Op ("replace", containerViewId, fragment, null);
-		public FragmentTransaction Replace (int containerViewId, Fragment fragment, string tag) => Op ("replace", containerViewId, fragment, tag);
 		public FragmentTransaction Remove (Fragment fragment) => Op ("remove", 0, fragment, null);
 		public FragmentTransaction Hide (Fragment fragment) => Op ("hide", 0, fragment, null);
-		public FragmentTransaction Show (Fragment fragment) => Op ("show", 0, fragment, null);
 		public FragmentTransaction SetTransition (FragmentTransit transit) => this;
-		public FragmentTransaction SetTransition (int transit) => this;
-		public FragmentTransaction SetCustomAnimations (int enter, int exit) => this;
 		public FragmentTransaction AddToBackStack (string name) { addToBackStack = true; return this; }
 		public int Commit () { manager.Enqueue (this); return 0; }
-		public int CommitAllowingStateLoss () => Commit ();
 
 		FragmentTransaction Op (string op, int container, Fragment f, string tag)
 		{
@@ -264,7 +242,6 @@ namespace Android.App
 						break;
 					case "remove": manager.Remove (f, addToBackStack); break;
 					case "hide": manager.SetHidden (f, true); break;
-					case "show": manager.SetHidden (f, false); break;
 					}
 				return;
 			}
@@ -278,7 +255,6 @@ namespace Android.App
 					break;
 				case "remove": manager.Add (f, f.containerId, f.Tag); break;
 				case "hide": manager.SetHidden (f, false); break;
-				case "show": manager.SetHidden (f, true); break;
 				}
 		}
 	}

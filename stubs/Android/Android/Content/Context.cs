@@ -58,16 +58,14 @@ namespace Android.Content
 
 		public virtual Permission CheckSelfPermission (string permission) => Device.Granted.Contains (permission) ? Permission.Granted : Permission.Denied;
 
-		public string GetString (int resId) => Resources.GetString (resId);
 	}
 
 	[Register ("android/content/ContextWrapper", DoNotGenerateAcw = true)]
 	public class ContextWrapper : Context
 	{
 		public ContextWrapper () { }
-		public ContextWrapper (Context context) { BaseContext = context; }
 		protected ContextWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Context BaseContext { get; private set; }
+		public Context BaseContext { get; }
 	}
 
 	public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768 }
@@ -105,7 +103,6 @@ namespace Android.Content
 
 		public Intent SetAction (string action) { Action = action; return this; }
 		public Intent SetType (string type) { Type = type; return this; }
-		public Intent SetData (Net.Uri data) { Data = data; return this; }
 		public Intent SetPackage (string package) { Package = package; return this; }
 		public Intent SetFlags (ActivityFlags flags) { Flags = flags; return this; }
 		public Intent AddFlags (ActivityFlags flags) { Flags |= flags; return this; }
@@ -113,16 +110,10 @@ namespace Android.Content
 		public Intent PutExtra (string name, string value) { extras [name] = value; return this; }
 		public Intent PutExtra (string name, string [] value) { extras [name] = value; return this; }
 		public Intent PutExtra (string name, int value) { extras [name] = value; return this; }
-		public Intent PutExtra (string name, bool value) { extras [name] = value; return this; }
-		public Intent PutExtra (string name, long value) { extras [name] = value; return this; }
-		public Intent PutExtra (string name, double value) { extras [name] = value; return this; }
 
 		public string GetStringExtra (string name) => extras.TryGetValue (name, out var v) ? v as string : null;
 		public int GetIntExtra (string name, int defaultValue) => extras.TryGetValue (name, out var v) && v is int i ? i : defaultValue;
 		public bool GetBooleanExtra (string name, bool defaultValue) => extras.TryGetValue (name, out var v) && v is bool b ? b : defaultValue;
-		public bool HasExtra (string name) => extras.ContainsKey (name);
-
-		public static Intent CreateChooser (Intent target, string title) => target;
 
 		public override string ToString ()
 		{
@@ -145,20 +136,13 @@ namespace Android.Content
 	public interface ISharedPreferences : IJavaObject
 	{
 		bool GetBoolean (string key, bool defValue);
-		string GetString (string key, string defValue);
-		int GetInt (string key, int defValue);
-		bool Contains (string key);
 		ISharedPreferencesEditor Edit ();
 	}
 
 	public interface ISharedPreferencesEditor : IJavaObject
 	{
 		ISharedPreferencesEditor PutBoolean (string key, bool value);
-		ISharedPreferencesEditor PutString (string key, string value);
-		ISharedPreferencesEditor PutInt (string key, int value);
-		ISharedPreferencesEditor Remove (string key);
 		bool Commit ();
-		void Apply ();
 	}
 
 	/// <summary>Preferences kept as key=value lines in the device folder's shared_prefs.</summary>
@@ -179,14 +163,8 @@ namespace Android.Content
 		}
 
 		public bool GetBoolean (string key, bool defValue) => values.TryGetValue (key, out var v) ? v == "true" : defValue;
-		public string GetString (string key, string defValue) => values.TryGetValue (key, out var v) ? v : defValue;
-		public int GetInt (string key, int defValue) => values.TryGetValue (key, out var v) ? int.Parse (v) : defValue;
-		public bool Contains (string key) => values.ContainsKey (key);
 		public ISharedPreferencesEditor Edit () => this;
 		public ISharedPreferencesEditor PutBoolean (string key, bool value) { values [key] = value ? "true" : "false"; return this; }
-		public ISharedPreferencesEditor PutString (string key, string value) { values [key] = value; return this; }
-		public ISharedPreferencesEditor PutInt (string key, int value) { values [key] = value.ToString (); return this; }
-		public ISharedPreferencesEditor Remove (string key) { values.Remove (key); return this; }
 
 		public bool Commit ()
 		{
@@ -194,8 +172,6 @@ namespace Android.Content
 			File.WriteAllLines (file, values.Select (kv => kv.Key + "=" + kv.Value));
 			return true;
 		}
-
-		public void Apply () => Commit ();
 	}
 
 	public interface IDialogInterface : IJavaObject
@@ -207,11 +183,6 @@ namespace Android.Content
 	public interface IDialogInterfaceOnKeyListener : IJavaObject
 	{
 		bool OnKey (IDialogInterface dialog, Views.Keycode keyCode, Views.KeyEvent e);
-	}
-
-	public interface IDialogInterfaceOnClickListener : IJavaObject
-	{
-		void OnClick (IDialogInterface dialog, int which);
 	}
 
 	public class DialogClickEventArgs : EventArgs

@@ -13,14 +13,8 @@ namespace Android.OS
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 		public void PutInt (string key, int value) => values [key] = value;
 		public void PutString (string key, string value) => values [key] = value;
-		public void PutBoolean (string key, bool value) => values [key] = value;
-		public void PutLong (string key, long value) => values [key] = value;
 		public int GetInt (string key) => GetInt (key, 0);
 		public int GetInt (string key, int defaultValue) => values.TryGetValue (key, out var v) && v is int i ? i : defaultValue;
-		public string GetString (string key) => values.TryGetValue (key, out var v) ? v as string : null;
-		public bool GetBoolean (string key) => values.TryGetValue (key, out var v) && v is bool b && b;
-		public long GetLong (string key) => values.TryGetValue (key, out var v) && v is long l ? l : 0;
-		public bool ContainsKey (string key) => values.ContainsKey (key);
 	}
 
 	public enum BuildVersionCodes { Lollipop = 21, LollipopMr1 = 22, M = 23, N = 24, O = 26, P = 28 }
@@ -30,26 +24,15 @@ namespace Android.OS
 		public static class VERSION
 		{
 			public static BuildVersionCodes SdkInt => BuildVersionCodes.P;
-			public static string Release => "9";
 		}
-		public static string Model => "stand-in";
-		public static string Manufacturer => "stand-in";
-	}
-
-	public class Looper : Java.Lang.Object
-	{
-		public static Looper MainLooper { get; } = new Looper ();
-		public static Looper MyLooper () => Device.IsUiThread ? MainLooper : null;
 	}
 
 	/// <summary>Posts work on the device's UI loop.</summary>
 	public class Handler : Java.Lang.Object
 	{
 		public Handler () { }
-		public Handler (Looper looper) { }
 		public bool Post (Action action) { Device.Post (action); return true; }
 		public bool PostDelayed (Action action, long delayMillis) { Device.PostDelayed (action, delayMillis); return true; }
-		public bool Post (Java.Lang.IRunnable r) => Post (r.Run);
 		public bool PostDelayed (Java.Lang.IRunnable r, long delayMillis) => PostDelayed (r.Run, delayMillis);
 	}
 
@@ -64,8 +47,5 @@ namespace Android.OS
 				return new Java.IO.File (path);
 			}
 		}
-
-		public const string MediaMounted = "mounted";
-		public static string ExternalStorageState => MediaMounted;
 	}
 }
