@@ -168,14 +168,12 @@ namespace Android.App
 	{
 		public void GetMemoryInfo (MemoryInfo outInfo)
 		{
-			outInfo.TotalMem = Device.TotalMemory;
 			outInfo.AvailMem = Device.AvailableMemory;
 		}
 
 		public class MemoryInfo : Java.Lang.Object
 		{
 			public long AvailMem { get; set; }
-			public long TotalMem { get; set; }
 		}
 	}
 

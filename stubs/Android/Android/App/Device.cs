@@ -36,11 +36,10 @@ namespace Android.App
 		public static bool DenyPermissions { get; set; }
 		public static bool Online { get; private set; } = true;
 		public static Locations.Location Location { get; private set; }
-		/// <summary>The device's memory in bytes (total, and free for the app).</summary>
-		public static long TotalMemory { get; set; } = 3L << 30;
+		/// <summary>The device's memory free for the app, in bytes.</summary>
 		public static long AvailableMemory { get; set; } = 1536L << 20;
 		/// <summary>How long a raw clip "plays" in a VideoView.</summary>
-		public static int ClipMillis { get; set; } = 300;
+		public static int ClipMillis { get; } = 300;
 		/// <summary>Activities from the bottom of the task to the top.</summary>
 		public static readonly List<Activity> Activities = new List<Activity> ();
 		public static readonly List<Dialog> Dialogs = new List<Dialog> ();
@@ -50,7 +49,6 @@ namespace Android.App
 
 		public static Activity Current { get { lock (gate) return Activities.Count == 0 ? null : Activities [Activities.Count - 1]; } }
 		public static bool IsUiThread => Thread.CurrentThread == uiThread;
-		public static event Action<string> Logged;
 
 		/// <summary>Boots the device for an app: starts the UI thread and points at the app's output and the device folder.</summary>
 		public static void Boot (Assembly app, string folder)
@@ -216,7 +214,6 @@ namespace Android.App
 		{
 			lock (log)
 				log.Add (line);
-			Logged?.Invoke (line);
 		}
 
 		/// <summary>The device log so far.</summary>

@@ -19,15 +19,12 @@ namespace Android.App
 		public string Title { get; private set; }
 		public string Message { get; private set; }
 		public bool IsShowing { get; private set; }
-		public bool Cancelable { get; private set; } = true;
 		public Window Window => window ??= new Window (Context);
 
 		public event EventHandler<DialogKeyEventArgs> KeyPress;
 
 		public virtual void SetTitle (string title) => Title = title;
-		public void SetTitle (int titleId) => Title = Context.Resources.GetString (titleId);
 		public virtual void SetMessage (string message) => Message = message;
-		public void SetCancelable (bool flag) => Cancelable = flag;
 
 		public void Show ()
 		{
@@ -54,7 +51,7 @@ namespace Android.App
 		{
 			var e = new DialogKeyEventArgs (false, Keycode.Back, new KeyEvent (KeyEventActions.Up, Keycode.Back));
 			KeyPress?.Invoke (this, e);
-			if (!e.Handled && Cancelable)
+			if (!e.Handled)
 				Cancel ();
 		}
 
@@ -82,9 +79,8 @@ namespace Android.Content
 {
 	public class DialogKeyEventArgs : EventArgs
 	{
-		public DialogKeyEventArgs (bool handled, Views.Keycode keyCode, Views.KeyEvent e) { Handled = handled; KeyCode = keyCode; Event = e; }
+		public DialogKeyEventArgs (bool handled, Views.Keycode keyCode, Views.KeyEvent e) { Handled = handled; KeyCode = keyCode; }
 		public bool Handled { get; set; }
 		public Views.Keycode KeyCode { get; }
-		public Views.KeyEvent Event { get; }
 	}
 }

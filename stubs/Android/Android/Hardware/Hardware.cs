@@ -9,8 +9,6 @@ namespace Android.Hardware
 	[Register ("android/hardware/Camera", DoNotGenerateAcw = true)]
 	public class Camera : Java.Lang.Object
 	{
-		public Camera () { }
-		protected Camera (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		[Register ("android/hardware/Camera$PreviewCallback", "", "Android.Hardware.Camera/IPreviewCallbackInvoker")]
 		public interface IPreviewCallback : IJavaObject
@@ -34,7 +32,6 @@ namespace Android.Hardware
 		internal SensorEvent (Sensor sensor, float [] values) { Sensor = sensor; Values = values; }
 		public Sensor Sensor { get; }
 		public IList<float> Values { get; }
-		public SensorStatus Accuracy => SensorStatus.AccuracyHigh;
 	}
 
 	public interface ISensorEventListener : IJavaObject
@@ -64,7 +61,6 @@ namespace Android.Hardware
 		}
 
 		public void UnregisterListener (ISensorEventListener listener) => Device.SensorListeners.RemoveAll (l => l.listener == listener);
-		public void UnregisterListener (ISensorEventListener listener, Sensor sensor) => Device.SensorListeners.RemoveAll (l => l.listener == listener && l.sensor == sensor);
 
 		/// <summary>The rotation matrix from gravity and the geomagnetic field; false when they give none.</summary>
 		public static bool GetRotationMatrix (float [] R, float [] I, float [] gravity, float [] geomagnetic)

@@ -9,14 +9,10 @@ namespace Android.Locations
 	[Register ("android/location/Location", DoNotGenerateAcw = true)]
 	public class Location : Java.Lang.Object
 	{
-		public Location (string provider) { Provider = provider; }
-		protected Location (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public string Provider { get; set; }
+		public Location (string provider) { }
 		public double Latitude { get; set; }
 		public double Longitude { get; set; }
 		public double Altitude { get; set; }
-		public float Accuracy { get; set; }
-		public long Time { get; set; }
 
 		/// <summary>The distance in metres to another location (spherical earth).</summary>
 		public float DistanceTo (Location dest)

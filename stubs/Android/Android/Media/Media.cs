@@ -9,11 +9,7 @@ namespace Android.Media
 	{
 		public class ErrorEventArgs : EventArgs
 		{
-			public ErrorEventArgs (bool handled, MediaPlayer mp, MediaError what, int extra) { Handled = handled; Mp = mp; What = what; Extra = extra; }
-			public bool Handled { get; set; }
-			public MediaPlayer Mp { get; }
-			public MediaError What { get; }
-			public int Extra { get; }
+			public ErrorEventArgs (bool handled, MediaPlayer mp, MediaError what, int extra) { }
 		}
 	}
 }

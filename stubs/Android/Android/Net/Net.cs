@@ -8,20 +8,12 @@ namespace Android.Net
 		readonly string text;
 		Uri (string text) { this.text = text; }
 		public static Uri Parse (string uriString) => new Uri (uriString);
-		public static Uri FromFile (Java.IO.File file) => new Uri ("file://" + file.AbsolutePath);
-		System.Uri Parsed => System.Uri.TryCreate (text, System.UriKind.Absolute, out var u) ? u : null;
-		public string Scheme => Parsed?.Scheme;
-		public string Host => Parsed?.Host;
-		public string Path => Parsed?.AbsolutePath;
-		public string LastPathSegment => text.TrimEnd ('/').Substring (text.TrimEnd ('/').LastIndexOf ('/') + 1);
-		public string GetQueryParameter (string key) => System.Web.HttpUtility.ParseQueryString (Parsed?.Query ?? "") [key];
 		public override string ToString () => text;
 	}
 
 	public class NetworkInfo : Java.Lang.Object
 	{
 		public bool IsConnected => Device.Online;
-		public bool IsConnectedOrConnecting => Device.Online;
 	}
 
 	public class ConnectivityManager : Java.Lang.Object

@@ -19,7 +19,6 @@ namespace Android.Runtime
 		public string Signature { get; set; }
 		public string Connector { get; set; }
 		public bool DoNotGenerateAcw { get; set; }
-		public int ApiSince { get; set; }
 	}
 
 	/// <summary>Marks a class of the Java side (stubs/ArSdk) with the JNI name FindClass finds it by.</summary>

@@ -11,8 +11,6 @@ namespace Android.Text
 	{
 		readonly string text;
 		public Spanned (string text) { this.text = text; }
-		public char CharAt (int index) => text [index];
-		public int Length () => text.Length;
 		public override string ToString () => text;
 	}
 
@@ -27,8 +25,7 @@ namespace Android.Text.Style
 {
 	public class ForegroundColorSpan : Java.Lang.Object
 	{
-		public ForegroundColorSpan (Graphics.Color color) { ForegroundColor = color; }
-		public int ForegroundColor { get; }
+		public ForegroundColorSpan (Graphics.Color color) { }
 	}
 }
 

@@ -106,7 +106,6 @@ namespace Android.Views
 	{
 		readonly XElement element;
 		public AttributeSet (XElement element) { this.element = element; }
-		public int AttributeCount => element.Attributes ().Count ();
 		public string GetAttributeValue (string ns, string name) =>
 			(string) element.Attributes ().FirstOrDefault (a => a.Name.LocalName == name && (ns == null || a.Name.NamespaceName == ns));
 		public int GetAttributeResourceValue (string ns, string name, int defaultValue)
@@ -133,17 +132,12 @@ namespace Android.Views
 	{
 		IMenuItem Add (int groupId, int itemId, int order, string title);
 		IMenuItem FindItem (int id);
-		int Size ();
-		IMenuItem GetItem (int index);
 	}
 
 	public interface IMenuItem : IJavaObject
 	{
 		int ItemId { get; }
 		string TitleFormatted { get; }
-		bool IsVisible { get; }
-		IMenuItem SetVisible (bool visible);
-		IMenuItem SetTitle (string title);
 	}
 
 	class Menu : Java.Lang.Object, IMenu
@@ -156,17 +150,12 @@ namespace Android.Views
 			return i;
 		}
 		public IMenuItem FindItem (int id) => items.FirstOrDefault (i => i.ItemId == id);
-		public int Size () => items.Count;
-		public IMenuItem GetItem (int index) => items [index];
 	}
 
 	class MenuItem : Java.Lang.Object, IMenuItem
 	{
 		public MenuItem (int id, string title) { ItemId = id; TitleFormatted = title; }
 		public int ItemId { get; }
-		public string TitleFormatted { get; private set; }
-		public bool IsVisible { get; private set; } = true;
-		public IMenuItem SetVisible (bool visible) { IsVisible = visible; return this; }
-		public IMenuItem SetTitle (string title) { TitleFormatted = title; return this; }
+		public string TitleFormatted { get; }
 	}
 }

@@ -16,17 +16,14 @@ namespace Android.Views
 
 		public ViewGroup (Context context) : base (context) { }
 		public ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int ChildCount => children.Count;
 		public View GetChildAt (int index) => index >= 0 && index < children.Count ? children [index] : null;
-		public int IndexOfChild (View child) => children.IndexOf (child);
 
 		public virtual void AddView (View child) => AddView (child, -1);
 		public virtual void AddView (View child, LayoutParams lp) => AddView (child, -1, lp);
 		public virtual void AddView (View child, int index) => AddView (child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams ());
-		public virtual void AddView (View child, int width, int height) => AddView (child, -1, GenerateLayoutParams (width, height));
 
 		public virtual void AddView (View child, int index, LayoutParams lp)
 		{
@@ -47,8 +44,6 @@ namespace Android.Views
 				view.Detached ();
 			}
 		}
-
-		public void RemoveViewAt (int index) => RemoveView (children [index]);
 
 		public virtual void RemoveAllViews ()
 		{
@@ -95,11 +90,10 @@ namespace Android.Views
 			public int LeftMargin { get; set; }
 			public int TopMargin { get; set; }
 			public int RightMargin { get; set; }
-			public int BottomMargin { get; set; }
 
 			public void SetMargins (int left, int top, int right, int bottom)
 			{
-				LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom;
+				LeftMargin = left; TopMargin = top; RightMargin = right;
 			}
 		}
 	}
@@ -107,13 +101,11 @@ namespace Android.Views
 	[Register ("android/view/TextureView", DoNotGenerateAcw = true)]
 	public class TextureView : View
 	{
-		public TextureView (Context context) : base (context) { }
 		public TextureView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected TextureView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public ISurfaceTextureListener SurfaceTextureListener { get; set; }
 		public SurfaceTexture SurfaceTexture { get; set; }
-		public bool IsAvailable => SurfaceTexture != null;
 
 		[Register ("android/view/TextureView$SurfaceTextureListener", "", "Android.Views.TextureView/ISurfaceTextureListenerInvoker")]
 		public interface ISurfaceTextureListener : IJavaObject
@@ -135,12 +127,11 @@ namespace Android.Views
 
 		public ViewGroup DecorView { get; }
 		public WindowManagerFlags Flags { get; private set; }
-		public GravityFlags Gravity { get; private set; }
 
 		public void AddFlags (WindowManagerFlags flags) => Flags |= flags;
 		public void ClearFlags (WindowManagerFlags flags) => Flags &= ~flags;
 		public void SetFlags (WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
-		public void SetGravity (GravityFlags gravity) => Gravity = gravity;
+		public void SetGravity (GravityFlags gravity) { }
 	}
 
 	[Flags]

@@ -25,7 +25,6 @@ namespace Android.Webkit
 	public class WebViewClient : Java.Lang.Object
 	{
 		public virtual bool ShouldOverrideUrlLoading (WebView view, string url) => false;
-		public virtual void OnPageStarted (WebView view, string url, Graphics.Bitmap favicon) { }
 		public virtual void OnPageFinished (WebView view, string url) { }
 	}
 
@@ -43,11 +42,10 @@ namespace Android.Webkit
 		/// <summary>The loaded page's HTML (null when the page is not a local file or could not be read).</summary>
 		public string Content { get; private set; }
 		public string Title => Content == null ? null : Regex.Match (Content, "<title>(.*?)</title>", RegexOptions.Singleline | RegexOptions.IgnoreCase).Groups [1].Value.Trim ();
-		public int InitialScale { get; private set; }
 
 		public void SetWebViewClient (WebViewClient client) => this.client = client;
 		public void SetWebChromeClient (WebChromeClient client) { }
-		public void SetInitialScale (int scaleInPercent) => InitialScale = scaleInPercent;
+		public void SetInitialScale (int scaleInPercent) { }
 		public void ClearCache (bool includeDiskFiles) { }
 		public void ClearHistory () { }
 

@@ -70,6 +70,5 @@ namespace Java.IO
 		}
 
 		public string ReadLine () => reader.ReadLine ();
-		public void Close () => reader.Dispose ();
 	}
 }

@@ -12,8 +12,6 @@ namespace Java.Lang
 	{
 		int CompareTo (Object o);
 	}
-
-	public interface ICloneable : IJavaObject { }
 }
 
 namespace Java.IO

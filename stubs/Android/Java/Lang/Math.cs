@@ -3,7 +3,6 @@ namespace Java.Lang
 {
 	public static class Math
 	{
-		public static double Abs (double a) => System.Math.Abs (a);
 		public static float Abs (float a) => System.Math.Abs (a);
 		public static long Round (double a) => (long) System.Math.Floor (a + 0.5d);
 		public static double ToDegrees (double angrad) => angrad * 180d / System.Math.PI;

@@ -49,11 +49,6 @@ namespace Java.Lang
 			return (T) GetObject (handle, transfer, typeof (T));
 		}
 
-		public static Object GetObject (IntPtr handle, JniHandleOwnership transfer)
-		{
-			return (Object) GetObject (handle, transfer, typeof (Object));
-		}
-
 		public static IJavaObject GetObject (IntPtr handle, JniHandleOwnership transfer, Type type)
 		{
 			return JNIEnv.GetManagedObject (handle, type);

@@ -6,8 +6,6 @@ namespace Java.Lang
 {
 	public interface ICharSequence : IJavaObject
 	{
-		char CharAt (int index);
-		int Length ();
 	}
 
 	public sealed class String : Object, ICharSequence
@@ -20,8 +18,6 @@ namespace Java.Lang
 			SetHandle (JNIEnv.ToHandle (value), JniHandleOwnership.DoNotTransfer);
 		}
 
-		public char CharAt (int index) => value [index];
-		public int Length () => value.Length;
 		public override string ToString () => value;
 	}
 }

@@ -6,9 +6,7 @@ namespace Java.Lang
 {
 	public class Throwable : System.Exception, IJavaObject
 	{
-		public Throwable () { }
 		public Throwable (string message) : base (message) { }
-		public Throwable (string message, System.Exception cause) : base (message, cause) { }
 
 		public IntPtr Handle => JNIEnv.ToHandle (this);
 		public void PrintStackTrace () => Console.Error.WriteLine (this);
@@ -17,9 +15,7 @@ namespace Java.Lang
 
 	public class Exception : Throwable
 	{
-		public Exception () { }
 		public Exception (string message) : base (message) { }
-		public Exception (string message, System.Exception cause) : base (message, cause) { }
 	}
 
 	public class Error : Throwable
@@ -47,7 +43,6 @@ namespace Java.IO
 {
 	public class IOException : Java.Lang.Exception
 	{
-		public IOException () { }
 		public IOException (string message) : base (message) { }
 	}
 

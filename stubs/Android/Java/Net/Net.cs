@@ -25,13 +25,5 @@ namespace Java.Net
 
 	public class URL : Java.Lang.Object
 	{
-		readonly Uri uri;
-
-		public URL (string spec)
-		{
-			uri = new Uri (spec);
-		}
-
-		public override string ToString () => uri.OriginalString;
 	}
 }

@@ -5,14 +5,6 @@ namespace Java.Util
 {
 	public class Date : Java.Lang.Object
 	{
-		readonly long time;
-
-		public Date () : this (DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ()) { }
-		public Date (long milliseconds) { time = milliseconds; }
-
-		/// <summary>Milliseconds since 1970-01-01 UTC.</summary>
-		public long Time => time;
-		public override string ToString () => DateTimeOffset.FromUnixTimeMilliseconds (time).ToString ("R");
 	}
 
 	public class Locale : Java.Lang.Object

@@ -12,8 +12,6 @@ namespace Org.Json
 	{
 		readonly JsonObject json;
 
-		public JSONObject () { json = new JsonObject (); }
-
 		public JSONObject (string json)
 		{
 			try {
@@ -26,7 +24,6 @@ namespace Org.Json
 		JsonNode Get (string name) => json [name] ?? throw new JSONException ("No value for " + name);
 
 		public string GetString (string name) => Get (name) is JsonValue v && v.TryGetValue<string> (out var s) ? s : Get (name).ToJsonString ();
-		public JSONObject Put (string name, string value) { json [name] = value; return this; }
 		public override string ToString () => json.ToJsonString ();
 	}
 }

@@ -18,11 +18,7 @@ namespace Android.Content.Res
 		static Dictionary<string, XElement> values;
 
 		public Util.DisplayMetrics DisplayMetrics => new Util.DisplayMetrics {
-			WidthPixels = Device.ScreenWidth, HeightPixels = Device.ScreenHeight, Density = Device.Density, DensityDpi = (int) (Device.Density * 160)
-		};
-
-		public Configuration Configuration => new Configuration {
-			Orientation = Device.ScreenWidth > Device.ScreenHeight ? Orientation.Landscape : Orientation.Portrait
+			WidthPixels = Device.ScreenWidth, Density = Device.Density
 		};
 
 		/// <summary>The app's Resource class, named by its ResourceDesigner attribute.</summary>
@@ -149,7 +145,6 @@ namespace Android.Content.Res
 
 		public string GetString (int index) => Raw (index);
 		public int GetInteger (int index, int defValue) => int.TryParse (Raw (index), out var v) ? v : defValue;
-		public bool GetBoolean (int index, bool defValue) => bool.TryParse (Raw (index), out var v) ? v : defValue;
 		public void Recycle () { }
 	}
 }

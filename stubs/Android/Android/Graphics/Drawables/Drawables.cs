@@ -18,7 +18,6 @@ namespace Android.Graphics.Drawables
 	public class BitmapDrawable : Drawable
 	{
 		public BitmapDrawable (Bitmap bitmap) { Bitmap = bitmap; }
-		public BitmapDrawable (Content.Res.Resources res, Bitmap bitmap) : this (bitmap) { }
 		public Bitmap Bitmap { get; }
 		public override int IntrinsicWidth => Bitmap?.Width ?? -1;
 		public override int IntrinsicHeight => Bitmap?.Height ?? -1;
@@ -33,15 +32,11 @@ namespace Android.Graphics.Drawables
 	public class ShapeDrawable : Drawable
 	{
 		public ShapeDrawable () { }
-		public ShapeDrawable (Shapes.Shape s) { Shape = s; }
 		public Shapes.Shape Shape { get; set; }
-		public Paint Paint { get; } = new Paint ();
 	}
 
 	public class AnimationDrawable : Drawable
 	{
-		public void Start () { }
-		public void Stop () { }
 	}
 }
 

@@ -26,37 +26,29 @@ namespace Android.Views.Animations
 	public class DecelerateInterpolator : Java.Lang.Object, IInterpolator
 	{
 		readonly float factor;
-		public DecelerateInterpolator () : this (1f) { }
 		public DecelerateInterpolator (float factor) { this.factor = factor; }
 		public float GetInterpolation (float input) => (float) (1 - Math.Pow (1 - input, 2 * factor));
 	}
 
 	public class Transformation : Java.Lang.Object
 	{
-		public float Alpha { get; set; } = 1f;
 	}
 
 	public abstract class Animation : Java.Lang.Object
 	{
 		public long Duration { get; set; }
 		public IInterpolator Interpolator { get; set; } = new LinearInterpolator ();
-		public bool FillAfter { get; set; }
-		public bool HasEnded { get; private set; }
 
-		public event EventHandler<AnimationStartEventArgs> AnimationStart;
 		public event EventHandler<AnimationEndEventArgs> AnimationEnd;
 
 		protected virtual void ApplyTransformation (float interpolatedTime, Transformation t) { }
 
 		internal void Run (View view)
 		{
-			HasEnded = false;
 			Device.Post (() => {
-				AnimationStart?.Invoke (this, new AnimationStartEventArgs (this));
 				Step (view, 0f);
 				Device.PostDelayed (() => {
 					Step (view, 1f);
-					HasEnded = true;
 					AnimationEnd?.Invoke (this, new AnimationEndEventArgs (this));
 				}, Duration);
 			});
@@ -68,23 +60,14 @@ namespace Android.Views.Animations
 			ApplyTransformation (Interpolator.GetInterpolation (time), t);
 		}
 
-		public class AnimationStartEventArgs : EventArgs
-		{
-			public AnimationStartEventArgs (Animation animation) { Animation = animation; }
-			public Animation Animation { get; }
-		}
-
 		public class AnimationEndEventArgs : EventArgs
 		{
-			public AnimationEndEventArgs (Animation animation) { Animation = animation; }
-			public Animation Animation { get; }
+			public AnimationEndEventArgs (Animation animation) { }
 		}
 	}
 
 	public class AlphaAnimation : Animation
 	{
-		readonly float from, to;
-		public AlphaAnimation (float fromAlpha, float toAlpha) { from = fromAlpha; to = toAlpha; }
-		protected override void ApplyTransformation (float interpolatedTime, Transformation t) => t.Alpha = from + (to - from) * interpolatedTime;
+		public AlphaAnimation (float fromAlpha, float toAlpha) { }
 	}
 }

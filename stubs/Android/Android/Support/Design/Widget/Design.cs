@@ -9,10 +9,8 @@ namespace Android.Support.Design.Widget
 {
 	public class NavigationView : FrameLayout
 	{
-		public NavigationView (Context context) : base (context) { }
 		public NavigationView (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public IOnNavigationItemSelectedListener ItemSelectedListener { get; private set; }
-		public void SetNavigationItemSelectedListener (IOnNavigationItemSelectedListener listener) => ItemSelectedListener = listener;
+		public void SetNavigationItemSelectedListener (IOnNavigationItemSelectedListener listener) { }
 
 		[Register ("android/support/design/widget/NavigationView$OnNavigationItemSelectedListener", "", "Android.Support.Design.Widget.NavigationView/IOnNavigationItemSelectedListenerInvoker")]
 		public interface IOnNavigationItemSelectedListener : IJavaObject
@@ -23,7 +21,6 @@ namespace Android.Support.Design.Widget
 
 	public class FloatingActionButton : ImageButton
 	{
-		public FloatingActionButton (Context context) : base (context) { }
 		public FloatingActionButton (Context context, IAttributeSet attrs) : base (context, attrs) { }
 	}
 }

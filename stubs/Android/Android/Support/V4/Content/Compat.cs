@@ -9,8 +9,6 @@ namespace Android.Support.V4.Content
 	public static class ContextCompat
 	{
 		public static int GetColor (Context context, int id) => context.Resources.GetColor (id);
-		public static Drawable GetDrawable (Context context, int id) => context.Resources.GetDrawable (id);
-		public static int CheckSelfPermission (Context context, string permission) => (int) context.CheckSelfPermission (permission);
 	}
 
 	public static class PermissionChecker
@@ -35,6 +33,5 @@ namespace Android.Support.V4.App
 	{
 		/// <summary>Asks the device's user; the activity hears the answer in OnRequestPermissionsResult.</summary>
 		public static void RequestPermissions (Android.App.Activity activity, string [] permissions, int requestCode) => activity.RequestPermissions (permissions, requestCode);
-		public static bool ShouldShowRequestPermissionRationale (Android.App.Activity activity, string permission) => false;
 	}
 }

@@ -16,7 +16,6 @@ namespace Android.Support.V4.View
 		public abstract bool IsViewFromObject (Android.Views.View view, Java.Lang.Object @object);
 		public virtual Java.Lang.Object InstantiateItem (ViewGroup container, int position) => throw new NotSupportedException ("Required method instantiateItem was not overridden");
 		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { }
-		public virtual void NotifyDataSetChanged () { }
 	}
 
 	public class ViewPager : ViewGroup
@@ -58,7 +57,6 @@ namespace Android.Support.V4.View
 		}
 
 		public void AddOnPageChangeListener (IOnPageChangeListener listener) => listeners.Add (listener);
-		public void RemoveOnPageChangeListener (IOnPageChangeListener listener) => listeners.Remove (listener);
 
 		internal override IEnumerable<Android.Views.View> ShownChildren ()
 		{

@@ -24,8 +24,6 @@ namespace Android.Support.V4.Widget
 		public DrawerLayout (Context context) : base (context) { }
 		public DrawerLayout (Context context, IAttributeSet attrs) : base (context, attrs) { }
 
-		public int LockMode { get; private set; }
-
 		internal override ViewGroup.LayoutParams GenerateLayoutParams (int width, int height) => new LayoutParams (width, height);
 
 		Views.View Drawer (int gravity)
@@ -73,8 +71,7 @@ namespace Android.Support.V4.Widget
 				listeners.Add (listener);
 		}
 
-		public void AddDrawerListener (IDrawerListener listener) => listeners.Add (listener);
-		public void SetDrawerLockMode (int lockMode) => LockMode = lockMode;
+		public void SetDrawerLockMode (int lockMode) { }
 
 		internal override IEnumerable<Views.View> ShownChildren () =>
 			base.ShownChildren ().Where (c => !(c.LayoutParameters is LayoutParams lp && lp.Gravity != 0) || visible.Contains (c));

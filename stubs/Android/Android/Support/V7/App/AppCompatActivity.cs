@@ -27,12 +27,9 @@ namespace Android.Support.V7.App
 		public string Title { get => toolbar.Title; set => toolbar.Title = value; }
 		/// <summary>The bar's height: its own, or the standard 56dp when it wraps its content.</summary>
 		public int Height => toolbar.Height > 0 ? toolbar.Height : (int) (56 * Android.App.Device.Density);
-		public bool IsShowing => toolbar.Visibility == ViewStates.Visible;
 		public bool DisplayHomeAsUp { get; private set; }
 		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) => DisplayHomeAsUp = showHomeAsUp;
-		public void SetHomeButtonEnabled (bool enabled) { }
 		public void Show () => toolbar.Visibility = ViewStates.Visible;
-		public void Hide () => toolbar.Visibility = ViewStates.Gone;
 	}
 
 	public class ActionBarDrawerToggle : Java.Lang.Object, V4.Widget.DrawerLayout.IDrawerListener
@@ -64,8 +61,6 @@ namespace Android.Support.V7.App
 			public Builder SetMessage (int messageId) => SetMessage (context.Resources.GetString (messageId));
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add ((text, -1, handler)); return this; }
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { buttons.Add ((text, -2, handler)); return this; }
-			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton (context.Resources.GetString (textId), handler);
-			public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton (context.Resources.GetString (textId), handler);
 
 			public AlertDialog Create ()
 			{
@@ -73,13 +68,6 @@ namespace Android.Support.V7.App
 				d.SetTitle (title);
 				d.SetMessage (message);
 				d.buttons.AddRange (buttons);
-				return d;
-			}
-
-			public AlertDialog Show ()
-			{
-				var d = Create ();
-				d.Show ();
 				return d;
 			}
 		}
@@ -90,11 +78,9 @@ namespace Android.Support.V7.Widget
 {
 	public class Toolbar : ViewGroup
 	{
-		public Toolbar (Context context) : base (context) { }
 		public Toolbar (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
 		public string Title { get; set; }
-		public Android.Graphics.Color TitleTextColor { get; private set; }
-		public void SetTitleTextColor (int color) => TitleTextColor = new Android.Graphics.Color (color);
+		public void SetTitleTextColor (int color) { }
 		internal override string Describe () => string.IsNullOrEmpty (Title) ? null : "\"" + Title + "\"";
 	}
 }
