@@ -177,5 +177,5 @@ namespace Android.App
 		}
 	}
 
-	public enum FragmentTransit { None = 0, FragmentOpen = 4097, FragmentClose = 8194, FragmentFade = 4099 }
+	public enum FragmentTransit { FragmentFade = 4099 }
 }

@@ -68,10 +68,10 @@ namespace Android.Content
 		public Context BaseContext { get; }
 	}
 
-	public enum FileCreationMode { Private = 0, WorldReadable = 1, WorldWriteable = 2, Append = 32768 }
+	public enum FileCreationMode { Private = 0 }
 
 	[Flags]
-	public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000, SingleTop = 0x20000000, NoHistory = 0x40000000, ClearTask = 0x8000, ReorderToFront = 0x20000, NoAnimation = 0x10000 }
+	public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000, ClearTask = 0x8000 }
 
 	/// <summary>An intent: to one of the app's activities (by type) or to another app (action, data, extras).</summary>
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]

@@ -127,7 +127,7 @@ namespace Android.Graphics
 	}
 
 	[Flags]
-	public enum PaintFlags { AntiAlias = 1, FilterBitmap = 2, Dither = 4, UnderlineText = 8, StrikeThruText = 16 }
+	public enum PaintFlags { UnderlineText = 8 }
 
 	public class Xfermode : Java.Lang.Object { }
 
@@ -139,7 +139,7 @@ namespace Android.Graphics
 
 	public class PorterDuff : Java.Lang.Object
 	{
-		public enum Mode { Clear, Src, Dst, SrcOver, DstOver, SrcIn, DstIn, SrcOut, DstOut, SrcAtop, DstAtop, Xor, Multiply, Screen }
+		public enum Mode { SrcIn = 5 }
 	}
 
 	public class ColorFilter : Java.Lang.Object { }

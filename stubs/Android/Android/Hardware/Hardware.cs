@@ -17,9 +17,9 @@ namespace Android.Hardware
 		}
 	}
 
-	public enum SensorType { Accelerometer = 1, MagneticField = 2, Orientation = 3, Gyroscope = 4 }
-	public enum SensorDelay { Fastest = 0, Game = 1, Ui = 2, Normal = 3 }
-	public enum SensorStatus { Unreliable = 0, AccuracyLow = 1, AccuracyMedium = 2, AccuracyHigh = 3 }
+	public enum SensorType { Accelerometer = 1, MagneticField = 2 }
+	public enum SensorDelay { Ui = 2 }
+	public enum SensorStatus { }
 
 	public sealed class Sensor : Java.Lang.Object
 	{

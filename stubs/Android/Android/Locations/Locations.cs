@@ -32,7 +32,7 @@ namespace Android.Locations
 		}
 	}
 
-	public enum Availability { OutOfService = 0, TemporarilyUnavailable = 1, Available = 2 }
+	public enum Availability { }
 
 	public interface ILocationListener : IJavaObject
 	{

@@ -3,7 +3,7 @@ using System;
 
 namespace Android.Media
 {
-	public enum MediaError { Unknown = 1, ServerDied = 100 }
+	public enum MediaError { Unknown = 1 }
 
 	public class MediaPlayer : Java.Lang.Object
 	{

@@ -17,7 +17,7 @@ namespace Android.OS
 		public int GetInt (string key, int defaultValue) => values.TryGetValue (key, out var v) && v is int i ? i : defaultValue;
 	}
 
-	public enum BuildVersionCodes { Lollipop = 21, LollipopMr1 = 22, M = 23, N = 24, O = 26, P = 28 }
+	public enum BuildVersionCodes { M = 23, P = 28 }
 
 	public static class Build
 	{

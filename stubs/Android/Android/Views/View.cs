@@ -15,9 +15,9 @@ namespace Android.Views
 	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
 	[Flags]
-	public enum StatusBarVisibility { Visible = 0, LowProfile = 1, Hidden = 4 }
+	public enum StatusBarVisibility { Hidden = 4 }
 
-	public enum MeasureSpecMode { Unspecified = 0, Exactly = 0x40000000, AtMost = unchecked((int) 0x80000000) }
+	public enum MeasureSpecMode { Unspecified = 0 }
 
 	public interface IViewParent : IJavaObject
 	{
@@ -202,11 +202,11 @@ namespace Android.Views
 		public float RawY { get; }
 	}
 
-	public enum MotionEventActions { Down = 0, Up = 1, Move = 2, Cancel = 3 }
+	public enum MotionEventActions { Down = 0, Up = 1 }
 
-	public enum Keycode { Back = 4, Menu = 82 }
+	public enum Keycode { Back = 4 }
 
-	public enum KeyEventActions { Down = 0, Up = 1 }
+	public enum KeyEventActions { Up = 1 }
 
 	public class KeyEvent : Java.Lang.Object
 	{

@@ -118,7 +118,7 @@ namespace Android.Views
 	}
 
 	[Flags]
-	public enum WindowManagerFlags { DimBehind = 2, NotTouchModal = 32, KeepScreenOn = 128, Fullscreen = 1024 }
+	public enum WindowManagerFlags { DimBehind = 2, NotTouchModal = 32, KeepScreenOn = 128 }
 
 	/// <summary>An activity's (or dialog's) window: its flags and the decor view holding the content.</summary>
 	public class Window : Java.Lang.Object
@@ -135,7 +135,7 @@ namespace Android.Views
 	}
 
 	[Flags]
-	public enum GravityFlags { NoGravity = 0, Top = 48, Bottom = 80, Left = 3, Right = 5, Start = 8388611, End = 8388613, Center = 17, CenterHorizontal = 1, CenterVertical = 16 }
+	public enum GravityFlags { Bottom = 80, Left = 3, Right = 5 }
 
 	public interface IWindowManager : IJavaObject
 	{

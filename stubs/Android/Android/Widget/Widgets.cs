@@ -29,7 +29,7 @@ namespace Android.Widget
 		}
 	}
 
-	public enum Orientation { Horizontal = 0, Vertical = 1 }
+	public enum Orientation { Vertical = 1 }
 
 	[Register ("android/widget/LinearLayout", DoNotGenerateAcw = true)]
 	public class LinearLayout : ViewGroup
@@ -45,7 +45,7 @@ namespace Android.Widget
 		}
 	}
 
-	public enum LayoutRules { LeftOf = 0, RightOf = 1, Above = 2, Below = 3, AlignParentLeft = 9, AlignParentTop = 10, AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15 }
+	public enum LayoutRules { Below = 3, AlignParentLeft = 9, AlignParentRight = 11, CenterVertical = 15 }
 
 	[Register ("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
 	public class RelativeLayout : ViewGroup
@@ -66,7 +66,7 @@ namespace Android.Widget
 		}
 	}
 
-	public enum FocusSearchDirection { Up = 33, Down = 130, Left = 17, Right = 66 }
+	public enum FocusSearchDirection { Up = 33 }
 
 	[Register ("android/widget/ScrollView", DoNotGenerateAcw = true)]
 	public class ScrollView : FrameLayout
@@ -106,10 +106,8 @@ namespace Android.Widget
 
 		internal override string Describe () => "\"" + Text + "\"";
 
-		public enum BufferType { Normal = 0, Spannable = 1, Editable = 2 }
+		public enum BufferType { Normal = 0 }
 	}
-
-	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
 
 	public class Button : TextView
 	{
@@ -350,7 +348,7 @@ namespace Android.Widget
 		public SurfaceViewBase (Context context, IAttributeSet attrs) : base (context, attrs) { }
 	}
 
-	public enum ToastLength { Short = 0, Long = 1 }
+	public enum ToastLength { Short = 0 }
 
 	/// <summary>A toast is written to the device log when shown.</summary>
 	public class Toast : Java.Lang.Object

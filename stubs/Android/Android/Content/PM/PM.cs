@@ -5,10 +5,10 @@ namespace Android.Content.PM
 {
 	public enum Permission { Denied = -1, Granted = 0 }
 
-	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, User = 2, Behind = 3, Sensor = 4, Nosensor = 5, SensorLandscape = 6, SensorPortrait = 7, FullSensor = 10 }
+	public enum ScreenOrientation { Portrait = 1, Nosensor = 5, SensorLandscape = 6 }
 
 	[Flags]
-	public enum ConfigChanges { Keyboard = 16, KeyboardHidden = 32, Orientation = 128, ScreenSize = 1024 }
+	public enum ConfigChanges { Orientation = 128, ScreenSize = 1024 }
 
 	/// <summary>Only the app itself is installed on the stand-in device.</summary>
 	public class PackageManager : Java.Lang.Object

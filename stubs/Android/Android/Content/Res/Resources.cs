@@ -102,7 +102,7 @@ namespace Android.Content.Res
 		}
 	}
 
-	public enum Orientation { Undefined = 0, Portrait = 1, Landscape = 2 }
+	public enum Orientation { Portrait = 1, Landscape = 2 }
 
 	public class Configuration : Java.Lang.Object
 	{
