@@ -21,14 +21,12 @@ namespace Android.App
 		public ConfigChanges ConfigurationChanges { get; set; }
 	}
 
-	[Register ("android/app/Application", DoNotGenerateAcw = true)]
 	public class Application : ContextWrapper
 	{
 		/// <summary>The application context of the running app.</summary>
 		public static Context Context { get; internal set; }
 	}
 
-	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
 	public class Activity : ContextWrapper
 	{
 		bool resumed;

@@ -10,7 +10,6 @@ using Android.Views;
 
 namespace Android.App
 {
-	[Register ("android/app/Fragment", DoNotGenerateAcw = true)]
 	public class Fragment : Java.Lang.Object
 	{
 		internal Activity activity;

@@ -10,7 +10,6 @@ using Android.Runtime;
 
 namespace Android.Content
 {
-	[Register ("android/content/Context", DoNotGenerateAcw = true)]
 	public abstract class Context : Java.Lang.Object
 	{
 		public const string ConnectivityService = "connectivity";
@@ -60,7 +59,6 @@ namespace Android.Content
 
 	}
 
-	[Register ("android/content/ContextWrapper", DoNotGenerateAcw = true)]
 	public class ContextWrapper : Context
 	{
 		public ContextWrapper () { }
@@ -74,7 +72,6 @@ namespace Android.Content
 	public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000, ClearTask = 0x8000 }
 
 	/// <summary>An intent: to one of the app's activities (by type) or to another app (action, data, extras).</summary>
-	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
 	public class Intent : Java.Lang.Object
 	{
 		public const string ActionView = "android.intent.action.VIEW";

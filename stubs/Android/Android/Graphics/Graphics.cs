@@ -42,7 +42,6 @@ namespace Android.Graphics
 		}
 	}
 
-	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
 	public sealed class Bitmap : Java.Lang.Object
 	{
 		internal Bitmap (int width, int height) { Width = width; Height = height; }
@@ -98,7 +97,6 @@ namespace Android.Graphics
 		}
 	}
 
-	[Register ("android/graphics/Canvas", DoNotGenerateAcw = true)]
 	public class Canvas : Java.Lang.Object
 	{
 		public Canvas (Bitmap bitmap) { Bitmap = bitmap; }
@@ -114,7 +112,6 @@ namespace Android.Graphics
 		public void DrawRect (float left, float top, float right, float bottom, Paint paint) { }
 	}
 
-	[Register ("android/graphics/Paint", DoNotGenerateAcw = true)]
 	public class Paint : Java.Lang.Object
 	{
 		public Paint () { }
@@ -144,7 +141,6 @@ namespace Android.Graphics
 
 	public class ColorFilter : Java.Lang.Object { }
 
-	[Register ("android/graphics/SurfaceTexture", DoNotGenerateAcw = true)]
 	public class SurfaceTexture : Java.Lang.Object
 	{
 	}

@@ -6,11 +6,9 @@ using Android.Runtime;
 
 namespace Android.Hardware
 {
-	[Register ("android/hardware/Camera", DoNotGenerateAcw = true)]
 	public class Camera : Java.Lang.Object
 	{
 
-		[Register ("android/hardware/Camera$PreviewCallback", "", "Android.Hardware.Camera/IPreviewCallbackInvoker")]
 		public interface IPreviewCallback : IJavaObject
 		{
 			void OnPreviewFrame (byte [] data, Camera camera);

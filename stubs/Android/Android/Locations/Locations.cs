@@ -6,7 +6,6 @@ using Android.Runtime;
 
 namespace Android.Locations
 {
-	[Register ("android/location/Location", DoNotGenerateAcw = true)]
 	public class Location : Java.Lang.Object
 	{
 		public Location (string provider) { }

@@ -7,7 +7,6 @@ using Android.Runtime;
 
 namespace Android.OS
 {
-	[Register ("android/os/Bundle", DoNotGenerateAcw = true)]
 	public sealed class Bundle : Java.Lang.Object
 	{
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();

@@ -3,7 +3,6 @@ using Android.Runtime;
 
 namespace Android.Util
 {
-	[Register ("android/util/AttributeSet", "", "Android.Util.IAttributeSetInvoker")]
 	public interface IAttributeSet : IJavaObject
 	{
 		string GetAttributeValue (string namespaceUri, string name);

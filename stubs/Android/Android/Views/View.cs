@@ -25,7 +25,6 @@ namespace Android.Views
 		void RequestLayout ();
 	}
 
-	[Register ("android/view/View", DoNotGenerateAcw = true)]
 	public class View : Java.Lang.Object
 	{
 		readonly List<IOnLayoutChangeListener> layoutListeners = new List<IOnLayoutChangeListener> ();
@@ -148,13 +147,11 @@ namespace Android.Views
 			public static MeasureSpecMode GetMode (int measureSpec) => (MeasureSpecMode) (measureSpec & unchecked((int) 0xc0000000));
 		}
 
-		[Register ("android/view/View$OnClickListener", "", "Android.Views.View/IOnClickListenerInvoker")]
 		public interface IOnClickListener : IJavaObject
 		{
 			void OnClick (View v);
 		}
 
-		[Register ("android/view/View$OnLayoutChangeListener", "", "Android.Views.View/IOnLayoutChangeListenerInvoker")]
 		public interface IOnLayoutChangeListener : IJavaObject
 		{
 			void OnLayoutChange (View v, int left, int top, int right, int bottom, int oldLeft, int oldTop, int oldRight, int oldBottom);

@@ -9,7 +9,6 @@ using Android.Util;
 
 namespace Android.Views
 {
-	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
 	public class ViewGroup : View, IViewParent
 	{
 		readonly List<View> children = new List<View> ();
@@ -98,7 +97,6 @@ namespace Android.Views
 		}
 	}
 
-	[Register ("android/view/TextureView", DoNotGenerateAcw = true)]
 	public class TextureView : View
 	{
 		public TextureView (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -107,7 +105,6 @@ namespace Android.Views
 		public ISurfaceTextureListener SurfaceTextureListener { get; set; }
 		public SurfaceTexture SurfaceTexture { get; set; }
 
-		[Register ("android/view/TextureView$SurfaceTextureListener", "", "Android.Views.TextureView/ISurfaceTextureListenerInvoker")]
 		public interface ISurfaceTextureListener : IJavaObject
 		{
 			void OnSurfaceTextureAvailable (SurfaceTexture surface, int width, int height);

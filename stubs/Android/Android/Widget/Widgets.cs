@@ -14,7 +14,6 @@ using Android.Views;
 
 namespace Android.Widget
 {
-	[Register ("android/widget/FrameLayout", DoNotGenerateAcw = true)]
 	public class FrameLayout : ViewGroup
 	{
 		public FrameLayout (Context context) : base (context) { }
@@ -31,7 +30,6 @@ namespace Android.Widget
 
 	public enum Orientation { Vertical = 1 }
 
-	[Register ("android/widget/LinearLayout", DoNotGenerateAcw = true)]
 	public class LinearLayout : ViewGroup
 	{
 		public LinearLayout (Context context) : base (context) { }
@@ -47,7 +45,6 @@ namespace Android.Widget
 
 	public enum LayoutRules { Below = 3, AlignParentLeft = 9, AlignParentRight = 11, CenterVertical = 15 }
 
-	[Register ("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
 	public class RelativeLayout : ViewGroup
 	{
 		public RelativeLayout (Context context) : base (context) { }
@@ -68,7 +65,6 @@ namespace Android.Widget
 
 	public enum FocusSearchDirection { Up = 33 }
 
-	[Register ("android/widget/ScrollView", DoNotGenerateAcw = true)]
 	public class ScrollView : FrameLayout
 	{
 		public ScrollView (Context context, IAttributeSet attrs) : base (context, attrs) { }
@@ -81,7 +77,6 @@ namespace Android.Widget
 		public void SmoothScrollBy (int dx, int dy) { }
 	}
 
-	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
 	public class TextView : View
 	{
 		public TextView (Context context) : base (context) { }
@@ -115,7 +110,6 @@ namespace Android.Widget
 		public Button (Context context, IAttributeSet attrs) : base (context, attrs) { }
 	}
 
-	[Register ("android/widget/ImageView", DoNotGenerateAcw = true)]
 	public class ImageView : View
 	{
 		public ImageView (Context context) : base (context) { }

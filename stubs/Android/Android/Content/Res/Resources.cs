@@ -11,7 +11,6 @@ using Android.Runtime;
 
 namespace Android.Content.Res
 {
-	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
 	public class Resources : Java.Lang.Object
 	{
 		internal static readonly Resources Instance = new Resources ();
@@ -110,7 +109,6 @@ namespace Android.Content.Res
 	}
 
 	/// <summary>Assets read from the app's output Assets folder.</summary>
-	[Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]
 	public class AssetManager : Java.Lang.Object
 	{
 		internal static readonly AssetManager Instance = new AssetManager ();

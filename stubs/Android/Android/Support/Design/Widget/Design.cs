@@ -12,7 +12,6 @@ namespace Android.Support.Design.Widget
 		public NavigationView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		public void SetNavigationItemSelectedListener (IOnNavigationItemSelectedListener listener) { }
 
-		[Register ("android/support/design/widget/NavigationView$OnNavigationItemSelectedListener", "", "Android.Support.Design.Widget.NavigationView/IOnNavigationItemSelectedListenerInvoker")]
 		public interface IOnNavigationItemSelectedListener : IJavaObject
 		{
 			bool OnNavigationItemSelected (IMenuItem menuItem);

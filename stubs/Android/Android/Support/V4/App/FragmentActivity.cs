@@ -5,7 +5,6 @@ using Android.Runtime;
 
 namespace Android.Support.V4.App
 {
-	[Register ("android/support/v4/app/FragmentActivity", DoNotGenerateAcw = true)]
 	public class FragmentActivity : Android.App.Activity
 	{
 		FragmentManager supportFragmentManager;

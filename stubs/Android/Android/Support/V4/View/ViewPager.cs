@@ -64,7 +64,6 @@ namespace Android.Support.V4.View
 			return base.ShownChildren ().Where (c => page != null && adapter.IsViewFromObject (c, page));
 		}
 
-		[Register ("android/support/v4/view/ViewPager$OnPageChangeListener", "", "Android.Support.V4.View.ViewPager/IOnPageChangeListenerInvoker")]
 		public interface IOnPageChangeListener : IJavaObject
 		{
 			void OnPageScrolled (int position, float positionOffset, int positionOffsetPixels);

@@ -82,7 +82,6 @@ namespace Android.Support.V4.Widget
 			public int Gravity { get; set; }
 		}
 
-		[Register ("android/support/v4/widget/DrawerLayout$DrawerListener", "", "Android.Support.V4.Widget.DrawerLayout/IDrawerListenerInvoker")]
 		public interface IDrawerListener : IJavaObject
 		{
 			void OnDrawerClosed (Views.View drawerView);

@@ -8,7 +8,6 @@ using Android.Views;
 
 namespace Android.Support.V7.App
 {
-	[Register ("android/support/v7/app/AppCompatActivity", DoNotGenerateAcw = true)]
 	public class AppCompatActivity : V4.App.FragmentActivity
 	{
 		public AppCompatActivity () { }
