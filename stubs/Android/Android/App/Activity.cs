@@ -21,14 +21,12 @@ namespace Android.App
 		public ConfigChanges ConfigurationChanges { get; set; }
 	}
 
-	[Register ("android/app/Application", DoNotGenerateAcw = true)]
 	public class Application : ContextWrapper
 	{
 		/// <summary>The application context of the running app.</summary>
 		public static Context Context { get; internal set; }
 	}
 
-	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
 	public class Activity : ContextWrapper
 	{
 		bool resumed;
@@ -168,16 +166,14 @@ namespace Android.App
 	{
 		public void GetMemoryInfo (MemoryInfo outInfo)
 		{
-			outInfo.TotalMem = Device.TotalMemory;
 			outInfo.AvailMem = Device.AvailableMemory;
 		}
 
 		public class MemoryInfo : Java.Lang.Object
 		{
 			public long AvailMem { get; set; }
-			public long TotalMem { get; set; }
 		}
 	}
 
-	public enum FragmentTransit { None = 0, FragmentOpen = 4097, FragmentClose = 8194, FragmentFade = 4099 }
+	public enum FragmentTransit { FragmentFade = 4099 }
 }

@@ -6,22 +6,18 @@ using Android.Runtime;
 
 namespace Android.Hardware
 {
-	[Register ("android/hardware/Camera", DoNotGenerateAcw = true)]
 	public class Camera : Java.Lang.Object
 	{
-		public Camera () { }
-		protected Camera (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		[Register ("android/hardware/Camera$PreviewCallback", "", "Android.Hardware.Camera/IPreviewCallbackInvoker")]
 		public interface IPreviewCallback : IJavaObject
 		{
 			void OnPreviewFrame (byte [] data, Camera camera);
 		}
 	}
 
-	public enum SensorType { Accelerometer = 1, MagneticField = 2, Orientation = 3, Gyroscope = 4 }
-	public enum SensorDelay { Fastest = 0, Game = 1, Ui = 2, Normal = 3 }
-	public enum SensorStatus { Unreliable = 0, AccuracyLow = 1, AccuracyMedium = 2, AccuracyHigh = 3 }
+	public enum SensorType { Accelerometer = 1, MagneticField = 2 }
+	public enum SensorDelay { Ui = 2 }
+	public enum SensorStatus { }
 
 	public sealed class Sensor : Java.Lang.Object
 	{
@@ -34,7 +30,6 @@ namespace Android.Hardware
 		internal SensorEvent (Sensor sensor, float [] values) { Sensor = sensor; Values = values; }
 		public Sensor Sensor { get; }
 		public IList<float> Values { get; }
-		public SensorStatus Accuracy => SensorStatus.AccuracyHigh;
 	}
 
 	public interface ISensorEventListener : IJavaObject
@@ -64,7 +59,6 @@ namespace Android.Hardware
 		}
 
 		public void UnregisterListener (ISensorEventListener listener) => Device.SensorListeners.RemoveAll (l => l.listener == listener);
-		public void UnregisterListener (ISensorEventListener listener, Sensor sensor) => Device.SensorListeners.RemoveAll (l => l.listener == listener && l.sensor == sensor);
 
 		/// <summary>The rotation matrix from gravity and the geomagnetic field; false when they give none.</summary>
 		public static bool GetRotationMatrix (float [] R, float [] I, float [] gravity, float [] geomagnetic)

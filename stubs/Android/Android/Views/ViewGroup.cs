@@ -9,24 +9,20 @@ using Android.Util;
 
 namespace Android.Views
 {
-	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
 	public class ViewGroup : View, IViewParent
 	{
 		readonly List<View> children = new List<View> ();
 
 		public ViewGroup (Context context) : base (context) { }
 		public ViewGroup (Context context, IAttributeSet attrs) : base (context, attrs) { }
-		public ViewGroup (Context context, IAttributeSet attrs, int defStyleAttr) : base (context, attrs, defStyleAttr) { }
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int ChildCount => children.Count;
 		public View GetChildAt (int index) => index >= 0 && index < children.Count ? children [index] : null;
-		public int IndexOfChild (View child) => children.IndexOf (child);
 
 		public virtual void AddView (View child) => AddView (child, -1);
 		public virtual void AddView (View child, LayoutParams lp) => AddView (child, -1, lp);
 		public virtual void AddView (View child, int index) => AddView (child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams ());
-		public virtual void AddView (View child, int width, int height) => AddView (child, -1, GenerateLayoutParams (width, height));
 
 		public virtual void AddView (View child, int index, LayoutParams lp)
 		{
@@ -47,8 +43,6 @@ namespace Android.Views
 				view.Detached ();
 			}
 		}
-
-		public void RemoveViewAt (int index) => RemoveView (children [index]);
 
 		public virtual void RemoveAllViews ()
 		{
@@ -95,27 +89,22 @@ namespace Android.Views
 			public int LeftMargin { get; set; }
 			public int TopMargin { get; set; }
 			public int RightMargin { get; set; }
-			public int BottomMargin { get; set; }
 
 			public void SetMargins (int left, int top, int right, int bottom)
 			{
-				LeftMargin = left; TopMargin = top; RightMargin = right; BottomMargin = bottom;
+				LeftMargin = left; TopMargin = top; RightMargin = right;
 			}
 		}
 	}
 
-	[Register ("android/view/TextureView", DoNotGenerateAcw = true)]
 	public class TextureView : View
 	{
-		public TextureView (Context context) : base (context) { }
 		public TextureView (Context context, IAttributeSet attrs) : base (context, attrs) { }
 		protected TextureView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public ISurfaceTextureListener SurfaceTextureListener { get; set; }
 		public SurfaceTexture SurfaceTexture { get; set; }
-		public bool IsAvailable => SurfaceTexture != null;
 
-		[Register ("android/view/TextureView$SurfaceTextureListener", "", "Android.Views.TextureView/ISurfaceTextureListenerInvoker")]
 		public interface ISurfaceTextureListener : IJavaObject
 		{
 			void OnSurfaceTextureAvailable (SurfaceTexture surface, int width, int height);
@@ -126,7 +115,7 @@ namespace Android.Views
 	}
 
 	[Flags]
-	public enum WindowManagerFlags { DimBehind = 2, NotTouchModal = 32, KeepScreenOn = 128, Fullscreen = 1024 }
+	public enum WindowManagerFlags { DimBehind = 2, NotTouchModal = 32, KeepScreenOn = 128 }
 
 	/// <summary>An activity's (or dialog's) window: its flags and the decor view holding the content.</summary>
 	public class Window : Java.Lang.Object
@@ -135,16 +124,15 @@ namespace Android.Views
 
 		public ViewGroup DecorView { get; }
 		public WindowManagerFlags Flags { get; private set; }
-		public GravityFlags Gravity { get; private set; }
 
 		public void AddFlags (WindowManagerFlags flags) => Flags |= flags;
 		public void ClearFlags (WindowManagerFlags flags) => Flags &= ~flags;
 		public void SetFlags (WindowManagerFlags flags, WindowManagerFlags mask) => Flags = (Flags & ~mask) | (flags & mask);
-		public void SetGravity (GravityFlags gravity) => Gravity = gravity;
+		public void SetGravity (GravityFlags gravity) { }
 	}
 
 	[Flags]
-	public enum GravityFlags { NoGravity = 0, Top = 48, Bottom = 80, Left = 3, Right = 5, Start = 8388611, End = 8388613, Center = 17, CenterHorizontal = 1, CenterVertical = 16 }
+	public enum GravityFlags { Bottom = 80, Left = 3, Right = 5 }
 
 	public interface IWindowManager : IJavaObject
 	{
@@ -160,7 +148,6 @@ namespace Android.Views
 	{
 		public void GetSize (Point outSize)
 		{
-			outSize.X = App.Device.ScreenWidth;
 			outSize.Y = App.Device.ScreenHeight;
 		}
 	}

@@ -11,18 +11,13 @@ using Android.Runtime;
 
 namespace Android.Content.Res
 {
-	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
 	public class Resources : Java.Lang.Object
 	{
 		internal static readonly Resources Instance = new Resources ();
 		static Dictionary<string, XElement> values;
 
 		public Util.DisplayMetrics DisplayMetrics => new Util.DisplayMetrics {
-			WidthPixels = Device.ScreenWidth, HeightPixels = Device.ScreenHeight, Density = Device.Density, DensityDpi = (int) (Device.Density * 160)
-		};
-
-		public Configuration Configuration => new Configuration {
-			Orientation = Device.ScreenWidth > Device.ScreenHeight ? Orientation.Landscape : Orientation.Portrait
+			WidthPixels = Device.ScreenWidth, Density = Device.Density
 		};
 
 		/// <summary>The app's Resource class, named by its ResourceDesigner attribute.</summary>
@@ -106,7 +101,7 @@ namespace Android.Content.Res
 		}
 	}
 
-	public enum Orientation { Undefined = 0, Portrait = 1, Landscape = 2 }
+	public enum Orientation { Portrait = 1, Landscape = 2 }
 
 	public class Configuration : Java.Lang.Object
 	{
@@ -114,7 +109,6 @@ namespace Android.Content.Res
 	}
 
 	/// <summary>Assets read from the app's output Assets folder.</summary>
-	[Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]
 	public class AssetManager : Java.Lang.Object
 	{
 		internal static readonly AssetManager Instance = new AssetManager ();
@@ -149,7 +143,6 @@ namespace Android.Content.Res
 
 		public string GetString (int index) => Raw (index);
 		public int GetInteger (int index, int defValue) => int.TryParse (Raw (index), out var v) ? v : defValue;
-		public bool GetBoolean (int index, bool defValue) => bool.TryParse (Raw (index), out var v) ? v : defValue;
 		public void Recycle () { }
 	}
 }
