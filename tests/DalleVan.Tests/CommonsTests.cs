@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using GartaTo.Commons.Data;
 using GartaTo.Commons.Logic;
@@ -133,7 +134,10 @@ namespace DalleVan.Tests
             Assert.Equal("Errore di autenticazione: Invalid account token|Annulla|Riprova", env.Log.Single());
 
             account.Token = "tok";
-            await Task.Run(env.Retry);
+            // The user taps retry on the UI thread, where the awaited calls come back to.
+            _ = DeviceHarness.Folder;
+            Assert.True(Task.Run(() => Android.App.Device.Invoke(env.Retry)).Wait(10000));
+            Assert.True(SpinWait.SpinUntil(() => env.Provider.GetLoggedUser() != null, 10000));
             User user = env.Provider.GetLoggedUser();
             Assert.Equal("Marco", user.Name);
             Assert.True(user.Id > 0);
