@@ -66,7 +66,7 @@ namespace GartaTo.Commons.Logic
 
         /// <summary>
         /// On failure, the user is offered a retry that runs the whole authentication again and
-        /// blocks on it. On success, the local user is created only if none is stored, taking its
+        /// awaits it. On success, the local user is created only if none is stored, taking its
         /// Id from the service response, and the account is stored only if it is new.
         /// </summary>
         public async Task AuthenticateUser(User.Account account, User userInfo, ICancelRetryListener listener)
