@@ -1,4 +1,6 @@
 using System.IO;
+using System.Threading;
+using System.Threading.Tasks;
 using Android.App;
 using Android.Widget;
 using Xunit;
@@ -37,6 +39,24 @@ namespace DalleVan.Tests
             Assert.True(File.Exists(Path.Combine(DeviceHarness.AppStorage, "info_webview", "noconnection.html")));
             foreach (var marker in ServiceFixture.Data.Markers)
                 Assert.True(File.Exists(Path.Combine(DeviceHarness.Folder, "files", "markers", marker.Id + ".dat")), marker.Id);
+        }
+
+        [Fact]
+        public async Task J1_MarkerDownloadsAtTheSameTimeEachAnswerTheirOwnMarker()
+        {
+            _ = DeviceHarness.Folder;
+            var sync = new MarkerSyncManager(Application.Context);
+            Task<GartaTo.DataContracts.App.MarkerData> first = null, second = null;
+            // The first download ends while its continuation waits behind this UI message, so the
+            // second call starts before the first one hands back its marker.
+            Device.Invoke(() =>
+            {
+                first = sync.DownloadMarker("mk-0001");
+                Thread.Sleep(1500);
+                second = sync.DownloadMarker("mk-0002");
+            });
+            Assert.Equal("mk-0001", (await first)?.MarkerInfo.CrsId);
+            Assert.Equal("mk-0002", (await second)?.MarkerInfo.CrsId);
         }
 
         [Fact]

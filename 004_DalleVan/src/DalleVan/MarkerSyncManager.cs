@@ -42,21 +42,20 @@ namespace DalleVan
             LocalRecoService.DeleteMarkers(_context, new string[]{crsMarkerId}, false);
         }
 
-        private MarkerData _markerData;
         /// <summary>
         /// The sync call runs on a thread-pool thread, so the caller isn't blocked. The result
-        /// comes back through _markerData, which is reset to null first. An exception thrown inside
-        /// the task is rethrown at the await.
+        /// comes back through markerData, local to each call, so calls running at the same time
+        /// keep their own marker. An exception thrown inside the task is rethrown at the await.
         /// </summary>
         public async Task<MarkerData> DownloadMarker(string crsMarkerId)
         {
-            _markerData = null;
+            MarkerData markerData = null;
             await Task.Run(() =>
             {
                 var marker = RecoDataProvider.SyncMarker(crsMarkerId);
-                _markerData = MarkerData.LoadFromJson(marker.CustomData);
+                markerData = MarkerData.LoadFromJson(marker.CustomData);
             });
-            return _markerData;
+            return markerData;
         }
 
     }
