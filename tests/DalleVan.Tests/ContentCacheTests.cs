@@ -31,5 +31,16 @@ namespace DalleVan.Tests
                 DeviceHarness.Online(true);
             }
         }
+
+        [Fact]
+        public async Task J11_ShorterOverloadsAndANewAssetFolderDownloadWhatIsNotCached()
+        {
+            _ = DeviceHarness.Folder;
+            string url = ServiceFixture.BaseUri + "/files/images/content-2.png";
+            Assert.NotEmpty(await ContentProvider.GetFileAsync(url, 7003));
+            Assert.NotEmpty(await ContentProvider.GetFileAsync(url, 7004, false));
+            Assert.NotEmpty(await ContentProvider.GetFileAsync(url, "new_asset_folder", "content-2.png", false, false));
+            Assert.True(File.Exists(Path.Combine(DeviceHarness.AppStorage, "new_asset_folder", "content-2.png")));
+        }
     }
 }

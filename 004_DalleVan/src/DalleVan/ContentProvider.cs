@@ -50,11 +50,11 @@ namespace DalleVan
         }
 
         /// <summary>
-        /// Ignores offline and always uses the cache only, so this overload never downloads.
+        /// Tries the cache first; offline keeps it to the cache, else a missing file is downloaded.
         /// </summary>
         public static async Task<byte[]> GetFileAsync(String fileUrl, int recordId, Boolean offline)
         {
-            return await GetFileAsync(fileUrl, recordId, true, true);
+            return await GetFileAsync(fileUrl, recordId, true, offline);
         }
 
         /// <summary>
@@ -190,9 +190,9 @@ namespace DalleVan
                     WebClient webClient = new WebClient();
 
 
-                    // The download only happens if the target folder already exists, which makes
-                    // the Mkdirs branch below unreachable; a folder that is missing gives null.
-                    if (new Java.IO.File(folder).Exists())
+                    // The download only happens if the base folder exists; a missing target folder
+                    // is created below.
+                    if (new Java.IO.File(_basePath).Exists())
                     {
                         Java.IO.File dir = new Java.IO.File(folder);
                         if (!dir.Exists())
@@ -334,7 +334,7 @@ namespace DalleVan
         }
 
         /// <summary>
-        /// Goes through the three-argument overload, so it is also cache only.
+        /// Goes through the three-argument overload with offline false: cache first, then download.
         /// </summary>
         public static async Task<byte[]> GetFileAsync(String fileUrl, int recordId)
         {
