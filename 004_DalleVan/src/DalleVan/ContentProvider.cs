@@ -115,14 +115,14 @@ namespace DalleVan
                             {
                                 byte[] result = await webClient.DownloadDataTaskAsync(fileUrl);
                                 // The file is written before the bytes are returned, so the next
-                                // cache read finds it. A write error lands in the catch and
-                                // discards the bytes that were downloaded.
+                                // cache read finds it. A write error lands in the catch, which
+                                // discards the bytes that were downloaded and reads the cache.
                                 File.WriteAllBytes(filePath, result);
                                 resultBytes = result;
                             }
                             catch (Exception ex)
                             {
-                                return null;
+                                return GetLocalFile(folder, fileName);
                             }
 
                         }
@@ -213,11 +213,11 @@ namespace DalleVan
                             }
                             catch (Java.Lang.Exception)
                             {
-                                return null;
+                                return GetLocalFile(folder, fileName);
                             }
                             catch (Exception ex)
                             {
-                                return null;
+                                return GetLocalFile(folder, fileName);
                             }
 
 
@@ -359,7 +359,7 @@ namespace DalleVan
 
         /// <summary>
         /// When online this always downloads and overwrites the cached image, with no cache-first
-        /// read. The cache is used only when there is no connection.
+        /// read. The cache is used when there is no connection or the download fails.
         /// </summary>
         public static async Task<byte[]> GetLoggedUserImage(string fileUrl, int userId, AccountProviderType social)
         {
@@ -410,9 +410,8 @@ namespace DalleVan
                             }
                             catch (Exception ex)
                             {
-                                // A failed download returns null without falling back to the copy
-                                // already cached.
-                                return null;
+                                // A failed download falls back to the copy already cached.
+                                return GetLocalFile(folder, social + ".png");
                             }
 
                         }
