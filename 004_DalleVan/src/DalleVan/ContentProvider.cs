@@ -50,11 +50,11 @@ namespace DalleVan
         }
 
         /// <summary>
-        /// Ignores offline and always uses the cache only, so this overload never downloads.
+        /// Tries the cache first; offline keeps it to the cache, else a missing file is downloaded.
         /// </summary>
         public static async Task<byte[]> GetFileAsync(String fileUrl, int recordId, Boolean offline)
         {
-            return await GetFileAsync(fileUrl, recordId, true, true);
+            return await GetFileAsync(fileUrl, recordId, true, offline);
         }
 
         /// <summary>
@@ -115,14 +115,14 @@ namespace DalleVan
                             {
                                 byte[] result = await webClient.DownloadDataTaskAsync(fileUrl);
                                 // The file is written before the bytes are returned, so the next
-                                // cache read finds it. A write error lands in the catch and
-                                // discards the bytes that were downloaded.
+                                // cache read finds it. A write error lands in the catch, which
+                                // discards the bytes that were downloaded and reads the cache.
                                 File.WriteAllBytes(filePath, result);
                                 resultBytes = result;
                             }
                             catch (Exception ex)
                             {
-                                return null;
+                                return GetLocalFile(folder, fileName);
                             }
 
                         }
@@ -190,9 +190,9 @@ namespace DalleVan
                     WebClient webClient = new WebClient();
 
 
-                    // The download only happens if the target folder already exists, which makes
-                    // the Mkdirs branch below unreachable; a folder that is missing gives null.
-                    if (new Java.IO.File(folder).Exists())
+                    // The download only happens if the base folder exists; a missing target folder
+                    // is created below.
+                    if (new Java.IO.File(_basePath).Exists())
                     {
                         Java.IO.File dir = new Java.IO.File(folder);
                         if (!dir.Exists())
@@ -213,11 +213,11 @@ namespace DalleVan
                             }
                             catch (Java.Lang.Exception)
                             {
-                                return null;
+                                return GetLocalFile(folder, fileName);
                             }
                             catch (Exception ex)
                             {
-                                return null;
+                                return GetLocalFile(folder, fileName);
                             }
 
 
@@ -334,7 +334,7 @@ namespace DalleVan
         }
 
         /// <summary>
-        /// Goes through the three-argument overload, so it is also cache only.
+        /// Goes through the three-argument overload with offline false: cache first, then download.
         /// </summary>
         public static async Task<byte[]> GetFileAsync(String fileUrl, int recordId)
         {
@@ -359,7 +359,7 @@ namespace DalleVan
 
         /// <summary>
         /// When online this always downloads and overwrites the cached image, with no cache-first
-        /// read. The cache is used only when there is no connection.
+        /// read. The cache is used when there is no connection or the download fails.
         /// </summary>
         public static async Task<byte[]> GetLoggedUserImage(string fileUrl, int userId, AccountProviderType social)
         {
@@ -410,9 +410,8 @@ namespace DalleVan
                             }
                             catch (Exception ex)
                             {
-                                // A failed download returns null without falling back to the copy
-                                // already cached.
-                                return null;
+                                // A failed download falls back to the copy already cached.
+                                return GetLocalFile(folder, social + ".png");
                             }
 
                         }
