@@ -85,6 +85,16 @@ namespace DalleVan.Tests
         }
 
         [Fact]
+        public void MarkersSyncRequest_StepsThroughItsMarkersAsAnEnumerator()
+        {
+            IEnumerator<KeyValuePair<string, MarkersSyncRequest.MarkerSyncData>> request = new MarkersSyncRequest("mk-0001,mk-0002", "2017-01-01,2017-02-01", "2017-03-01,2017-04-01", 5);
+            var ids = new List<string>();
+            while (ids.Count < 3 && request.MoveNext())
+                ids.Add(request.Current.Key);
+            Assert.Equal(new[] { "mk-0001", "mk-0002" }, ids);
+        }
+
+        [Fact]
         public async Task BlockingRequest_AnswersAndNonOkStatusThrows()
         {
             var response = Request.SendServerRequest(ServiceFixture.BaseUri + "/ar/reco/markers/mk-0003", null, "GET", null);

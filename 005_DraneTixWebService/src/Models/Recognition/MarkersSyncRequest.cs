@@ -43,6 +43,7 @@ namespace DraneTix.WebService.Models.Recognition
         }
 
         private Dictionary<string, MarkerSyncData> _markersData = new Dictionary<string, MarkerSyncData>();
+        private IEnumerator<KeyValuePair<string, MarkerSyncData>> _enumerator;
 
         /// <summary>
         /// The three lists are comma-separated and matched by position. For example, ids "a,b" with
@@ -60,6 +61,7 @@ namespace DraneTix.WebService.Models.Recognition
             for (int i = 0; i < updDates.Length; i++)
                 _markersData.Add(ids[i].Trim(), new MarkerSyncData(Convert.ToDateTime(updDates[i].Trim()), Convert.ToDateTime(lstAccDates[i].Trim())));
             _maxDeviceCapacity = maxCapacity;
+            _enumerator = _markersData.GetEnumerator();
         }
 
         /// <summary>
@@ -78,24 +80,24 @@ namespace DraneTix.WebService.Models.Recognition
 
         public KeyValuePair<string, MarkerSyncData> Current
         {
-            get { return _markersData.GetEnumerator().Current;  }
+            get { return _enumerator.Current;  }
         }
 
         object IEnumerator.Current
         {
-            get { return _markersData.GetEnumerator().Current; }
+            get { return _enumerator.Current; }
         }
 
         public bool MoveNext()
         {
-            return _markersData.GetEnumerator().MoveNext();
+            return _enumerator.MoveNext();
         }
 
-        public void Reset() { }
+        public void Reset() { _enumerator.Reset(); }
 
         public void Dispose()
         {
-            _markersData.GetEnumerator().Dispose();
+            _enumerator.Dispose();
         }
 
         /// <summary>
