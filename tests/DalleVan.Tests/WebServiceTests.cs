@@ -85,6 +85,20 @@ namespace DalleVan.Tests
         }
 
         [Fact]
+        public async Task ProgressMultipartContent_PostsItsNamedPartsAsAForm()
+        {
+            var content = new ProgressMultipartFormDataContent(null);
+            content.Add(new ProgressStringContent("{\"name\":\"clip\"}", Encoding.UTF8, "text/html", null), "json-data");
+            content.Add(new ProgressStringContent("file text", Encoding.UTF8, "application/octet-stream", null), "file", "f-0");
+            var message = new HttpRequestMessage(HttpMethod.Post, ServiceFixture.BaseUri + "/ar/rendering/media") { Content = content };
+            message.Headers.TryAddWithoutValidation("Date", DateTime.UtcNow.ToString("R"));
+            message.Headers.TryAddWithoutValidation("Authorization", "DV test");
+
+            var stored = JObject.Parse(await (await new HttpClient().SendAsync(message)).Content.ReadAsStringAsync())["data"];
+            Assert.Equal("file text", Encoding.UTF8.GetString(ServiceFixture.Data.Uploads[stored[0]["fileUrl"].ToString().Substring("/files/".Length)]));
+        }
+
+        [Fact]
         public void MarkersSyncRequest_StepsThroughItsMarkersAsAnEnumerator()
         {
             IEnumerator<KeyValuePair<string, MarkersSyncRequest.MarkerSyncData>> request = new MarkersSyncRequest("mk-0001,mk-0002", "2017-01-01,2017-02-01", "2017-03-01,2017-04-01", 5);
