@@ -63,7 +63,7 @@ namespace DraneTix.WebService
             string result;
             try
             {
-                response = await client.SendAsync(reqMessage, HttpCompletionOption.ResponseContentRead);
+                response = await client.SendAsync(reqMessage, HttpCompletionOption.ResponseHeadersRead, cancelToken);
                 Debug.WriteLine("Request sended at: " + (DateTime.Now - logStart).TotalMilliseconds + " milliseconds");
                 // Throws first on a non-success status. This means the StatusCode check below is
                 // only reached after a success.
@@ -245,7 +245,7 @@ namespace DraneTix.WebService
             byte[] markerBytes;
             try
             {
-                var response = await client.SendAsync(reqMessage, HttpCompletionOption.ResponseContentRead);
+                var response = await client.SendAsync(reqMessage, HttpCompletionOption.ResponseHeadersRead, cancelToken);
                 var downloadStream = await downloadResponseContentStream(response, downloadProgress, cancelToken);
                 if (response.StatusCode == HttpStatusCode.OK)
                 {

@@ -65,6 +65,9 @@ namespace DalleVan.Tests
             Assert.Contains(ServiceFixture.Data.Downloads, d => d.SequenceEqual(new[] { "mk-0001", "dev-42", "3" }));
 
             await Assert.ThrowsAnyAsync<Exception>(() => Request.DownloadMarkerFileAsync(ServiceFixture.BaseUri, "mk-none", "dev-42", Request.OperationContextType.AndroidApp, null, CancellationToken.None));
+
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => Request.DownloadMarkerFileAsync(ServiceFixture.BaseUri, "mk-0001", "dev-43", Request.OperationContextType.AndroidApp, null, new CancellationToken(true)));
+            Assert.DoesNotContain(ServiceFixture.Data.Downloads, d => d[1] == "dev-43");
         }
 
         [Fact]
@@ -82,6 +85,11 @@ namespace DalleVan.Tests
             Assert.Equal(second, ServiceFixture.Data.Uploads[stored[1]["fileUrl"].ToString().Substring("/files/".Length)]);
             Assert.Contains(progress.Values, v => v > 0 && v < 100);
             Assert.Equal(100, progress.Values.Last());
+
+            var uploads = ServiceFixture.Data.Uploads.Count;
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => Request.SendServerRequestAsync(ServiceFixture.BaseUri + "/ar/rendering/media", "{\"name\":\"clip\"}", "POST",
+                new List<Stream> { new MemoryStream(second) }, null, null, new CancellationToken(true)));
+            Assert.Equal(uploads, ServiceFixture.Data.Uploads.Count);
         }
 
         [Fact]
