@@ -34,10 +34,10 @@ namespace DraneTix.WebService
                 {
                     await stream.WriteAsync(_bytes, i, Math.Min(CHUNKSIZE, _bytes.Length - i));
 
-					// Reports the offset before the chunk is written. The last report is below
-					// 100, and an empty string reports nothing.
+					// Reports the offset after the chunk is written, so the last report is 100.
+					// An empty string reports nothing.
 					if (_progress != null)
-						_progress.Report ((100.0 * (i)) / _bytes.Length);
+						_progress.Report ((100.0 * (i + Math.Min(CHUNKSIZE, _bytes.Length - i))) / _bytes.Length);
                 }
         }
 

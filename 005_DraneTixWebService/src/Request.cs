@@ -81,7 +81,7 @@ namespace DraneTix.WebService
                 else
                     throw new Exception(e.Message + e.StackTrace, e.InnerException);
             }
-            if (response.StatusCode != HttpStatusCode.OK)
+            if (response == null || response.StatusCode != HttpStatusCode.OK)
                 throw new Exception(result);
             Response wsResponse = JsonConvert.DeserializeObject<Response>(result);
             Debug.WriteLine("response deserialized at: " + (DateTime.Now - logStart).TotalMilliseconds + " milliseconds");
@@ -155,7 +155,7 @@ namespace DraneTix.WebService
                 var dataContent = new ProgressStringContent(requestBody, Encoding.UTF8, "text/html", uploadProgress);
                 dataContent.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data");
                 dataContent.Headers.ContentDisposition.Name = "json-data";
-                dataContent.Headers.TryAddWithoutValidation("Content-Type", "text/html");
+                dataContent.Headers.ContentType.MediaType = "text/html";
 
                 ((MultipartFormDataContent)reqMessage.Content).Add(dataContent);
 
@@ -167,16 +167,16 @@ namespace DraneTix.WebService
                         var contentE = new ProgressStreamContent(content, uploadProgress);
                         contentE.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data");
                         contentE.Headers.ContentDisposition.Name = "file";
-                        // Every file part gets the same file name, whatever its index.
-                        contentE.Headers.ContentDisposition.FileName = "f-" + 0;
+                        // Each file part is named by its index: f-0, f-1, ...
+                        contentE.Headers.ContentDisposition.FileName = "f-" + i;
                         contentE.Headers.TryAddWithoutValidation("Content-Type", "application/octet-stream");
 
                         ((MultipartFormDataContent)reqMessage.Content).Add(contentE);
                     }
                 }
-                // Adding a second Content-Type value without validation keeps the boundary-bearing
-                // header from the constructor.
-                reqMessage.Content.Headers.TryAddWithoutValidation("Content-Type", "multipart/form-data");
+                // Setting the media type on the constructor's header keeps its boundary and sends
+                // Content-Type once.
+                reqMessage.Content.Headers.ContentType.MediaType = "multipart/form-data";
             }
 
             return reqMessage;

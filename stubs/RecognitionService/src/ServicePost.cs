@@ -27,8 +27,8 @@ namespace RecognitionService
         }
 
         /// <summary>
-        /// The client sends Content-Type twice ("multipart/form-data; boundary=…, multipart/form-data"),
-        /// so the boundary is taken from the raw header. A body that is not multipart is empty.
+        /// The boundary is taken from the raw Content-Type header ("multipart/form-data; boundary=…").
+        /// A body that is not multipart is empty.
         /// </summary>
         public static async Task<ServicePost> ReadAsync(HttpRequest request)
         {
