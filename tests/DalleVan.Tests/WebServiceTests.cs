@@ -65,6 +65,9 @@ namespace DalleVan.Tests
             Assert.Contains(ServiceFixture.Data.Downloads, d => d.SequenceEqual(new[] { "mk-0001", "dev-42", "3" }));
 
             await Assert.ThrowsAnyAsync<Exception>(() => Request.DownloadMarkerFileAsync(ServiceFixture.BaseUri, "mk-none", "dev-42", Request.OperationContextType.AndroidApp, null, CancellationToken.None));
+
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => Request.DownloadMarkerFileAsync(ServiceFixture.BaseUri, "mk-0001", "dev-43", Request.OperationContextType.AndroidApp, null, new CancellationToken(true)));
+            Assert.DoesNotContain(ServiceFixture.Data.Downloads, d => d[1] == "dev-43");
         }
 
         [Fact]
@@ -82,6 +85,35 @@ namespace DalleVan.Tests
             Assert.Equal(second, ServiceFixture.Data.Uploads[stored[1]["fileUrl"].ToString().Substring("/files/".Length)]);
             Assert.Contains(progress.Values, v => v > 0 && v < 100);
             Assert.Equal(100, progress.Values.Last());
+
+            var uploads = ServiceFixture.Data.Uploads.Count;
+            await Assert.ThrowsAnyAsync<OperationCanceledException>(() => Request.SendServerRequestAsync(ServiceFixture.BaseUri + "/ar/rendering/media", "{\"name\":\"clip\"}", "POST",
+                new List<Stream> { new MemoryStream(second) }, null, null, new CancellationToken(true)));
+            Assert.Equal(uploads, ServiceFixture.Data.Uploads.Count);
+        }
+
+        [Fact]
+        public async Task ProgressMultipartContent_PostsItsNamedPartsAsAForm()
+        {
+            var content = new ProgressMultipartFormDataContent(null);
+            content.Add(new ProgressStringContent("{\"name\":\"clip\"}", Encoding.UTF8, "text/html", null), "json-data");
+            content.Add(new ProgressStringContent("file text", Encoding.UTF8, "application/octet-stream", null), "file", "f-0");
+            var message = new HttpRequestMessage(HttpMethod.Post, ServiceFixture.BaseUri + "/ar/rendering/media") { Content = content };
+            message.Headers.TryAddWithoutValidation("Date", DateTime.UtcNow.ToString("R"));
+            message.Headers.TryAddWithoutValidation("Authorization", "DV test");
+
+            var stored = JObject.Parse(await (await new HttpClient().SendAsync(message)).Content.ReadAsStringAsync())["data"];
+            Assert.Equal("file text", Encoding.UTF8.GetString(ServiceFixture.Data.Uploads[stored[0]["fileUrl"].ToString().Substring("/files/".Length)]));
+        }
+
+        [Fact]
+        public void MarkersSyncRequest_StepsThroughItsMarkersAsAnEnumerator()
+        {
+            IEnumerator<KeyValuePair<string, MarkersSyncRequest.MarkerSyncData>> request = new MarkersSyncRequest("mk-0001,mk-0002", "2017-01-01,2017-02-01", "2017-03-01,2017-04-01", 5);
+            var ids = new List<string>();
+            while (ids.Count < 3 && request.MoveNext())
+                ids.Add(request.Current.Key);
+            Assert.Equal(new[] { "mk-0001", "mk-0002" }, ids);
         }
 
         [Fact]
