@@ -37,6 +37,24 @@ namespace DalleVan.Tests
             Assert.True(File.Exists(Path.Combine(DeviceHarness.AppStorage, "info_webview", "noconnection.html")));
             foreach (var marker in ServiceFixture.Data.Markers)
                 Assert.True(File.Exists(Path.Combine(DeviceHarness.Folder, "files", "markers", marker.Id + ".dat")), marker.Id);
+
+            // A clip the device cannot play, or one opened again while it plays, still lets start-up move on.
+            VideoView.Unplayable = true;
+            try
+            {
+                DeviceHarness.Launch();
+                Assert.True(DeviceHarness.WaitFor<SwipeActivity>());
+            }
+            finally
+            {
+                VideoView.Unplayable = false;
+            }
+            DeviceHarness.Launch();
+            var video = (VideoView)DeviceHarness.Find("loaderAnimView");
+            Assert.True(Device.WaitFor(() => video.IsPlaying));
+            Device.Invoke(video.Resume);
+            Assert.True(DeviceHarness.WaitFor<SwipeActivity>());
+            Assert.False(DeviceHarness.Logged("exception on the UI thread"));
         }
 
         [Fact]

@@ -56,6 +56,7 @@ namespace DalleVan
 
         private bool _videoFinished = false;
         private bool _syncMarkerFinished = false;
+        private bool _permissionsRequested = false;
 
         private Animation _fadeIn;
 
@@ -196,6 +197,14 @@ namespace DalleVan
                 _videoView.SetVideoURI(video);
                 _videoView.Prepared += (object c, EventArgs e) =>
                 {
+                    // Prepared comes again when the clip is opened anew (e.g. back from the
+                    // background): the permissions are asked once, and a clip they let play goes on.
+                    if (_permissionsRequested)
+                    {
+                        if (_thread.Status != TaskStatus.Created && !_videoFinished)
+                            _videoView.Start();
+                        return;
+                    }
                     _videoView.Start();
                     _videoView.Pause();
                     _videoView.SeekTo(0);
@@ -219,18 +228,21 @@ namespace DalleVan
 
                     };
                 };
-                // A playback error counts as a finished clip, so the splash can still move on once
-                // the sync ends.
+                // A playback error counts as a finished clip, and the permissions are still asked,
+                // so the splash can still move on once the sync ends.
                 _videoView.Error += (object c, MediaPlayer.ErrorEventArgs e) =>
                 {
                     _videoFinished = true;
+                    StartPermissionsRequest();
                     CheckTasksFinishedToChangePage();
                 };
             }
             catch (Java.Lang.Exception e)
             {
-                // A parse or setup failure likewise counts as a finished clip.
+                // A parse or setup failure likewise counts as a finished clip; the permissions are
+                // asked once OnCreate has made the worker they start.
                 _videoFinished = true;
+                new Handler().Post(StartPermissionsRequest);
                 CheckTasksFinishedToChangePage();
             }
         }
@@ -330,6 +342,10 @@ namespace DalleVan
 
 		void StartPermissionsRequest()
 		{
+			// Asked once: a clip error after the clip was prepared finds them asked already.
+			if (_permissionsRequested)
+				return;
+			_permissionsRequested = true;
 			//check and request camera permission
 			List<string> permissions = new List<string>();
 			// Lists only the permissions not yet granted; these are the ones asked for.

@@ -298,6 +298,8 @@ namespace Android.Widget
 		public event EventHandler Completion;
 		public event EventHandler<MediaPlayer.ErrorEventArgs> Error;
 		public bool IsPlaying { get; private set; }
+		/// <summary>When set, clips fail to open, as on a device that cannot play them.</summary>
+		public static bool Unplayable { get; set; }
 
 		public void SetVideoURI (Android.Net.Uri uri)
 		{
@@ -306,7 +308,7 @@ namespace Android.Widget
 				var path = uri.ToString ();
 				int id = int.TryParse (path.Substring (path.LastIndexOf ('/') + 1), out var n) ? n : 0;
 				var name = Content.Res.Resources.NameOf ("Raw", id);
-				if (name == null) {
+				if (name == null || Unplayable) {
 					Device.Write ("video error " + path);
 					Error?.Invoke (this, new MediaPlayer.ErrorEventArgs (true, null, MediaError.Unknown, 0));
 					return;
@@ -328,6 +330,18 @@ namespace Android.Widget
 				IsPlaying = false;
 				Completion?.Invoke (this, EventArgs.Empty);
 			}, Device.ClipMillis);
+		}
+
+		/// <summary>Opens the clip again, as after the view was suspended (the app in the background): a clip that was playing plays on unless the Prepared that comes again pauses it.</summary>
+		public void Resume ()
+		{
+			bool play = IsPlaying;
+			Pause ();
+			Device.Post (() => {
+				if (play)
+					Start ();
+				Prepared?.Invoke (this, EventArgs.Empty);
+			});
 		}
 
 		public void Pause () { IsPlaying = false; playing++; }
