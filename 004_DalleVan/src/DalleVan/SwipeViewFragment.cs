@@ -27,16 +27,27 @@ namespace DalleVan
         private bool _showSkip = true;
 
         /// <summary>
+        /// Used when the system re-creates the fragment; showSkip comes back from the arguments.
+        /// </summary>
+        public SwipeViewFragment()
+        {
+        }
+
+        /// <summary>
         /// showSkip false hides the skip-checkbox row.
         /// </summary>
         public SwipeViewFragment(bool showSkip)
         {
             _showSkip = showSkip;
+            Arguments = new Bundle();
+            Arguments.PutBoolean("showSkip", showSkip);
         }
 
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            if (Arguments != null)
+                _showSkip = Arguments.GetBoolean("showSkip", true);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

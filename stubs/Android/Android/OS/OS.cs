@@ -14,6 +14,8 @@ namespace Android.OS
 		public void PutString (string key, string value) => values [key] = value;
 		public int GetInt (string key) => GetInt (key, 0);
 		public int GetInt (string key, int defaultValue) => values.TryGetValue (key, out var v) && v is int i ? i : defaultValue;
+		public void PutBoolean (string key, bool value) => values [key] = value;
+		public bool GetBoolean (string key, bool defaultValue) => values.TryGetValue (key, out var v) && v is bool b ? b : defaultValue;
 	}
 
 	public enum BuildVersionCodes { M = 23, P = 28 }
