@@ -63,7 +63,7 @@ namespace DalleVan
                 .SetTransition(FragmentTransit.FragmentFade)
                 .AddToBackStack(null)
                 .Commit();
-                SupportFragmentManager.ExecutePendingTransactions();
+                FragmentManager.ExecutePendingTransactions();
             }
 
         }
