@@ -51,6 +51,9 @@ namespace DalleVan.Tests
         public void J4_MarkerShowsTheButtonThatExpandsAndClosesThePanel()
         {
             ShowOnArScreen("mk-0001");
+            // The progress dialog shows while the marker's data loads and is gone once its button shows.
+            Assert.True(DeviceHarness.Logged("dialog \"Attendere\""));
+            Assert.DoesNotContain("dialog: \"Attendere\"", DeviceHarness.Screen);
             Assert.True(Shown("modalViewExpandBtn"));
             Assert.False(Shown("contentViewLayout"));
             Assert.True(DeviceHarness.Tap("modalViewExpandBtn"));
@@ -72,6 +75,9 @@ namespace DalleVan.Tests
             Show("mk-0002");
             Assert.Contains("dialog: \"Aggiornamento\"", DeviceHarness.Screen);
 
+            Device.AvailableMemory = 3L << 30;
+            ShowOnArScreen("mk-0001");
+            Assert.DoesNotContain("Memoria insufficiente", DeviceHarness.Screen);
             Device.AvailableMemory = 100L << 20;
             ShowOnArScreen("mk-0001");
             Assert.Contains("dialog: \"Memoria insufficiente\"", DeviceHarness.Screen);

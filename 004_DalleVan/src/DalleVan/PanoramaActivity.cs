@@ -222,13 +222,13 @@ namespace DalleVan
             return new RecognitionWorkflow(GartaTo.Data.Provider.GetDataProvider(this.Activity.ApplicationContext), this);
         }
 
-        private int GetCurrentFreeRAM()
+        private long GetCurrentFreeRAM()
         {
             var memInfo = new Android.App.ActivityManager.MemoryInfo();
             var activityManager = this.Activity.GetSystemService(Android.Content.Context.ActivityService) as Android.App.ActivityManager;
             if(activityManager != null)
                 activityManager.GetMemoryInfo(memInfo);
-            int freeRAM = (int)memInfo.AvailMem;
+            long freeRAM = memInfo.AvailMem;
             return freeRAM;
         }
 
@@ -362,6 +362,7 @@ namespace DalleVan
             }
             this._progressDialog.SetTitle(title);
             this._progressDialog.SetMessage(message);
+            this._progressDialog.Show();
         }
 
         public void HideVideo()
