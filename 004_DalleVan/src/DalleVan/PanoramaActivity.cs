@@ -434,6 +434,7 @@ namespace DalleVan
         public override void OnPause()
         {
             base.OnPause();
+            this.Activity.UnregisterReceiver(this._networkReceiver);
             
                 if (_view.Parent != null)
                     ((ViewGroup)this.View.Parent).RemoveView(_view);
@@ -443,6 +444,7 @@ namespace DalleVan
         public override void OnResume()
         {
             base.OnResume();
+            this.Activity.RegisterReceiver(this._networkReceiver, new IntentFilter(ConnectivityManager.ConnectivityAction));
             
             if (_view.Parent == null)
                 ((ViewGroup)this.View.Parent).AddView(_view);

@@ -46,6 +46,7 @@ namespace Android.App
 		internal static readonly HashSet<string> Granted = new HashSet<string> ();
 		internal static readonly List<Locations.ILocationListener> LocationListeners = new List<Locations.ILocationListener> ();
 		internal static readonly List<(Hardware.ISensorEventListener listener, Hardware.Sensor sensor)> SensorListeners = new List<(Hardware.ISensorEventListener, Hardware.Sensor)> ();
+		internal static readonly List<(BroadcastReceiver receiver, string action, Context context)> Receivers = new List<(BroadcastReceiver, string, Context)> ();
 
 		public static Activity Current { get { lock (gate) return Activities.Count == 0 ? null : Activities [Activities.Count - 1]; } }
 		public static bool IsUiThread => Thread.CurrentThread == uiThread;
@@ -206,8 +207,13 @@ namespace Android.App
 			}
 		});
 
-		/// <summary>The network goes on or off.</summary>
-		public static void SetOnline (bool online) => Invoke (() => { Online = online; });
+		/// <summary>The network goes on or off, and the receivers registered for the connectivity broadcast get it.</summary>
+		public static void SetOnline (bool online) => Invoke (() => {
+			Online = online;
+			foreach (var (r, action, context) in Receivers.ToArray ())
+				if (action == Net.ConnectivityManager.ConnectivityAction)
+					r.OnReceive (context, new Intent (action));
+		});
 
 		/// <summary>Writes a line to the device log.</summary>
 		public static void Write (string line)
@@ -361,6 +367,7 @@ namespace Android.App
 			Granted.Clear ();
 			LocationListeners.Clear ();
 			SensorListeners.Clear ();
+			Receivers.Clear ();
 			DenyPermissions = false;
 			Online = true;
 			Location = null;

@@ -57,6 +57,17 @@ namespace Android.Content
 
 		public virtual Permission CheckSelfPermission (string permission) => Device.Granted.Contains (permission) ? Permission.Granted : Permission.Denied;
 
+		/// <summary>The receiver hears the filter's broadcasts; the connectivity broadcast is sticky, so it also gets the current one.</summary>
+		public virtual Intent RegisterReceiver (BroadcastReceiver receiver, IntentFilter filter)
+		{
+			Device.Receivers.Add ((receiver, filter.Action, this));
+			if (filter.Action == Net.ConnectivityManager.ConnectivityAction)
+				Device.Post (() => receiver.OnReceive (this, new Intent (filter.Action)));
+			return null;
+		}
+
+		public virtual void UnregisterReceiver (BroadcastReceiver receiver) => Device.Receivers.RemoveAll (r => r.receiver == receiver);
+
 	}
 
 	public class ContextWrapper : Context
@@ -128,6 +139,12 @@ namespace Android.Content
 	public abstract class BroadcastReceiver : Java.Lang.Object
 	{
 		public abstract void OnReceive (Context context, Intent intent);
+	}
+
+	public class IntentFilter : Java.Lang.Object
+	{
+		public IntentFilter (string action) { Action = action; }
+		public string Action { get; }
 	}
 
 	public interface ISharedPreferences : IJavaObject

@@ -18,6 +18,8 @@ namespace Android.Net
 
 	public class ConnectivityManager : Java.Lang.Object
 	{
+		public const string ConnectivityAction = "android.net.conn.CONNECTIVITY_CHANGE";
+
 		/// <summary>The active network, or null when the device is offline.</summary>
 		public NetworkInfo ActiveNetworkInfo => Device.Online ? new NetworkInfo () : null;
 	}
