@@ -877,7 +877,7 @@ namespace DalleVan
 
             if (_twoPane)
             {
-                ((ItemListFragment)_currentFragment).SetActivateOnItemClick(true);
+                (_currentFragment as ItemListFragment)?.SetActivateOnItemClick(true);
                 var fl = FindViewById<FrameLayout>(Resource.Id.nav_view_flContent);
                 RelativeLayout.LayoutParams lp = (RelativeLayout.LayoutParams)fl.LayoutParameters;
                 lp.TopMargin = 0;
@@ -936,7 +936,7 @@ namespace DalleVan
 
             if (_twoPane)
             {
-                ((ItemListFragment)_currentFragment).SetActivateOnItemClick(true);
+                (_currentFragment as ItemListFragment)?.SetActivateOnItemClick(true);
                 var fl = FindViewById<FrameLayout>(Resource.Id.nav_view_flContent);
                 RelativeLayout.LayoutParams lp = (RelativeLayout.LayoutParams)fl.LayoutParameters;
                 lp.TopMargin = 0;
