@@ -301,13 +301,12 @@ namespace DalleVan
         }
         public override async void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)
         {
-            // Each request code succeeds only if no entry in grantResults is Denied. An empty
-            // grantResults array, as delivered when a request is cancelled, therefore counts as
-            // granted.
+            // Each request code succeeds only if grantResults has entries and none is Denied. An
+            // empty grantResults array, as delivered when a request is cancelled, counts as denied.
             switch (requestCode)
             {
                 case REQUEST_CAMERA_PERMISSION_ID:
-                    bool permissionDenied = false;
+                    bool permissionDenied = grantResults.Length == 0;
 
                     foreach (Android.Content.PM.Permission result in grantResults)
                     {
@@ -323,7 +322,7 @@ namespace DalleVan
                     }
                     break;
                 case REQUEST_GEOLOC_PERMISSION_ID:
-                    permissionDenied = false;
+                    permissionDenied = grantResults.Length == 0;
 
                     foreach (Android.Content.PM.Permission result in grantResults)
                     {
@@ -346,7 +345,7 @@ namespace DalleVan
                 // This request code is not one of the constants above. On success it resumes the
                 // geo intent of the info layout currently shown, if there is one.
                 case 14:
-                    permissionDenied = false;
+                    permissionDenied = grantResults.Length == 0;
 
                     foreach (Android.Content.PM.Permission result in grantResults)
                     {
@@ -1596,15 +1595,21 @@ namespace DalleVan
 
             string line;
             string result = null;
+            Java.IO.RandomAccessFile reader = null;
             try
             {
-                Java.IO.RandomAccessFile reader = new Java.IO.RandomAccessFile("/proc/meminfo", "r");
+                reader = new Java.IO.RandomAccessFile("/proc/meminfo", "r");
                 line = reader.ReadLine();
                 result = line;
             }
             catch (Java.IO.IOException ex)
             {
                 ex.PrintStackTrace();
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
 
             return result;

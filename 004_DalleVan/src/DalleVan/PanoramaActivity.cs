@@ -174,7 +174,7 @@ namespace DalleVan
             base.OnActivityCreated(savedInstanceState);
             ((ViewGroup)this.View.Parent).AddView(_view);
 
-            string sharingText = "Guarda cos'ho visto con la realtà aumentata: https://ar.teltador.example/share.aspx?mid=" +
+            string sharingText = "Guarda cos'ho visto con la realtà aumentata: https://ar.teltador.example/share.aspx?mid={0}" +
                                  "\nScarica l'app e provala anche tu!";
             var buttonShare = _view.FindViewById<Android.Support.Design.Widget.FloatingActionButton>(Resource.Id.button_share);
 
@@ -185,7 +185,7 @@ namespace DalleVan
 
                 var shareIntent = new Intent();
                 shareIntent.SetAction(Intent.ActionSend);
-                shareIntent.PutExtra(Intent.ExtraText, sharingText);
+                shareIntent.PutExtra(Intent.ExtraText, string.Format(sharingText, this._markerId));
                 shareIntent.SetType("text/plain");
                 this.Context.StartActivity(shareIntent);
             };

@@ -70,5 +70,6 @@ namespace Java.IO
 		}
 
 		public string ReadLine () => reader.ReadLine ();
+		public void Close () => reader.Dispose ();
 	}
 }
