@@ -1902,8 +1902,9 @@ namespace DalleVan
             _sensorManager.UnregisterListener(this);
 
             // Once the render-ready counter has reached 4, pausing closes the activity instead of
-            // keeping it in the background.
-            if (_sceneRenderReadyCount >= 4)
+            // keeping it in the background, unless the pause comes from an intent this screen
+            // started (a link, a share, a call), so the user comes back to it.
+            if (_sceneRenderReadyCount >= 4 && !_isOnPauseFromIntent)
             {
                 this.Finish();
             }
