@@ -301,13 +301,12 @@ namespace DalleVan
         }
         public override async void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults)
         {
-            // Each request code succeeds only if no entry in grantResults is Denied. An empty
-            // grantResults array, as delivered when a request is cancelled, therefore counts as
-            // granted.
+            // Each request code succeeds only if grantResults has entries and none is Denied. An
+            // empty grantResults array, as delivered when a request is cancelled, counts as denied.
             switch (requestCode)
             {
                 case REQUEST_CAMERA_PERMISSION_ID:
-                    bool permissionDenied = false;
+                    bool permissionDenied = grantResults.Length == 0;
 
                     foreach (Android.Content.PM.Permission result in grantResults)
                     {
@@ -323,7 +322,7 @@ namespace DalleVan
                     }
                     break;
                 case REQUEST_GEOLOC_PERMISSION_ID:
-                    permissionDenied = false;
+                    permissionDenied = grantResults.Length == 0;
 
                     foreach (Android.Content.PM.Permission result in grantResults)
                     {
@@ -346,7 +345,7 @@ namespace DalleVan
                 // This request code is not one of the constants above. On success it resumes the
                 // geo intent of the info layout currently shown, if there is one.
                 case 14:
-                    permissionDenied = false;
+                    permissionDenied = grantResults.Length == 0;
 
                     foreach (Android.Content.PM.Permission result in grantResults)
                     {
@@ -877,7 +876,7 @@ namespace DalleVan
 
             if (_twoPane)
             {
-                ((ItemListFragment)_currentFragment).SetActivateOnItemClick(true);
+                (_currentFragment as ItemListFragment)?.SetActivateOnItemClick(true);
                 var fl = FindViewById<FrameLayout>(Resource.Id.nav_view_flContent);
                 RelativeLayout.LayoutParams lp = (RelativeLayout.LayoutParams)fl.LayoutParameters;
                 lp.TopMargin = 0;
@@ -936,7 +935,7 @@ namespace DalleVan
 
             if (_twoPane)
             {
-                ((ItemListFragment)_currentFragment).SetActivateOnItemClick(true);
+                (_currentFragment as ItemListFragment)?.SetActivateOnItemClick(true);
                 var fl = FindViewById<FrameLayout>(Resource.Id.nav_view_flContent);
                 RelativeLayout.LayoutParams lp = (RelativeLayout.LayoutParams)fl.LayoutParameters;
                 lp.TopMargin = 0;
@@ -1596,15 +1595,21 @@ namespace DalleVan
 
             string line;
             string result = null;
+            Java.IO.RandomAccessFile reader = null;
             try
             {
-                Java.IO.RandomAccessFile reader = new Java.IO.RandomAccessFile("/proc/meminfo", "r");
+                reader = new Java.IO.RandomAccessFile("/proc/meminfo", "r");
                 line = reader.ReadLine();
                 result = line;
             }
             catch (Java.IO.IOException ex)
             {
                 ex.PrintStackTrace();
+            }
+            finally
+            {
+                if (reader != null)
+                    reader.Close();
             }
 
             return result;
@@ -1897,8 +1902,9 @@ namespace DalleVan
             _sensorManager.UnregisterListener(this);
 
             // Once the render-ready counter has reached 4, pausing closes the activity instead of
-            // keeping it in the background.
-            if (_sceneRenderReadyCount >= 4)
+            // keeping it in the background, unless the pause comes from an intent this screen
+            // started (a link, a share, a call), so the user comes back to it.
+            if (_sceneRenderReadyCount >= 4 && !_isOnPauseFromIntent)
             {
                 this.Finish();
             }

@@ -174,7 +174,7 @@ namespace DalleVan
             base.OnActivityCreated(savedInstanceState);
             ((ViewGroup)this.View.Parent).AddView(_view);
 
-            string sharingText = "Guarda cos'ho visto con la realtà aumentata: https://ar.teltador.example/share.aspx?mid=" +
+            string sharingText = "Guarda cos'ho visto con la realtà aumentata: https://ar.teltador.example/share.aspx?mid={0}" +
                                  "\nScarica l'app e provala anche tu!";
             var buttonShare = _view.FindViewById<Android.Support.Design.Widget.FloatingActionButton>(Resource.Id.button_share);
 
@@ -185,7 +185,7 @@ namespace DalleVan
 
                 var shareIntent = new Intent();
                 shareIntent.SetAction(Intent.ActionSend);
-                shareIntent.PutExtra(Intent.ExtraText, sharingText);
+                shareIntent.PutExtra(Intent.ExtraText, string.Format(sharingText, this._markerId));
                 shareIntent.SetType("text/plain");
                 this.Context.StartActivity(shareIntent);
             };
@@ -222,13 +222,13 @@ namespace DalleVan
             return new RecognitionWorkflow(GartaTo.Data.Provider.GetDataProvider(this.Activity.ApplicationContext), this);
         }
 
-        private int GetCurrentFreeRAM()
+        private long GetCurrentFreeRAM()
         {
             var memInfo = new Android.App.ActivityManager.MemoryInfo();
             var activityManager = this.Activity.GetSystemService(Android.Content.Context.ActivityService) as Android.App.ActivityManager;
             if(activityManager != null)
                 activityManager.GetMemoryInfo(memInfo);
-            int freeRAM = (int)memInfo.AvailMem;
+            long freeRAM = memInfo.AvailMem;
             return freeRAM;
         }
 
@@ -362,6 +362,7 @@ namespace DalleVan
             }
             this._progressDialog.SetTitle(title);
             this._progressDialog.SetMessage(message);
+            this._progressDialog.Show();
         }
 
         public void HideVideo()
@@ -433,6 +434,7 @@ namespace DalleVan
         public override void OnPause()
         {
             base.OnPause();
+            this.Activity.UnregisterReceiver(this._networkReceiver);
             
                 if (_view.Parent != null)
                     ((ViewGroup)this.View.Parent).RemoveView(_view);
@@ -442,6 +444,7 @@ namespace DalleVan
         public override void OnResume()
         {
             base.OnResume();
+            this.Activity.RegisterReceiver(this._networkReceiver, new IntentFilter(ConnectivityManager.ConnectivityAction));
             
             if (_view.Parent == null)
                 ((ViewGroup)this.View.Parent).AddView(_view);
