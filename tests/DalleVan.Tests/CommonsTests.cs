@@ -137,7 +137,7 @@ namespace DalleVan.Tests
             // The user taps retry on the UI thread, where the awaited calls come back to.
             _ = DeviceHarness.Folder;
             Assert.True(Task.Run(() => Android.App.Device.Invoke(env.Retry)).Wait(10000));
-            Assert.True(SpinWait.SpinUntil(() => env.Provider.GetLoggedUser() != null, 10000));
+            Assert.True(SpinWait.SpinUntil(() => env.Provider.GetLoggedUserAccounts().Count > 0, 10000));
             User user = env.Provider.GetLoggedUser();
             Assert.Equal("Marco", user.Name);
             Assert.True(user.Id > 0);
