@@ -81,31 +81,38 @@ namespace DalleVan.ModalViewLayouts
         //Contacts
         private RelativeLayout _contactYoutubeLayout;
         private TextView _contactYoutubeDescription;
+        private EventHandler _contactYoutubeClick;
 
         private RelativeLayout _contactWebSiteLayout;
         private TextView _contactWebSiteDescription;
+        private EventHandler _contactWebSiteClick;
 
         private RelativeLayout _contactEmailLayout;
         private TextView _contactEmailDescription;
+        private EventHandler _contactEmailClick;
 
         private RelativeLayout _contactCoordLayout;
         private TextView _contactCoordDescription;
+        private EventHandler _contactCoordClick;
 
         private RelativeLayout _contactAddressLayout;
         private TextView _contactAddressDescription;
 
         private RelativeLayout _contactPhoneLayout;
         private TextView _contactPhoneDescription;
+        private EventHandler _contactPhoneClick;
 
         private RelativeLayout _contactAttachmentLayout;
         private TextView _contactAttachmentTitle;
         private TextView _contactAttachmentDescription;
+        private EventHandler _contactAttachmentClick;
 
         //Layout and other variables
         InfoContent _currentInfoContent;
         ImageButton _shareIcon;
         ImageButton _shareSocial;
         ImageButton _videoPanoButton;
+        EventHandler _videoPanoButtonClick;
         ResponsiveScrollView _carousel;
         RelativeLayout _header;
         LinearLayout _linearImageContainer;
@@ -369,7 +376,8 @@ namespace DalleVan.ModalViewLayouts
                 _contactYoutubeLayout.Visibility = ViewStates.Visible;
                 _contactYoutubeDescription.Text = infoContent.YoutubeVideoName;
 
-                _contactYoutubeLayout.Click += (c, e) =>
+                _contactYoutubeLayout.Click -= _contactYoutubeClick;
+                _contactYoutubeLayout.Click += _contactYoutubeClick = (c, e) =>
                 {
                     (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
                     Android.Net.Uri httpAddress = Android.Net.Uri.Parse(infoContent.YoutubeVideoUrl);
@@ -390,7 +398,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactWebSiteLayout.Visibility = ViewStates.Visible;
                     _contactWebSiteDescription.Text = infoContent.WebViewUrl;
 
-                    _contactWebSiteLayout.Click += (c, e) =>
+                    _contactWebSiteLayout.Click -= _contactWebSiteClick;
+                    _contactWebSiteLayout.Click += _contactWebSiteClick = (c, e) =>
                     {
                         (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
                         Android.Net.Uri url2 = Android.Net.Uri.Parse(infoContent.WebViewUrl);
@@ -412,7 +421,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactEmailLayout.Visibility = ViewStates.Visible;
                     _contactEmailDescription.Text = infoContent.Email;
 
-                    _contactEmailLayout.Click += (c, e) =>
+                    _contactEmailLayout.Click -= _contactEmailClick;
+                    _contactEmailLayout.Click += _contactEmailClick = (c, e) =>
                     {
                         (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
                         Intent emailIntent = new Intent(Intent.ActionSend);
@@ -438,7 +448,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactCoordLayout.Visibility = ViewStates.Visible;
                     _contactCoordDescription.Text = infoContent.AddressName;
 
-                    _contactCoordLayout.Click += (c, e) =>
+                    _contactCoordLayout.Click -= _contactCoordClick;
+                    _contactCoordLayout.Click += _contactCoordClick = (c, e) =>
                     {
                         Location loc = GetLocation();
 
@@ -492,7 +503,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactPhoneLayout.Visibility = ViewStates.Visible;
                     _contactPhoneDescription.Text = infoContent.PhoneNumber;
 
-                    _contactPhoneLayout.Click += (c, e) =>
+                    _contactPhoneLayout.Click -= _contactPhoneClick;
+                    _contactPhoneLayout.Click += _contactPhoneClick = (c, e) =>
                     {
                         (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
                         // ActionDial opens the dialer with the number filled in, without placing
@@ -517,7 +529,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactAttachmentTitle.Text = infoContent.AttachmentName;
                     _contactAttachmentDescription.Text = infoContent.AttachmentDescription;
 
-                    _contactAttachmentLayout.Click += (c, e) =>
+                    _contactAttachmentLayout.Click -= _contactAttachmentClick;
+                    _contactAttachmentLayout.Click += _contactAttachmentClick = (c, e) =>
                     {
                         // The PDF viewer gets a folder under the app's external data directory
                         // plus contents/infocontents. The file name is built from the content Id,
@@ -623,7 +636,8 @@ namespace DalleVan.ModalViewLayouts
                     _daltalorWebSite.Text = urlWouthHttp;
                 });
 
-                _daltalorWebSite.Click += (c, e) =>
+                _daltalorWebSite.Click -= _daltalorWebSiteClick;
+                _daltalorWebSite.Click += _daltalorWebSiteClick = (c, e) =>
                 {
                     RedirectUsingCustomTab(_currentInfoContent.WebViewUrl);
                 };
@@ -766,6 +780,7 @@ namespace DalleVan.ModalViewLayouts
 
                     _buy.Visibility = ViewStates.Visible;
 
+                    _buyButtonLayout.Click -= buyLayoutClick;
                     _buyButtonLayout.Click += buyLayoutClick;
                 }
                 else
@@ -792,7 +807,8 @@ namespace DalleVan.ModalViewLayouts
             {
                 _videoPanoButton.Visibility = ViewStates.Visible;
 
-                _videoPanoButton.Click += (c, e) =>
+                _videoPanoButton.Click -= _videoPanoButtonClick;
+                _videoPanoButton.Click += _videoPanoButtonClick = (c, e) =>
                 {
                     RedirectUsingCustomTab(_currentInfoContent.ECommerceUrl);
                 };
@@ -1241,6 +1257,7 @@ namespace DalleVan.ModalViewLayouts
         private ImageButton _favoriteSocial;
         private FavoriteContent _favoriteContent;
         private TextView _daltalorWebSite;
+        private EventHandler _daltalorWebSiteClick;
         private RelativeLayout _daltalorWebSiteContainer;
     }
 }
