@@ -619,6 +619,10 @@ namespace DalleVan.ModalViewLayouts
             _currentShowContentParameters = parameters;
             _currentInfoContent = (InfoContent) _currentShowContentParameters.ContentToShow;
 
+            // The favourite button starts from this content's saved favourite, if any.
+            _favoriteContent = Provider.GetDataProvider(_context).GetFavoriteContent(_currentInfoContent.Id);
+            _favoriteSocial.SetImageResource(_favoriteContent == null ? Resource.Drawable.favorite_grey : Resource.Drawable.favorite_yellow);
+
             InstantiateContacts(_currentInfoContent);
 
             if (_currentInfoContent.WebViewUrl != null && !_currentInfoContent.WebViewUrl.Equals(""))
