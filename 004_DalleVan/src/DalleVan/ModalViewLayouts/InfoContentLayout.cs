@@ -613,7 +613,7 @@ namespace DalleVan.ModalViewLayouts
                 InstantiateView();
 
             // Clears the previous content's carousel images. Downloads for the new content append
-            // to this container.
+            // to this container; those still running for an earlier content add nothing.
             _linearImageContainer.RemoveAllViews();
 
             _currentShowContentParameters = parameters;
@@ -891,6 +891,7 @@ namespace DalleVan.ModalViewLayouts
 
             Byte[] data = null;
             Bitmap imageBitmap = null;
+            ShowContentParameters shownParameters = _currentShowContentParameters;
 
             try
             {
@@ -916,7 +917,7 @@ namespace DalleVan.ModalViewLayouts
                 return;
             }
 
-            if (imageBitmap != null)
+            if (imageBitmap != null && shownParameters == _currentShowContentParameters)
             {
                 LinearLayout.LayoutParams newParams;
 
@@ -930,8 +931,8 @@ namespace DalleVan.ModalViewLayouts
                 else
                 {
                     // Used only while the carousel reports a height of 0, before it has been laid
-                    // out.
-                    newParams = new LinearLayout.LayoutParams(imageBitmap.Width * imageView.Height / imageBitmap.Height, imageView.Height);
+                    // out: the height its layout asks for is used instead.
+                    newParams = new LinearLayout.LayoutParams(imageBitmap.Width * _carousel.LayoutParameters.Height / imageBitmap.Height, _carousel.LayoutParameters.Height);
                 }
 
                 newParams.RightMargin = 4;
