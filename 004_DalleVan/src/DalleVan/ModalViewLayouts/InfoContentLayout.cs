@@ -629,8 +629,8 @@ namespace DalleVan.ModalViewLayouts
             {
                 _daltalorWebSiteContainer.Visibility = ViewStates.Visible;
 
-                // Only the host part of the URL is shown. Java's URI throws URISyntaxException on
-                // malformed input and reports a null host when the URL has no scheme.
+                // Only the host part of the URL is shown. The host is null when the URL is
+                // malformed or has no scheme.
                 String urlWouthHttp = GetDomainName(_currentInfoContent.WebViewUrl);
 
                 ((Activity)_context).RunOnUiThread(() =>
@@ -781,6 +781,10 @@ namespace DalleVan.ModalViewLayouts
                         priceFormatted = NumberFormat.GetNumberInstance(Locale.Italian).Format(_currentInfoContent.Price);
                         _price.Text = priceFormatted + " €";
                     }
+                    else
+                    {
+                        _price.Visibility = ViewStates.Gone;
+                    }
 
                     _buy.Visibility = ViewStates.Visible;
 
@@ -825,9 +829,16 @@ namespace DalleVan.ModalViewLayouts
 
         private String GetDomainName(String url)
         {
-            URI uri = new URI(url);
+            try
+            {
+                URI uri = new URI(url);
 
-            return uri.Host;
+                return uri.Host;
+            }
+            catch (URISyntaxException)
+            {
+                return null;
+            }
         }
 
         private void buyLayoutClick(object sender, EventArgs e)
@@ -971,8 +982,8 @@ namespace DalleVan.ModalViewLayouts
                 String imageUrl = System.IO.Path.Combine(System.IO.Path.Combine(_basePath, CONTENTS_FILES_DIR, folder, _currentInfoContent.Id.ToString()), filename);
 
                 // Picasso shows the LoaderGallery placeholder until the image has loaded into the
-                // single image view.
-                Picasso.With(_context).Load(imageUrl).Placeholder(Resource.Drawable.LoaderGallery).Into(_oneImageOverCarousel);
+                // single image view. A local file needs the file:// scheme to be loaded.
+                Picasso.With(_context).Load("file://" + imageUrl).Placeholder(Resource.Drawable.LoaderGallery).Into(_oneImageOverCarousel);
             }
             else
             {
@@ -1083,8 +1094,8 @@ namespace DalleVan.ModalViewLayouts
 
         /// <summary>
         /// Returns the last known location. The network provider is tried first, and GPS only when
-        /// no fix is held yet. Updates are requested with this object as the listener, but its
-        /// callbacks are empty, so only cached fixes are returned. Any exception, such as a missing
+        /// no fix is held yet. Updates are requested with this object as the listener until the
+        /// first update arrives, and only cached fixes are returned. Any exception, such as a missing
         /// location permission, is swallowed, and the previously held value is returned, which may
         /// be null.
         /// </summary>
@@ -1147,11 +1158,12 @@ namespace DalleVan.ModalViewLayouts
         }
 
         /// <summary>
-        /// Updates requested in GetLocation are ignored here. The stored location changes only when
-        /// GetLocation reads a last known fix.
+        /// The first update ends the updates requested in GetLocation, which only serve to get a
+        /// fix. The stored location changes only when GetLocation reads a last known fix.
         /// </summary>
         public void OnLocationChanged(global::Android.Locations.Location location)
         {
+            _locationManager.RemoveUpdates(this);
         }
 
         public void OnProviderDisabled(string provider)
