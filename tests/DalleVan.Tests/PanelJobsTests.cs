@@ -5,8 +5,10 @@ using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
 using ArSdk.Recognition;
+using GartaTo.Commons.UI;
 using GartaTo.Data;
 using Xunit;
+using static GartaTo.Commons.Logic.DataProvider;
 
 namespace DalleVan.Tests
 {
@@ -107,6 +109,51 @@ namespace DalleVan.Tests
             Assert.Equal("Brochure 2017", provider.GetFavoriteContent(1).Title);
             DeviceHarness.Tap("favoriteSocial");
             Assert.Null(provider.GetFavoriteContent(1));
+        }
+
+        [Fact]
+        public void J5_EachShownContentKeepsOnlyItsOwnRowsAndFavourite()
+        {
+            ShowOnArScreen("mk-0001");
+            var provider = Provider.GetDataProvider(Device.Current);
+            DeviceHarness.Tap("modalViewExpandBtn");
+            DeviceHarness.Tap("favoriteSocial");
+            Show("mk-0002");
+            DeviceHarness.Tap("modalViewExpandBtn");
+            DeviceHarness.Tap("favoriteSocial");
+            Assert.NotNull(provider.GetFavoriteContent(1));
+            DeviceHarness.Tap("favoriteSocial");
+            Assert.Null(provider.GetFavoriteContent(2));
+            Show("mk-0001");
+            DeviceHarness.Tap("modalViewExpandBtn");
+            Assert.Single(Taps("contactPhoneLayout"), l => l.Contains("DIAL"));
+            Assert.Single(Taps("daltalorWebSite"), l => l.Contains("custom tab"));
+            DeviceHarness.Tap("favoriteSocial");
+            Assert.Null(provider.GetFavoriteContent(1));
+            Show("mk-0002");
+            DeviceHarness.Tap("modalViewExpandBtn");
+            Assert.Single(Taps("videoPanoButton"), l => l.Contains("custom tab"));
+            Assert.Single(Taps("contactYoutubeLayout"), l => l.Contains("VIEW"));
+            // Another content is shown while the brochure's carousel images still download.
+            var layout = (ModalViewLayouts.InfoContentLayout)((View)DeviceHarness.Find("headerLayout").Parent).Parent;
+            var local = new SearchDataOptions(DataSearchMode.LocalOnly);
+            var (brochure, showroom) = (provider.GetInfoContentData(1, local).Result.Content, provider.GetInfoContentData(2, local).Result.Content);
+            Directory.Delete(Path.Combine(DeviceHarness.AppStorage, "files", "images", "1"), true);
+            Device.Invoke(() =>
+            {
+                layout.ShowContent(new ShowContentParameters(brochure, null, "mk-0001"));
+                layout.ShowContent(new ShowContentParameters(showroom, null, "mk-0002"));
+            });
+            DeviceHarness.Idle(1000);
+            Assert.False(Shown("linearImageContainerParent"));
+        }
+
+        /// <summary>Taps the view and returns the log lines the tap wrote.</summary>
+        private static string[] Taps(string id)
+        {
+            int before = Device.Log.Length;
+            DeviceHarness.Tap(id);
+            return Device.Log[before..];
         }
 
         [Fact]
