@@ -81,31 +81,38 @@ namespace DalleVan.ModalViewLayouts
         //Contacts
         private RelativeLayout _contactYoutubeLayout;
         private TextView _contactYoutubeDescription;
+        private EventHandler _contactYoutubeClick;
 
         private RelativeLayout _contactWebSiteLayout;
         private TextView _contactWebSiteDescription;
+        private EventHandler _contactWebSiteClick;
 
         private RelativeLayout _contactEmailLayout;
         private TextView _contactEmailDescription;
+        private EventHandler _contactEmailClick;
 
         private RelativeLayout _contactCoordLayout;
         private TextView _contactCoordDescription;
+        private EventHandler _contactCoordClick;
 
         private RelativeLayout _contactAddressLayout;
         private TextView _contactAddressDescription;
 
         private RelativeLayout _contactPhoneLayout;
         private TextView _contactPhoneDescription;
+        private EventHandler _contactPhoneClick;
 
         private RelativeLayout _contactAttachmentLayout;
         private TextView _contactAttachmentTitle;
         private TextView _contactAttachmentDescription;
+        private EventHandler _contactAttachmentClick;
 
         //Layout and other variables
         InfoContent _currentInfoContent;
         ImageButton _shareIcon;
         ImageButton _shareSocial;
         ImageButton _videoPanoButton;
+        EventHandler _videoPanoButtonClick;
         ResponsiveScrollView _carousel;
         RelativeLayout _header;
         LinearLayout _linearImageContainer;
@@ -369,7 +376,8 @@ namespace DalleVan.ModalViewLayouts
                 _contactYoutubeLayout.Visibility = ViewStates.Visible;
                 _contactYoutubeDescription.Text = infoContent.YoutubeVideoName;
 
-                _contactYoutubeLayout.Click += (c, e) =>
+                _contactYoutubeLayout.Click -= _contactYoutubeClick;
+                _contactYoutubeLayout.Click += _contactYoutubeClick = (c, e) =>
                 {
                     (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
                     Android.Net.Uri httpAddress = Android.Net.Uri.Parse(infoContent.YoutubeVideoUrl);
@@ -390,7 +398,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactWebSiteLayout.Visibility = ViewStates.Visible;
                     _contactWebSiteDescription.Text = infoContent.WebViewUrl;
 
-                    _contactWebSiteLayout.Click += (c, e) =>
+                    _contactWebSiteLayout.Click -= _contactWebSiteClick;
+                    _contactWebSiteLayout.Click += _contactWebSiteClick = (c, e) =>
                     {
                         (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
                         Android.Net.Uri url2 = Android.Net.Uri.Parse(infoContent.WebViewUrl);
@@ -412,7 +421,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactEmailLayout.Visibility = ViewStates.Visible;
                     _contactEmailDescription.Text = infoContent.Email;
 
-                    _contactEmailLayout.Click += (c, e) =>
+                    _contactEmailLayout.Click -= _contactEmailClick;
+                    _contactEmailLayout.Click += _contactEmailClick = (c, e) =>
                     {
                         (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
                         Intent emailIntent = new Intent(Intent.ActionSend);
@@ -438,7 +448,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactCoordLayout.Visibility = ViewStates.Visible;
                     _contactCoordDescription.Text = infoContent.AddressName;
 
-                    _contactCoordLayout.Click += (c, e) =>
+                    _contactCoordLayout.Click -= _contactCoordClick;
+                    _contactCoordLayout.Click += _contactCoordClick = (c, e) =>
                     {
                         Location loc = GetLocation();
 
@@ -492,7 +503,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactPhoneLayout.Visibility = ViewStates.Visible;
                     _contactPhoneDescription.Text = infoContent.PhoneNumber;
 
-                    _contactPhoneLayout.Click += (c, e) =>
+                    _contactPhoneLayout.Click -= _contactPhoneClick;
+                    _contactPhoneLayout.Click += _contactPhoneClick = (c, e) =>
                     {
                         (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
                         // ActionDial opens the dialer with the number filled in, without placing
@@ -517,7 +529,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactAttachmentTitle.Text = infoContent.AttachmentName;
                     _contactAttachmentDescription.Text = infoContent.AttachmentDescription;
 
-                    _contactAttachmentLayout.Click += (c, e) =>
+                    _contactAttachmentLayout.Click -= _contactAttachmentClick;
+                    _contactAttachmentLayout.Click += _contactAttachmentClick = (c, e) =>
                     {
                         // The PDF viewer gets a folder under the app's external data directory
                         // plus contents/infocontents. The file name is built from the content Id,
@@ -600,11 +613,15 @@ namespace DalleVan.ModalViewLayouts
                 InstantiateView();
 
             // Clears the previous content's carousel images. Downloads for the new content append
-            // to this container.
+            // to this container; those still running for an earlier content add nothing.
             _linearImageContainer.RemoveAllViews();
 
             _currentShowContentParameters = parameters;
             _currentInfoContent = (InfoContent) _currentShowContentParameters.ContentToShow;
+
+            // The favourite button starts from this content's saved favourite, if any.
+            _favoriteContent = Provider.GetDataProvider(_context).GetFavoriteContent(_currentInfoContent.Id);
+            _favoriteSocial.SetImageResource(_favoriteContent == null ? Resource.Drawable.favorite_grey : Resource.Drawable.favorite_yellow);
 
             InstantiateContacts(_currentInfoContent);
 
@@ -612,8 +629,8 @@ namespace DalleVan.ModalViewLayouts
             {
                 _daltalorWebSiteContainer.Visibility = ViewStates.Visible;
 
-                // Only the host part of the URL is shown. Java's URI throws URISyntaxException on
-                // malformed input and reports a null host when the URL has no scheme.
+                // Only the host part of the URL is shown. The host is null when the URL is
+                // malformed or has no scheme.
                 String urlWouthHttp = GetDomainName(_currentInfoContent.WebViewUrl);
 
                 ((Activity)_context).RunOnUiThread(() =>
@@ -623,7 +640,8 @@ namespace DalleVan.ModalViewLayouts
                     _daltalorWebSite.Text = urlWouthHttp;
                 });
 
-                _daltalorWebSite.Click += (c, e) =>
+                _daltalorWebSite.Click -= _daltalorWebSiteClick;
+                _daltalorWebSite.Click += _daltalorWebSiteClick = (c, e) =>
                 {
                     RedirectUsingCustomTab(_currentInfoContent.WebViewUrl);
                 };
@@ -763,9 +781,14 @@ namespace DalleVan.ModalViewLayouts
                         priceFormatted = NumberFormat.GetNumberInstance(Locale.Italian).Format(_currentInfoContent.Price);
                         _price.Text = priceFormatted + " €";
                     }
+                    else
+                    {
+                        _price.Visibility = ViewStates.Gone;
+                    }
 
                     _buy.Visibility = ViewStates.Visible;
 
+                    _buyButtonLayout.Click -= buyLayoutClick;
                     _buyButtonLayout.Click += buyLayoutClick;
                 }
                 else
@@ -792,7 +815,8 @@ namespace DalleVan.ModalViewLayouts
             {
                 _videoPanoButton.Visibility = ViewStates.Visible;
 
-                _videoPanoButton.Click += (c, e) =>
+                _videoPanoButton.Click -= _videoPanoButtonClick;
+                _videoPanoButton.Click += _videoPanoButtonClick = (c, e) =>
                 {
                     RedirectUsingCustomTab(_currentInfoContent.ECommerceUrl);
                 };
@@ -805,9 +829,16 @@ namespace DalleVan.ModalViewLayouts
 
         private String GetDomainName(String url)
         {
-            URI uri = new URI(url);
+            try
+            {
+                URI uri = new URI(url);
 
-            return uri.Host;
+                return uri.Host;
+            }
+            catch (URISyntaxException)
+            {
+                return null;
+            }
         }
 
         private void buyLayoutClick(object sender, EventArgs e)
@@ -871,6 +902,7 @@ namespace DalleVan.ModalViewLayouts
 
             Byte[] data = null;
             Bitmap imageBitmap = null;
+            ShowContentParameters shownParameters = _currentShowContentParameters;
 
             try
             {
@@ -896,7 +928,7 @@ namespace DalleVan.ModalViewLayouts
                 return;
             }
 
-            if (imageBitmap != null)
+            if (imageBitmap != null && shownParameters == _currentShowContentParameters)
             {
                 LinearLayout.LayoutParams newParams;
 
@@ -910,8 +942,8 @@ namespace DalleVan.ModalViewLayouts
                 else
                 {
                     // Used only while the carousel reports a height of 0, before it has been laid
-                    // out.
-                    newParams = new LinearLayout.LayoutParams(imageBitmap.Width * imageView.Height / imageBitmap.Height, imageView.Height);
+                    // out: the height its layout asks for is used instead.
+                    newParams = new LinearLayout.LayoutParams(imageBitmap.Width * _carousel.LayoutParameters.Height / imageBitmap.Height, _carousel.LayoutParameters.Height);
                 }
 
                 newParams.RightMargin = 4;
@@ -950,8 +982,8 @@ namespace DalleVan.ModalViewLayouts
                 String imageUrl = System.IO.Path.Combine(System.IO.Path.Combine(_basePath, CONTENTS_FILES_DIR, folder, _currentInfoContent.Id.ToString()), filename);
 
                 // Picasso shows the LoaderGallery placeholder until the image has loaded into the
-                // single image view.
-                Picasso.With(_context).Load(imageUrl).Placeholder(Resource.Drawable.LoaderGallery).Into(_oneImageOverCarousel);
+                // single image view. A local file needs the file:// scheme to be loaded.
+                Picasso.With(_context).Load("file://" + imageUrl).Placeholder(Resource.Drawable.LoaderGallery).Into(_oneImageOverCarousel);
             }
             else
             {
@@ -1062,8 +1094,8 @@ namespace DalleVan.ModalViewLayouts
 
         /// <summary>
         /// Returns the last known location. The network provider is tried first, and GPS only when
-        /// no fix is held yet. Updates are requested with this object as the listener, but its
-        /// callbacks are empty, so only cached fixes are returned. Any exception, such as a missing
+        /// no fix is held yet. Updates are requested with this object as the listener until the
+        /// first update arrives, and only cached fixes are returned. Any exception, such as a missing
         /// location permission, is swallowed, and the previously held value is returned, which may
         /// be null.
         /// </summary>
@@ -1126,11 +1158,12 @@ namespace DalleVan.ModalViewLayouts
         }
 
         /// <summary>
-        /// Updates requested in GetLocation are ignored here. The stored location changes only when
-        /// GetLocation reads a last known fix.
+        /// The first update ends the updates requested in GetLocation, which only serve to get a
+        /// fix. The stored location changes only when GetLocation reads a last known fix.
         /// </summary>
         public void OnLocationChanged(global::Android.Locations.Location location)
         {
+            _locationManager.RemoveUpdates(this);
         }
 
         public void OnProviderDisabled(string provider)
@@ -1241,6 +1274,7 @@ namespace DalleVan.ModalViewLayouts
         private ImageButton _favoriteSocial;
         private FavoriteContent _favoriteContent;
         private TextView _daltalorWebSite;
+        private EventHandler _daltalorWebSiteClick;
         private RelativeLayout _daltalorWebSiteContainer;
     }
 }
