@@ -132,9 +132,12 @@ namespace Android.App
 				Write ("app closed");
 		}
 
+		/// <summary>The dialogs on screen: a dialog shows in its activity's window, so only the top activity's.</summary>
+		static IEnumerable<Dialog> Shown => Dialogs.Where (d => !(d.Context is Activity) || d.Context == Current);
+
 		/// <summary>The device's user presses back.</summary>
 		public static void Back () => Invoke (() => {
-			var d = Dialogs.LastOrDefault ();
+			var d = Shown.LastOrDefault ();
 			if (d != null)
 				d.Back ();
 			else
@@ -148,7 +151,7 @@ namespace Android.App
 		});
 
 		/// <summary>The device's user taps a dialog button by its text.</summary>
-		public static bool TapDialog (string text) => Invoke (() => Dialogs.LastOrDefault ()?.Press (text) ?? false);
+		public static bool TapDialog (string text) => Invoke (() => Shown.LastOrDefault ()?.Press (text) ?? false);
 
 		/// <summary>The device's user taps the row at position of the list with this id.</summary>
 		public static bool Item (int id, int position) => Invoke (() => Find (id) is Widget.AdapterView list && list.PerformItemClick (position));
@@ -232,7 +235,7 @@ namespace Android.App
 			sb.AppendLine ("[" + (a == null ? "no activity" : a.GetType ().Name) + "]");
 			if (a != null)
 				Describe (a.Window.DecorView, sb, 0);
-			foreach (var d in Dialogs)
+			foreach (var d in Shown)
 				sb.AppendLine ("dialog: " + d.Describe ());
 			return sb.ToString ();
 		});
