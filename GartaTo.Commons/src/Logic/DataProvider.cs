@@ -641,7 +641,7 @@ namespace GartaTo.Commons.Logic
 		/// the service returns no data. Progress always starts at 0 and ends at 1, even when the
 		/// sync fails or is skipped.
 		/// </summary>
-		public async Task SyncCloudMarkers(IMarkerSyncManager syncManagerManager, IProgress<double> syncProgress)
+		public async Task SyncCloudMarkers(IMarkerSyncManager syncManager, IProgress<double> syncProgress)
 		{
 			syncProgress.Report(0);
 			try {
@@ -674,7 +674,7 @@ namespace GartaTo.Commons.Logic
 						}
 						double count = 0;
 						foreach (string markerCrsId in markersToUpdate) {
-							MarkerData markerData = await syncManagerManager.DownloadMarker(markerCrsId);
+							MarkerData markerData = await syncManager.DownloadMarker(markerCrsId);
 							if (markerData != null) {
 								await SaveLocalMarkerData(markerData);
 							}
@@ -697,7 +697,7 @@ namespace GartaTo.Commons.Logic
 							if (!exists) {
 								// The sync manager removes its copy by CrsId, while storage
 								// deletes the row by Id.
-								syncManagerManager.DeleteMarker(localMarker.CrsId);
+								syncManager.DeleteMarker(localMarker.CrsId);
 								_localStorage.DeleteMarker(localMarker.Id);
 							}
 						}
