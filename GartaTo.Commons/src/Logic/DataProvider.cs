@@ -88,8 +88,7 @@ namespace GartaTo.Commons.Logic
                 // The message combines the localized error prefix with the service or exception
                 // message.
                 listener.ShowCancelRetryMessage(string.Format("{0}: {1}", Resources.authenticationErrorMessage, errorMessage), Resources.cancelText, Resources.retryText, async delegate {
-                    var task = AuthenticateUser(account, userInfo, listener);
-                    await task;
+                    await AuthenticateUser(account, userInfo, listener);
                 });
             }
             else
