@@ -138,8 +138,7 @@ namespace GartaTo.Commons.Logic
             try {
                 _listener.ShowProgressBar(Resources.loadingTitle, Resources.loadingMessage);
                 markerData = await _dataProvider.GetMarkerData(markerId, patternCode, filters);
-                // A marker kept by the sync has no content until it is first shown: the cloud has it
-                // (mended: such a marker showed nothing).
+                // A marker kept by the sync has no content until it is first shown: the cloud has it.
                 if (markerData != null && markerData.MarkerContent == null && filters.SearchMode == DataSearchMode.FirstOffline)
                     markerData = await _dataProvider.GetMarkerData(markerId, patternCode, new SearchDataOptions(DataSearchMode.FirstOnline)) ?? markerData;
                 if ((markerData == null || markerData.MarkerContent == null) && !string.IsNullOrEmpty(customData))
