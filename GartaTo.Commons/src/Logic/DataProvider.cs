@@ -680,7 +680,7 @@ namespace GartaTo.Commons.Logic
 							// Progress is the fraction of queued markers processed, including
 							// failed downloads that return null. For example, with 4 queued
 							// markers the reports are 0.25, 0.5, 0.75 and 1.
-							syncProgress.Report((++count)/Convert.ToDouble(markersToUpdate.Count));
+							syncProgress.Report((++count)/markersToUpdate.Count);
 						}
 
 						// Deletion compares by Id against the full cloud list, not the download
