@@ -253,7 +253,7 @@ namespace Com.Teltador.AR.Recognition.Data {
 				global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/teltador/ar/recognition/data/IMarkerProgressListenerImplementor", "()V"),
 				JniHandleOwnership.TransferLocalRef)
 		{
-			global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
+			global::Android.Runtime.JNIEnv.FinishCreateInstance (Handle, "()V");
 			// sender is passed as the event source to every handler, so subscribers see the object
 			// that owns this listener rather than the implementor.
 			this.sender = sender;
