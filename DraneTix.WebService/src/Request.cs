@@ -164,14 +164,14 @@ namespace DraneTix.WebService
                     for (int i = 0; i < filesToUpload.Count; i++)
                     {
                         var content = filesToUpload[i];
-                        var contentE = new ProgressStreamContent(content, uploadProgress);
-                        contentE.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data");
-                        contentE.Headers.ContentDisposition.Name = "file";
+                        var fileContent = new ProgressStreamContent(content, uploadProgress);
+                        fileContent.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data");
+                        fileContent.Headers.ContentDisposition.Name = "file";
                         // Each file part is named by its index: f-0, f-1, ...
-                        contentE.Headers.ContentDisposition.FileName = "f-" + i;
-                        contentE.Headers.TryAddWithoutValidation("Content-Type", "application/octet-stream");
+                        fileContent.Headers.ContentDisposition.FileName = "f-" + i;
+                        fileContent.Headers.TryAddWithoutValidation("Content-Type", "application/octet-stream");
 
-                        ((MultipartFormDataContent)reqMessage.Content).Add(contentE);
+                        ((MultipartFormDataContent)reqMessage.Content).Add(fileContent);
                     }
                 }
                 // Setting the media type on the constructor's header keeps its boundary and sends
