@@ -163,8 +163,7 @@ namespace DraneTix.WebService
                 {
                     for (int i = 0; i < filesToUpload.Count; i++)
                     {
-                        var content = filesToUpload[i];
-                        var fileContent = new ProgressStreamContent(content, uploadProgress);
+                        var fileContent = new ProgressStreamContent(filesToUpload[i], uploadProgress);
                         fileContent.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data");
                         fileContent.Headers.ContentDisposition.Name = "file";
                         // Each file part is named by its index: f-0, f-1, ...
