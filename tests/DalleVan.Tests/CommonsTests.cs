@@ -14,7 +14,7 @@ using static GartaTo.Commons.Logic.DataProvider;
 
 namespace DalleVan.Tests
 {
-    /// <summary>L2: the commons (003) through DataProvider, on a real SQLite file and the service stand-in.</summary>
+    /// <summary>L2: the commons (GartaTo.Commons) through DataProvider, on a real SQLite file and the service stand-in.</summary>
     public class CommonsTests
     {
         private class Sqlite : ISQLite

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace DalleVan.Tests
 {
-	/// <summary>Job L3: the geo binding (001) run through the JNI stand-in on the SDK's Java side.</summary>
+	/// <summary>Job L3: the geo binding (Com.Teltador.AR.Geo) run through the JNI stand-in on the SDK's Java side.</summary>
 	public class GeoBindingTests
 	{
 		sealed class Listener : Java.Lang.Object, IArGeoListener

@@ -11,7 +11,7 @@ using Camera = ArSdk.Recognition.Camera;
 
 namespace DalleVan.Tests
 {
-	/// <summary>Jobs L4 and L5: the recognition (002) and rendering (006) bindings, on the SDK's Java side and the service stand-in.</summary>
+	/// <summary>Jobs L4 and L5: the recognition (Com.Teltador.AR.Recognition) and rendering (Com.Teltador.AR.Rendering) bindings, on the SDK's Java side and the service stand-in.</summary>
 	public class RecognitionRenderingTests
 	{
 		static RecognitionRenderingTests ()

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace DalleVan.Tests
 {
-    /// <summary>L1: the web-service client (005) against the service stand-in.</summary>
+    /// <summary>L1: the web-service client (DraneTix.WebService) against the service stand-in.</summary>
     public class WebServiceTests
     {
         private class Signer : IRequestListener

@@ -1,5 +1,5 @@
 // Stand-in for the AR SDK's com.teltador.ar.recognition.data.CloudRecognitionService (Java side): marker
-// look-ups and the marker sync list, asked of the recognition service through the web-service client (005).
+// look-ups and the marker sync list, asked of the recognition service through the web-service client (DraneTix.WebService).
 using System;
 using System.Collections;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the recognition/content cloud service: the addresses of the commons' CloudService (003), below /app.
+// Stand-in for the recognition/content cloud service: the addresses of the commons' CloudService (GartaTo.Commons), below /app.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the recognition/content cloud service: the marker addresses of the web-service client (005).
+// Stand-in for the recognition/content cloud service: the marker addresses of the web-service client (DraneTix.WebService).
 using System.Collections.Generic;
 using DraneTix.WebService.Models;
 using DraneTix.WebService.Models.Recognition;
