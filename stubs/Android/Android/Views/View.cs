@@ -50,8 +50,8 @@ namespace Android.Views
 		public Content.Res.Resources Resources => Content.Res.Resources.Instance;
 
 		/// <summary>The width: exact from the layout params, the parent's (or the screen's) for match_parent, else what was measured.</summary>
-		public int Width => Size (LayoutParameters?.Width ?? -2, measuredWidth, Device.ScreenWidth, p => p.Width);
-		public int Height => Size (LayoutParameters?.Height ?? -2, measuredHeight, Device.ScreenHeight, p => p.Height);
+		public int Width => Size (LayoutParameters?.Width ?? ViewGroup.LayoutParams.WrapContent, measuredWidth, Device.ScreenWidth, p => p.Width);
+		public int Height => Size (LayoutParameters?.Height ?? ViewGroup.LayoutParams.WrapContent, measuredHeight, Device.ScreenHeight, p => p.Height);
 		public int MeasuredHeight => measuredHeight;
 
 		int Size (int param, int measured, int screen, Func<View, int> parent)
