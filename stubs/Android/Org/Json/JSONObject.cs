@@ -1,4 +1,4 @@
-// Stand-in for org.json.JSONObject: a JSON object read and written by name.
+// Stand-in for org.json.JSONObject: a JSON object whose values are read by name.
 using System.Text.Json.Nodes;
 
 namespace Org.Json

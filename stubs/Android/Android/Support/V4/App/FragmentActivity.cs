@@ -1,5 +1,4 @@
-// Stand-in for the support v4 library's app part: FragmentActivity and its (support) fragment manager,
-// ActivityCompat and ContextCompat-style helpers.
+// Stand-in for the support v4 library's app part: FragmentActivity and its (support) fragment manager.
 using System;
 using Android.Runtime;
 
