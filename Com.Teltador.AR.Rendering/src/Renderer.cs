@@ -20,7 +20,7 @@ namespace Com.Teltador.AR.Rendering
 		}
 
 		/// <summary>
-		/// Start rendering pikkar augmentation.
+		/// Start rendering teltador augmentation.
 		/// </summary>
 		public static void Start(){
 		}

@@ -46,7 +46,7 @@ namespace Com.Teltador.AR.Rendering.Data
         }
 
         static IntPtr id_ctor_Landroid_content_Context_;
-        // Metadata.xml XPath constructor reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/constructor[@name='LocalRenderingService' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+        // Metadata.xml XPath constructor reference: path="/api/package[@name='com.teltador.ar.rendering.data']/class[@name='LocalRenderingService']/constructor[@name='LocalRenderingService' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
         [Register (".ctor", "(Landroid/content/Context;)V", "")]
         public unsafe LocalRenderingService (global::Android.Content.Context p0)
             : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
@@ -106,7 +106,7 @@ namespace Com.Teltador.AR.Rendering.Data
 #pragma warning restore 0169
 
         static IntPtr id_deleteMediaElement_Ljava_lang_String_;
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='deleteMediaElement' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='deleteMediaElement' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
         [Register ("deleteMediaElement", "(Ljava/lang/String;)V", "GetDeleteMediaElement_Ljava_lang_String_Handler")]
         public virtual unsafe void DeleteMediaElement (string p0)
         {
@@ -135,7 +135,7 @@ namespace Com.Teltador.AR.Rendering.Data
         }
 
         static IntPtr id_deleteObsoleteLocalData_Landroid_content_Context_ZZ;
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='deleteObsoleteLocalData' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='boolean'] and parameter[3][@type='boolean']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='deleteObsoleteLocalData' and count(parameter)=3 and parameter[1][@type='android.content.Context'] and parameter[2][@type='boolean'] and parameter[3][@type='boolean']]"
         [Register ("deleteObsoleteLocalData", "(Landroid/content/Context;ZZ)V", "")]
         public static unsafe void DeleteObsoleteLocalData (global::Android.Content.Context p0, bool p1, bool p2)
         {
@@ -173,7 +173,7 @@ namespace Com.Teltador.AR.Rendering.Data
 #pragma warning restore 0169
 
         static IntPtr id_getMarkerScenes_Ljava_lang_String_ILjava_lang_String_;
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='getMarkerScenes' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='int'] and parameter[3][@type='java.lang.String']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='getMarkerScenes' and count(parameter)=3 and parameter[1][@type='java.lang.String'] and parameter[2][@type='int'] and parameter[3][@type='java.lang.String']]"
         [Register ("getMarkerScenes", "(Ljava/lang/String;ILjava/lang/String;)Ljava/util/List;", "GetGetMarkerScenes_Ljava_lang_String_ILjava_lang_String_Handler")]
         public virtual unsafe global::System.Collections.Generic.IList<global::Com.Teltador.AR.Rendering.Data.Models.MarkerScene> GetMarkerScenes (string p0, int p1, string p2)
         {
@@ -223,7 +223,7 @@ namespace Com.Teltador.AR.Rendering.Data
 #pragma warning restore 0169
 
         static IntPtr id_getMediaElement_Ljava_lang_String_;
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='getMediaElement' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='getMediaElement' and count(parameter)=1 and parameter[1][@type='java.lang.String']]"
         [Register ("getMediaElement", "(Ljava/lang/String;)Lcom/teltador/ar/rendering/data/models/MediaElement;", "GetGetMediaElement_Ljava_lang_String_Handler")]
         public virtual unsafe global::Com.Teltador.AR.Rendering.Data.Models.MediaElement GetMediaElement (string p0)
         {
@@ -247,7 +247,7 @@ namespace Com.Teltador.AR.Rendering.Data
         }
 
         static IntPtr id_getSQLiteStorageOpenHelper_Landroid_content_Context_;
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='getSQLiteStorageOpenHelper' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='getSQLiteStorageOpenHelper' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
         [Register ("getSQLiteStorageOpenHelper", "(Landroid/content/Context;)Lcom/teltador/ar/rendering/data/SQLiteRenderingStorageOpenHelper;", "")]
         protected static unsafe global::Com.Teltador.AR.Rendering.Data.SQLiteRenderingStorageOpenHelper GetSQLiteStorageOpenHelper (global::Android.Content.Context p0)
         {
@@ -283,7 +283,7 @@ namespace Com.Teltador.AR.Rendering.Data
 #pragma warning restore 0169
 
         static IntPtr id_saveMarkerScenes_Ljava_util_List_Ljava_lang_String_;
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='saveMarkerScenes' and count(parameter)=2 and parameter[1][@type='java.util.List&lt;com.pikkart.ar.rendering.data.models.MarkerScene&gt;'] and parameter[2][@type='java.lang.String']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='saveMarkerScenes' and count(parameter)=2 and parameter[1][@type='java.util.List&lt;com.teltador.ar.rendering.data.models.MarkerScene&gt;'] and parameter[2][@type='java.lang.String']]"
         [Register ("saveMarkerScenes", "(Ljava/util/List;Ljava/lang/String;)V", "GetSaveMarkerScenes_Ljava_util_List_Ljava_lang_String_Handler")]
         public virtual unsafe void SaveMarkerScenes (global::System.Collections.Generic.IList<global::Com.Teltador.AR.Rendering.Data.Models.MarkerScene> p0, string p1)
         {
@@ -310,20 +310,20 @@ namespace Com.Teltador.AR.Rendering.Data
             }
         }
 
-        static Delegate cb_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z;
+        static Delegate cb_saveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z;
 #pragma warning disable 0169
-        static Delegate GetSaveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_ZHandler()
+        static Delegate GetSaveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_ZHandler()
         {
-            if (cb_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z == null)
-                cb_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z = JNINativeWrapper.CreateDelegate((Action<IntPtr, IntPtr, IntPtr, bool>) n_SaveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z);
-            return cb_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z;
+            if (cb_saveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z == null)
+                cb_saveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z = JNINativeWrapper.CreateDelegate((Action<IntPtr, IntPtr, IntPtr, bool>) n_SaveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z);
+            return cb_saveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z;
         }
 
         /// <summary>
         /// Called from Java when a managed subclass overrides saveMediaElement; the Java boolean
         /// arrives already converted to bool.
         /// </summary>
-        static void n_SaveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, bool p1)
+        static void n_SaveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z(IntPtr jnienv, IntPtr native__this, IntPtr native_p0, bool p1)
         {
             Com.Teltador.AR.Rendering.Data.LocalRenderingService __this = global::Java.Lang.Object.GetObject<Com.Teltador.AR.Rendering.Data.LocalRenderingService>(jnienv, native__this, JniHandleOwnership.DoNotTransfer);
             Com.Teltador.AR.Rendering.Data.Models.MediaElement p0 = global::Java.Lang.Object.GetObject<Com.Teltador.AR.Rendering.Data.Models.MediaElement>(native_p0, JniHandleOwnership.DoNotTransfer);
@@ -331,13 +331,13 @@ namespace Com.Teltador.AR.Rendering.Data
         }
 #pragma warning restore 0169
 
-        static IntPtr id_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z;
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.pikkart.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='saveMediaElement' and count(parameter)=2 and parameter[1][@type='com.pikkart.ar.rendering.data.models.MediaElement'] and parameter[2][@type='boolean']]"
-        [Register ("saveMediaElement", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Z)V", "GetSaveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_ZHandler")]
+        static IntPtr id_saveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z;
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.teltador.ar.rendering.data']/class[@name='LocalRenderingService']/method[@name='saveMediaElement' and count(parameter)=2 and parameter[1][@type='com.teltador.ar.rendering.data.models.MediaElement'] and parameter[2][@type='boolean']]"
+        [Register ("saveMediaElement", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Z)V", "GetSaveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_ZHandler")]
         public virtual unsafe void SaveMediaElement (global::Com.Teltador.AR.Rendering.Data.Models.MediaElement p0, bool p1)
         {
-            if (id_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z == IntPtr.Zero)
-                id_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z = JNIEnv.GetMethodID (class_ref, "saveMediaElement", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Z)V");
+            if (id_saveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z == IntPtr.Zero)
+                id_saveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z = JNIEnv.GetMethodID (class_ref, "saveMediaElement", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Z)V");
             try {
                 JValue* __args = stackalloc JValue [2];
                 // The MediaElement is passed by its existing Java handle, so no local reference is
@@ -345,7 +345,7 @@ namespace Com.Teltador.AR.Rendering.Data
                 __args [0] = new JValue (p0);
                 __args [1] = new JValue (p1);
                 if (GetType () == ThresholdType)
-                    JNIEnv.CallVoidMethod  (Handle, id_saveMediaElement_Lcom_pikkart_ar_rendering_data_models_MediaElement_Z, __args);
+                    JNIEnv.CallVoidMethod  (Handle, id_saveMediaElement_Lcom_teltador_ar_rendering_data_models_MediaElement_Z, __args);
                 else
                     JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "saveMediaElement", "(Lcom/teltador/ar/rendering/data/models/MediaElement;Z)V"), __args);
             } finally {
