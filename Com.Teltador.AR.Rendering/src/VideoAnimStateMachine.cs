@@ -884,16 +884,17 @@ namespace Com.Teltador.AR.Rendering {
 	[global::Android.Runtime.Register ("com/teltador/ar/rendering/VideoAnimStateMachine$CState", "", "Com.Teltador.AR.Rendering.VideoAnimStateMachine/ICStateInvoker")]
 	public interface ICState : global::Android.Runtime.IJavaObject, IDisposable {
 		/// <summary>
-		/// The handler string points at ICStateInvoker in assembly FenriLia. Renaming the assembly
-		/// or the nested type breaks Java-to-managed callbacks for managed implementers.
+		/// The handler string points at ICStateInvoker in assembly Com.Teltador.AR.Rendering.
+		/// Renaming the assembly or the nested type breaks Java-to-managed callbacks for managed
+		/// implementers.
 		/// </summary>
-		[global::Android.Runtime.Register ("init", "()V", "GetInitHandler:Com.Teltador.AR.Rendering.VideoAnimStateMachine/ICStateInvoker, FenriLia")]
+		[global::Android.Runtime.Register ("init", "()V", "GetInitHandler:Com.Teltador.AR.Rendering.VideoAnimStateMachine/ICStateInvoker, Com.Teltador.AR.Rendering")]
 		void Init ();
-		[global::Android.Runtime.Register ("nextState", "()I", "GetNextStateHandler:Com.Teltador.AR.Rendering.VideoAnimStateMachine/ICStateInvoker, FenriLia")]
+		[global::Android.Runtime.Register ("nextState", "()I", "GetNextStateHandler:Com.Teltador.AR.Rendering.VideoAnimStateMachine/ICStateInvoker, Com.Teltador.AR.Rendering")]
 		int NextState ();
-		[global::Android.Runtime.Register ("stateCompleted", "()Z", "GetStateCompletedHandler:Com.Teltador.AR.Rendering.VideoAnimStateMachine/ICStateInvoker, FenriLia")]
+		[global::Android.Runtime.Register ("stateCompleted", "()Z", "GetStateCompletedHandler:Com.Teltador.AR.Rendering.VideoAnimStateMachine/ICStateInvoker, Com.Teltador.AR.Rendering")]
 		bool StateCompleted ();
-		[global::Android.Runtime.Register ("update", "(F)Z", "GetUpdate_FHandler:Com.Teltador.AR.Rendering.VideoAnimStateMachine/ICStateInvoker, FenriLia")]
+		[global::Android.Runtime.Register ("update", "(F)Z", "GetUpdate_FHandler:Com.Teltador.AR.Rendering.VideoAnimStateMachine/ICStateInvoker, Com.Teltador.AR.Rendering")]
 		bool Update (float p0);
 	}
 
