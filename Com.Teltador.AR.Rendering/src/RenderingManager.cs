@@ -34,7 +34,7 @@ namespace Com.Teltador.AR.Rendering
 		/// Each delegate is kept in a static field so it stays reachable for as long as Java may
 		/// call the native method bound to it.
 		/// </summary>
-		static Delegate getSceneInfoCallbackDelegate;
+		static Delegate getSceneInfoDelegate;
 		static IntPtr getSceneInfoId;
 		static Delegate sceneRenderReadyDelegate;
 		static IntPtr sceneRenderReadyId;
@@ -252,9 +252,9 @@ namespace Com.Teltador.AR.Rendering
 		/// </summary>
 		static Delegate GetGetSceneInfo_Ljava_lang_String_IHandler()
 		{
-			if (getSceneInfoCallbackDelegate == null)
-				getSceneInfoCallbackDelegate = JNINativeWrapper.CreateDelegate(new Func<IntPtr, IntPtr, IntPtr, int, IntPtr>(n_GetSceneInfo));
-			return getSceneInfoCallbackDelegate;
+			if (getSceneInfoDelegate == null)
+				getSceneInfoDelegate = JNINativeWrapper.CreateDelegate(new Func<IntPtr, IntPtr, IntPtr, int, IntPtr>(n_GetSceneInfo));
+			return getSceneInfoDelegate;
 		}
 
 		/// <summary>
