@@ -212,7 +212,7 @@ namespace Com.Teltador.AR.Geo.Camera
 				// enough. For a C# subclass, the Java method of this class is called nonvirtually,
 				// so an override that calls base does not dispatch back into itself and loop
 				// forever.
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_onSurfaceTextureUpdated_Landroid_graphics_SurfaceTexture_, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSurfaceTextureUpdated", "(Landroid/graphics/SurfaceTexture;)V"), __args);
@@ -247,7 +247,7 @@ namespace Com.Teltador.AR.Geo.Camera
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_queueEvent_Ljava_lang_Runnable_, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "queueEvent", "(Ljava/lang/Runnable;)V"), __args);
@@ -277,7 +277,7 @@ namespace Com.Teltador.AR.Geo.Camera
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_setEGLConfigChooser_Z, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEGLConfigChooser", "(Z)V"), __args);
@@ -308,7 +308,7 @@ namespace Com.Teltador.AR.Geo.Camera
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_setEGLConfigChooser_Lcom_teltador_ar_geo_camera_GLTextureView_EGLConfigChooser_, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEGLConfigChooser", "(Lcom/teltador/ar/geo/camera/GLTextureView$EGLConfigChooser;)V"), __args);
@@ -348,7 +348,7 @@ namespace Com.Teltador.AR.Geo.Camera
 				__args [3] = new JValue (p3);
 				__args [4] = new JValue (p4);
 				__args [5] = new JValue (p5);
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_setEGLConfigChooser_IIIIII, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEGLConfigChooser", "(IIIIII)V"), __args);
@@ -378,7 +378,7 @@ namespace Com.Teltador.AR.Geo.Camera
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_setEGLContextClientVersion_I, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEGLContextClientVersion", "(I)V"), __args);
@@ -409,7 +409,7 @@ namespace Com.Teltador.AR.Geo.Camera
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_setEGLContextFactory_Lcom_teltador_ar_geo_camera_GLTextureView_EGLContextFactory_, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEGLContextFactory", "(Lcom/teltador/ar/geo/camera/GLTextureView$EGLContextFactory;)V"), __args);
@@ -440,7 +440,7 @@ namespace Com.Teltador.AR.Geo.Camera
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_setEGLWindowSurfaceFactory_Lcom_teltador_ar_geo_camera_GLTextureView_EGLWindowSurfaceFactory_, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setEGLWindowSurfaceFactory", "(Lcom/teltador/ar/geo/camera/GLTextureView$EGLWindowSurfaceFactory;)V"), __args);
@@ -471,7 +471,7 @@ namespace Com.Teltador.AR.Geo.Camera
 			try {
 				JValue* __args = stackalloc JValue [1];
 				__args [0] = new JValue (p0);
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_setGLWrapper_Lcom_teltador_ar_geo_camera_GLTextureView_GLWrapper_, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setGLWrapper", "(Lcom/teltador/ar/geo/camera/GLTextureView$GLWrapper;)V"), __args);
@@ -512,7 +512,7 @@ namespace Com.Teltador.AR.Geo.Camera
 				__args [0] = new JValue (p0);
 				// The same type check as the other setters applies, so a subclass overriding
 				// SetRenderer can still call the Java implementation through base.
-				if (((object) this).GetType () == ThresholdType)
+				if (GetType () == ThresholdType)
 					JNIEnv.CallVoidMethod  (Handle, id_setRenderer_Lcom_teltador_ar_geo_camera_GLTextureView_Renderer_, __args);
 				else
 					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setRenderer", "(Lcom/teltador/ar/geo/camera/GLTextureView$Renderer;)V"), __args);
