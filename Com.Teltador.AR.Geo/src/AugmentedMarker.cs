@@ -71,22 +71,22 @@ namespace Com.Teltador.AR.Geo
 				// they get the same value, so the race does no harm.
 				if (_iconImageName_jfieldId == IntPtr.Zero)
 					_iconImageName_jfieldId = JNIEnv.GetFieldID(class_ref, "_iconImageName", "Ljava/lang/String;");
-				IntPtr intPtr = JNIEnv.GetObjectField(Handle, _iconImageName_jfieldId);
+				IntPtr __ret = JNIEnv.GetObjectField(Handle, _iconImageName_jfieldId);
 				// TransferLocalRef lets GetString free the local reference from GetObjectField.
 				// Without it, repeated reads pile up local references and can overflow the JNI
 				// local-reference table.
-				return JNIEnv.GetString(intPtr, JniHandleOwnership.TransferLocalRef);
+				return JNIEnv.GetString(__ret, JniHandleOwnership.TransferLocalRef);
 			}
 			set {
 				if (_iconImageName_jfieldId == IntPtr.Zero)
 					_iconImageName_jfieldId = JNIEnv.GetFieldID(class_ref, "_iconImageName", "Ljava/lang/String;");
 				// NewString gives a local reference that SetField does not take over. The finally
 				// block frees it even if SetField throws.
-				IntPtr intPtr = JNIEnv.NewString(value);
+				IntPtr native_value = JNIEnv.NewString(value);
 				try {
-					JNIEnv.SetField(Handle, _iconImageName_jfieldId, intPtr);
+					JNIEnv.SetField(Handle, _iconImageName_jfieldId, native_value);
 				} finally {
-					JNIEnv.DeleteLocalRef(intPtr);
+					JNIEnv.DeleteLocalRef(native_value);
 				}
 			}
 		}
@@ -113,21 +113,21 @@ namespace Com.Teltador.AR.Geo
 			{
 				if (locationVector_jfieldId == IntPtr.Zero)
 					locationVector_jfieldId = JNIEnv.GetFieldID(class_ref, "locationVector", "Lcom/teltador/ar/geo/math/Point3D;");
-				IntPtr intPtr = JNIEnv.GetObjectField(Handle, locationVector_jfieldId);
+				IntPtr __ret = JNIEnv.GetObjectField(Handle, locationVector_jfieldId);
 				// The wrapper returned here refers to the Java field's current object. Writing
 				// through it changes the field, and setting this property replaces the reference
 				// rather than copying the values.
-				return GetObject<Point3D>(intPtr, JniHandleOwnership.TransferLocalRef);
+				return GetObject<Point3D>(__ret, JniHandleOwnership.TransferLocalRef);
 			}
 			set
 			{
 				if (locationVector_jfieldId == IntPtr.Zero)
 					locationVector_jfieldId = JNIEnv.GetFieldID(class_ref, "locationVector", "Lcom/teltador/ar/geo/math/Point3D;");
-				IntPtr intPtr = JNIEnv.ToLocalJniHandle(value);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle(value);
 				try {
-					JNIEnv.SetField(Handle, locationVector_jfieldId, intPtr);
+					JNIEnv.SetField(Handle, locationVector_jfieldId, native_value);
 				} finally {
-					JNIEnv.DeleteLocalRef(intPtr);
+					JNIEnv.DeleteLocalRef(native_value);
 				}
 			}
 		}
@@ -139,18 +139,18 @@ namespace Com.Teltador.AR.Geo
 			{
 				if (tmpVector_jfieldId == IntPtr.Zero)
 					tmpVector_jfieldId = JNIEnv.GetFieldID(class_ref, "tmpVector", "Lcom/teltador/ar/geo/math/Point3D;");
-				IntPtr intPtr = JNIEnv.GetObjectField(Handle, tmpVector_jfieldId);
-				return GetObject<Point3D>(intPtr, JniHandleOwnership.TransferLocalRef);
+				IntPtr __ret = JNIEnv.GetObjectField(Handle, tmpVector_jfieldId);
+				return GetObject<Point3D>(__ret, JniHandleOwnership.TransferLocalRef);
 			}
 			set
 			{
 				if (tmpVector_jfieldId == IntPtr.Zero)
 					tmpVector_jfieldId = JNIEnv.GetFieldID(class_ref, "tmpVector", "Lcom/teltador/ar/geo/math/Point3D;");
-				IntPtr intPtr = JNIEnv.ToLocalJniHandle(value);
+				IntPtr native_value = JNIEnv.ToLocalJniHandle(value);
 				try {
-					JNIEnv.SetField(Handle, tmpVector_jfieldId, intPtr);
+					JNIEnv.SetField(Handle, tmpVector_jfieldId, native_value);
 				} finally {
-					JNIEnv.DeleteLocalRef(intPtr);
+					JNIEnv.DeleteLocalRef(native_value);
 				}
 			}
 		}
