@@ -45,8 +45,7 @@ namespace DalleVan.UI.CircularButton
             {
                 color = (int)Color.ParseColor(colorString);
             }
-            int transitionVal = typedArray.GetInteger(Resource.Styleable.CircleButton_circleButtonTransitionTime, 0);
-            transitionTime = transitionVal;
+            transitionTime = typedArray.GetInteger(Resource.Styleable.CircleButton_circleButtonTransitionTime, 0);
             typedArray.Recycle();
 
             circularButtonDrawable = new CircularButtonDrawable(color);
@@ -55,7 +54,7 @@ namespace DalleVan.UI.CircularButton
 
         }
 
-        public void changueColorAnimate(int color)
+        public void ChangeColorAnimate(int color)
         {
             
         }
