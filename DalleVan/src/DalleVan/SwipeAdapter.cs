@@ -23,10 +23,10 @@ namespace DalleVan
     /// </summary>
     public class SwipePageChangeListener : Java.Lang.Object, ViewPager.IOnPageChangeListener
     {
-        SwipeViewFragment _act;
+        SwipeViewFragment _fragment;
         public SwipePageChangeListener(SwipeViewFragment fragment)
         {
-            _act = fragment;
+            _fragment = fragment;
         }
 
         public void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels)
@@ -41,7 +41,7 @@ namespace DalleVan
 
         public void OnPageSelected(int position)
         {
-            _act.selectPage(position);
+            _fragment.selectPage(position);
         }
     }
 
@@ -75,7 +75,7 @@ namespace DalleVan
         {
             // Inflated with no parent; the view gets its layout params only when added to the
             // container below.
-            RelativeLayout right_view = (RelativeLayout)LayoutInflater.From(_context).Inflate(Resource.Layout.help_item, null);
+            RelativeLayout pageView = (RelativeLayout)LayoutInflater.From(_context).Inflate(Resource.Layout.help_item, null);
             // -1 would remain only for a position outside 0 to 2, which Count rules out.
             int image = -1;
             int txt = -1;
@@ -103,8 +103,8 @@ namespace DalleVan
                 }
             }
 
-            ImageView imageView = right_view.FindViewById<ImageView>(Resource.Id.helpImage);
-            TextView textView = right_view.FindViewById<TextView>(Resource.Id.helpText);
+            ImageView imageView = pageView.FindViewById<ImageView>(Resource.Id.helpImage);
+            TextView textView = pageView.FindViewById<TextView>(Resource.Id.helpText);
 
             imageView.SetImageResource(image);
             textView.SetText(txt);
@@ -112,8 +112,8 @@ namespace DalleVan
             string tex = Html.FromHtml(textView.Text).ToString().Trim();
 
             // A PagerAdapter must add the page to the container itself before returning its key.
-            container.AddView(right_view);
-            return right_view;
+            container.AddView(pageView);
+            return pageView;
         }
     }
 }
