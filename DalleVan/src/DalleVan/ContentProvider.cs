@@ -32,14 +32,14 @@ namespace DalleVan
             // writing anything.
             Java.IO.File myDir = new Java.IO.File(_basePath + CONTENTS_FILES_DIR);
 
-            var exit = false;
-            // If the folder already exists, exit stays false and the "not created" message is
+            var created = false;
+            // If the folder already exists, created stays false and the "not created" message is
             // logged even though the folder is there.
             if (!myDir.Exists())
             {
-                exit = myDir.Mkdirs();
+                created = myDir.Mkdirs();
             }
-            if (!exit)
+            if (!created)
             {
                 Log.Debug("ContentProvider", "cartella non creata");
             }
@@ -70,9 +70,9 @@ namespace DalleVan
                 // The last two URL segments pick the cache slot. For example ".../video/a.mp4"
                 // with record 7 is stored as files/video/7/a.mp4, so the URL needs at least two
                 // segments.
-                string[] url = new System.Uri(fileUrl).AbsolutePath.Split("/".ToCharArray());
-                string type = url[url.Length - 2];
-                string fileName = url[url.Length - 1];
+                string[] segments = new System.Uri(fileUrl).AbsolutePath.Split("/".ToCharArray());
+                string type = segments[segments.Length - 2];
+                string fileName = segments[segments.Length - 1];
                 int dot = fileUrl.LastIndexOf(".");
                 String extension = fileUrl.Substring(dot + 1);
                 string folder = System.IO.Path.Combine(_basePath, CONTENTS_FILES_DIR, type, recordId.ToString());
@@ -91,7 +91,7 @@ namespace DalleVan
                 //File does not exsist... check if network is available
                 if (resultBytes == null && !offlineOnly && IsInternetConnectionAvailable())
                 {
-                    bool exit = false;
+                    bool dirExists = false;
                     WebClient webClient = new WebClient();
                     Java.IO.File dirFiles = new Java.IO.File(_basePath + CONTENTS_FILES_DIR);
 
@@ -103,13 +103,13 @@ namespace DalleVan
                         Java.IO.File dir = new Java.IO.File(folder);
                         if (!dir.Exists())
                         {
-                            exit = dir.Mkdirs();
+                            dirExists = dir.Mkdirs();
                         }
                         else
                         {
-                            exit = true;
+                            dirExists = true;
                         }
-                        if (exit)
+                        if (dirExists)
                         {
                             try
                             {
@@ -186,7 +186,7 @@ namespace DalleVan
                 //File does not exsist... check if network is available
                 if (resultBytes == null && !offlineOnly && IsInternetConnectionAvailable())
                 {
-                    bool exit = false;
+                    bool dirExists = false;
                     WebClient webClient = new WebClient();
 
 
@@ -197,13 +197,13 @@ namespace DalleVan
                         Java.IO.File dir = new Java.IO.File(folder);
                         if (!dir.Exists())
                         {
-                            exit = dir.Mkdirs();
+                            dirExists = dir.Mkdirs();
                         }
                         else
                         {
-                            exit = true;
+                            dirExists = true;
                         }
-                        if (exit)
+                        if (dirExists)
                         {
                             try
                             {
@@ -252,9 +252,9 @@ namespace DalleVan
         }
 
         // Use local file
-        public static byte[] GetLocalFile(String filePath, String fileName)
+        public static byte[] GetLocalFile(String folderPath, String fileName)
         {
-            string absolutePath = System.IO.Path.Combine(filePath, fileName);
+            string absolutePath = System.IO.Path.Combine(folderPath, fileName);
             Java.IO.File file = new Java.IO.File(absolutePath);
             byte[] result;
             
@@ -343,11 +343,11 @@ namespace DalleVan
 
         /// <summary>
         /// Both backslash and forward slash forms of http and https count as remote; anything else,
-        /// even an empty string, counts as local. A null p throws.
+        /// even an empty string, counts as local. A null path throws.
         /// </summary>
-        public static Boolean IsLocalPath(String p)
+        public static Boolean IsLocalPath(String path)
         {
-            if (p.StartsWith("https:\\") || p.StartsWith("http:\\") || p.StartsWith("https://") || p.StartsWith("http://"))
+            if (path.StartsWith("https:\\") || path.StartsWith("http:\\") || path.StartsWith("https://") || path.StartsWith("http://"))
             {
                 return false;
             }
@@ -368,9 +368,9 @@ namespace DalleVan
 
                 // The URL still has to have at least two path segments, or the indexing throws and
                 // the result is null.
-                string[] url = new System.Uri(fileUrl).AbsolutePath.Split("/".ToCharArray());
-                string type = url[url.Length - 2];
-                string fileName = url[url.Length - 1];
+                string[] segments = new System.Uri(fileUrl).AbsolutePath.Split("/".ToCharArray());
+                string type = segments[segments.Length - 2];
+                string fileName = segments[segments.Length - 1];
                 int dot = fileUrl.LastIndexOf(".");
                 String extension = fileUrl.Substring(dot + 1);
                 string folder = System.IO.Path.Combine(_basePath, USER_IMAGES_DIR, userId.ToString());
@@ -382,7 +382,7 @@ namespace DalleVan
                 //File does not exsist... check if network is available
                 if (IsInternetConnectionAvailable())
                 {
-                    bool exit = false;
+                    bool dirExists = false;
                     WebClient webClient = new WebClient();
                     Java.IO.File dirFiles = new Java.IO.File(_basePath + CONTENTS_FILES_DIR);
 
@@ -394,13 +394,13 @@ namespace DalleVan
                         Java.IO.File dir = new Java.IO.File(folder);
                         if (!dir.Exists())
                         {
-                            exit = dir.Mkdirs();
+                            dirExists = dir.Mkdirs();
                         }
                         else
                         {
-                            exit = true;
+                            dirExists = true;
                         }
-                        if (exit)
+                        if (dirExists)
                         {
                             try
                             {
