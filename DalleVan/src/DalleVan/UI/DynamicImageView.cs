@@ -27,7 +27,7 @@ namespace DalleVan.UI
 				int width = View.MeasureSpec.GetSize(widthMeasureSpec);
 				// Example: width 1080, intrinsic 400x300, gives a height of 810. A drawable with
 				// intrinsic width 0 or less gives an invalid height.
-				int height = (int)System.Math.Ceiling((float)width * (float)d.IntrinsicHeight / (float)d.IntrinsicWidth);
+				int height = (int)System.Math.Ceiling((float)width * d.IntrinsicHeight / d.IntrinsicWidth);
 				SetMeasuredDimension(width, height);
 			}
 			else
