@@ -23,7 +23,7 @@ namespace DalleVan.UI
 				buttonLoaderProgressColor: "#ffffff")
 		{
 			// The app's own skin keeps the default header and panel colours, so restoring it
-			// recolours the toolbar back (mended: without them the last content's colours stayed).
+			// recolours the toolbar back instead of leaving the last content's colours.
 			HeaderBackgroundColor = "#212121";
 			HeaderFontColor = "#FFFFFF";
 			ModalViewBackgroundColor = "#FFFFFF";
