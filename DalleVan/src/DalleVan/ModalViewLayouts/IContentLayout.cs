@@ -3,7 +3,7 @@ using Com.Teltador.UI;
 namespace DalleVan.ModalViewLayouts
 {
     /// <summary>
-    /// Extends the shared PikkartApp.Commons.UI.IContentLayout with modal view handling.
+    /// Extends the shared GartaTo.Commons.UI.IContentLayout with modal view handling.
     /// </summary>
     public interface IContentLayout : GartaTo.Commons.UI.IContentLayout
     {
