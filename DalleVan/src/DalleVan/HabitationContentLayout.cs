@@ -20,7 +20,7 @@ namespace DalleVan
         /// <summary>
         /// Page code of the geo AR view in IEmbeddedContentListener.ChangePage.
         /// </summary>
-        private const int GEO_PAGE_CODE = 10003;
+        internal const int GEO_PAGE_CODE = 10003;
 
         Context _context;
         TextView _title;

@@ -342,9 +342,9 @@ namespace DalleVan
                         InitGeoFragment();
                     }
                     break;
-                // This request code is not one of the constants above. On success it resumes the
-                // geo intent of the info layout currently shown, if there is one.
-                case 14:
+                // The info layout's own geo request code. On success it resumes the geo intent of
+                // the info layout currently shown, if there is one.
+                case DalleVan.ModalViewLayouts.InfoContentLayout.REQUEST_GEO_PERMISSION_ID:
                     permissionDenied = grantResults.Length == 0;
 
                     foreach (Android.Content.PM.Permission result in grantResults)
@@ -1931,7 +1931,7 @@ namespace DalleVan
             {
                 goToPageDetail();
             }
-            else if (pageCode == 10003)
+            else if (pageCode == HabitationContentLayout.GEO_PAGE_CODE)
             {
                 goGeoFragment();
             }

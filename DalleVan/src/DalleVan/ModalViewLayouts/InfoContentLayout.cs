@@ -1209,7 +1209,7 @@ namespace DalleVan.ModalViewLayouts
         //  start section for ar redirect geo content
         //
         //
-        private const int REQUEST_GEO_PERMISSION_ID = 14;
+        internal const int REQUEST_GEO_PERMISSION_ID = 14;
 
         /// <summary>
         /// Requests whichever of fine and coarse location is missing, under request code 14.
