@@ -338,7 +338,7 @@ namespace DalleVan
                         // fragments do not compete for the camera.
                         if (_currentFragment != null && _currentFragment is AppRecognitionFragment)
                             if (((AppRecognitionFragment)_currentFragment).IsRecognizing)
-                                ((RecognitionFragment)((AppRecognitionFragment)_currentFragment)).StopRecognition();
+                                ((AppRecognitionFragment)_currentFragment).StopRecognition();
                         InitGeoFragment();
                     }
                     break;
@@ -367,7 +367,7 @@ namespace DalleVan
         {
             string[] menuItems = Resources.GetStringArray(Resource.Array.daltalor_menu_items);
             DaltalorMenuListAdapter adapter = new DaltalorMenuListAdapter(this, Resource.Layout.DaltalorMenuListView_Item, menuItems);
-            listView.Adapter = (IListAdapter)adapter;
+            listView.Adapter = adapter;
 
             SetListViewHeightBasedOnItems(listView, adapter);
 
@@ -719,7 +719,7 @@ namespace DalleVan
             }
             if (_currentFragment != null && _currentFragment is AppRecognitionFragment)
                 if (((AppRecognitionFragment)_currentFragment).IsRecognizing)
-                    ((RecognitionFragment)((AppRecognitionFragment)_currentFragment)).StopRecognition();
+                    ((AppRecognitionFragment)_currentFragment).StopRecognition();
 
             HideModalView();
 

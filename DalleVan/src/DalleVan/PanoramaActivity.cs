@@ -178,7 +178,7 @@ namespace DalleVan
                                  "\nScarica l'app e provala anche tu!";
             var buttonShare = _view.FindViewById<Android.Support.Design.Widget.FloatingActionButton>(Resource.Id.button_share);
 
-            ((View)buttonShare).Visibility = ViewStates.Gone;
+            buttonShare.Visibility = ViewStates.Gone;
             buttonShare.Click += (object sender, EventArgs e) =>
             {
                 ((MainTransacterActivity)this.Activity).IsOnPauseFromIntent = true;
@@ -356,7 +356,7 @@ namespace DalleVan
                 {
                     if (e.KeyCode == Keycode.Back)
                     {
-                        ((Android.App.Activity)((MainTransacterActivity)this.Activity)).OnBackPressed();
+                        ((MainTransacterActivity)this.Activity).OnBackPressed();
                     }
                 };
             }
@@ -523,13 +523,13 @@ namespace DalleVan
         public void SaveMarkerContent(Content content)
         {
             if (content is InfoContent)
-                ((IDataProvider)GartaTo.Data.Provider.GetDataProvider(this.Activity)).SaveMarkerContent(content);
+                GartaTo.Data.Provider.GetDataProvider(this.Activity).SaveMarkerContent(content);
         }
 
         public void SaveMarkerContentGroup(ContentGroup contentGroup)
         {
             if (contentGroup != null)
-                ((IDataProvider)GartaTo.Data.Provider.GetDataProvider(this.Activity)).SaveMarkerContentGroup(contentGroup);
+                GartaTo.Data.Provider.GetDataProvider(this.Activity).SaveMarkerContentGroup(contentGroup);
         }
 
         public void ArEventHandler(string p0, Com.Teltador.AR.Rendering.RenderingManager.ArEventType p1, string p2)
@@ -542,7 +542,7 @@ namespace DalleVan
             if (keyCode == Keycode.Back && !e.IsCanceled)
             {
                 HideProgressBar();
-                ((Android.App.Activity)((MainTransacterActivity)Activity)).OnBackPressed();
+                ((MainTransacterActivity)Activity).OnBackPressed();
                 return true;
             }
 
