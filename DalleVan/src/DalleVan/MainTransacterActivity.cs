@@ -1286,7 +1286,6 @@ namespace DalleVan
 
         public async Task ShowModalViewContent(Content contentToShow, bool loadSkin, string markerId)
         {
-            var view = _layout;
             _layout = await CreateContentView(contentToShow, loadSkin, markerId, true);
 
             if (_modalViewIsShowingAnotherContent == false)
@@ -1565,7 +1564,6 @@ namespace DalleVan
         {
             if (!_twoPane)
                 LockDrawer();
-            var layout = _layout;
             _layout = await CreateContentView(contentToShow, true, markerId, false);
 
             if (_layout.Parent != null)
@@ -1811,8 +1809,6 @@ namespace DalleVan
 
         public bool OnNavigationItemSelected(IMenuItem menuItem)
         {
-            int id = menuItem.ItemId;
-
             
             return true;
         }

@@ -742,15 +742,13 @@ namespace DalleVan
             String[] fileIdSplitUrl = url.AbsolutePath.Split("/".ToCharArray());
             var contentId = fileIdSplitUrl[fileIdSplitUrl.Length - 2];
             var documentName = fileIdSplitUrl[fileIdSplitUrl.Length - 1];
-            var fileType = fileUrl.Substring(fileUrl.LastIndexOf(".") + 1);
             var filePathInput = Path.Combine(_basePath, CONTENTS_FILES_DIR, contentId, fileId.ToString());
 
             var fileInput = Path.Combine(filePathInput, documentName);
 
             if (fileId != 0)
             {
-                var file = ContentProvider.GetFileAsync(fileUrl, fileId, true, false);
-                var fileContent = await file;
+                await ContentProvider.GetFileAsync(fileUrl, fileId, true, false);
             }
             OpenWebView(fileInput);
         }

@@ -976,8 +976,6 @@ namespace DalleVan.ModalViewLayouts
                 String[] pathArr = new System.Uri(stringUrl).AbsolutePath.Split("/".ToCharArray());
                 String folder = pathArr[pathArr.Length - 2];
                 String filename = pathArr[pathArr.Length - 1];
-                int lastIndex = stringUrl.LastIndexOf(".");
-                String extension = stringUrl.Substring(lastIndex + 1);
 
                 String imageUrl = System.IO.Path.Combine(System.IO.Path.Combine(_basePath, CONTENTS_FILES_DIR, folder, _currentInfoContent.Id.ToString()), filename);
 
