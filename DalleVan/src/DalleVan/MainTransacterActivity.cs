@@ -197,8 +197,8 @@ namespace DalleVan
             // Width in density-independent pixels decides the layout: 1200 px at density 2.0 gives
             // 600 dp, which is enough for two panes and a landscape lock; 1080 px at 3.0 gives 360
             // dp and stays single-pane portrait.
-            float scale = Resources.DisplayMetrics.WidthPixels / Resources.DisplayMetrics.Density;
-            if (scale >= 600f)
+            float widthDp = Resources.DisplayMetrics.WidthPixels / Resources.DisplayMetrics.Density;
+            if (widthDp >= 600f)
             {
                 _twoPane = true;
                 RequestedOrientation = ScreenOrientation.SensorLandscape;
@@ -491,9 +491,9 @@ namespace DalleVan
                 if (!string.IsNullOrEmpty(skin.HeaderLogoUrl))
                 {
                     Bitmap logo = null;
-                    var logob = await ContentProvider.GetFileAsync(skin.HeaderLogoUrl, skin.Id, true, false);
-                    if (logob != null && logob.Length > 0)
-                        logo = BitmapFactory.DecodeByteArray(logob, 0, logob.Length);
+                    var logoBytes = await ContentProvider.GetFileAsync(skin.HeaderLogoUrl, skin.Id, true, false);
+                    if (logoBytes != null && logoBytes.Length > 0)
+                        logo = BitmapFactory.DecodeByteArray(logoBytes, 0, logoBytes.Length);
                     if (logo != null)
                     {
                         _toolbarViewController.SetIcon(new BitmapDrawable(logo));
@@ -662,23 +662,23 @@ namespace DalleVan
         protected virtual void RegisterModalViewLayouts()
         {
 
-            InfoContentLayout some_content = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
-            some_content._showAugmentedGeolocation = false;
-            RegisterModalViewLayout(1, some_content);
+            InfoContentLayout infoContentLayout1 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
+            infoContentLayout1._showAugmentedGeolocation = false;
+            RegisterModalViewLayout(1, infoContentLayout1);
 
-            InfoContentLayout some_content1 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
-            some_content1._showAugmentedGeolocation = false;
-            RegisterModalViewLayout(3, some_content1);
+            InfoContentLayout infoContentLayout3 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
+            infoContentLayout3._showAugmentedGeolocation = false;
+            RegisterModalViewLayout(3, infoContentLayout3);
 
-            InfoContentLayout some_content2 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
-            some_content2._showAugmentedGeolocation = false;
-            RegisterModalViewLayout(4, some_content2);
+            InfoContentLayout infoContentLayout4 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
+            infoContentLayout4._showAugmentedGeolocation = false;
+            RegisterModalViewLayout(4, infoContentLayout4);
 
 
-            HabitationContentLayout some_content3 = (HabitationContentLayout)LayoutInflater.Inflate(Resource.Layout.HabitationContentLayout, null);
-            some_content3._showAugmentedGeolocation = true;
-            some_content3._showNavigator = false;
-            RegisterModalViewLayout(5, some_content3);
+            HabitationContentLayout habitationContentLayout = (HabitationContentLayout)LayoutInflater.Inflate(Resource.Layout.HabitationContentLayout, null);
+            habitationContentLayout._showAugmentedGeolocation = true;
+            habitationContentLayout._showNavigator = false;
+            RegisterModalViewLayout(5, habitationContentLayout);
 
         }
         protected void RegisterModalViewLayout(int contentView, IContentLayout layout)
@@ -1536,11 +1536,11 @@ namespace DalleVan
                 InitRecognitionFragment();
             };
 
-            Typeface robotoMedium = Typeface.CreateFromAsset(Assets, "fonts/OpenSans-Regular.ttf");
+            Typeface openSansRegular = Typeface.CreateFromAsset(Assets, "fonts/OpenSans-Regular.ttf");
             textTitle.Text = content.Title.ToUpperInvariant();
-            textTitle.Typeface = robotoMedium;
+            textTitle.Typeface = openSansRegular;
             textBody.Text = content.Description;
-            textBody.Typeface = robotoMedium;
+            textBody.Typeface = openSansRegular;
 
             if (header.Parent != null)
             {
