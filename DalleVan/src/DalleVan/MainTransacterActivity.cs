@@ -1354,9 +1354,9 @@ namespace DalleVan
                 ((DalleVan.ModalViewLayouts.InfoContentLayout)layout).LogoPattern = _logoPattern;
             }
             await ((IContentLayout)layout).ShowContent(new ShowContentParameters(contentToShow, null, markerId));
-            // A found skin is applied to the content layout (mended: it reached only the action bar,
-            // so the panel header and the PDF toolbar never took it) and also to the action bar.
-            // Without one, the default app skin is restored.
+            // A found skin is applied to the content layout, so the panel header and the PDF
+            // toolbar take it, and also to the action bar. Without one, the default app skin is
+            // restored.
             if (skinToShow != null && layout is IContentLayout)
             {
                 await ((IContentLayout)layout).ChangeSkin(new ChangeSkinParameters(skinToShow, 0));
