@@ -33,7 +33,7 @@ namespace DalleVan
     [Activity(Label = "PanoramaFullScreenActivity", Theme = "@android:style/Theme.NoTitleBar.Fullscreen", ConfigurationChanges = Android.Content.PM.ConfigChanges.Orientation | Android.Content.PM.ConfigChanges.ScreenSize)]
     public class PanoramaFullScreenActivity : Activity
     {
-        WebView _panoramaFullSCreenWebView;
+        WebView _panoramaFullScreenWebView;
         protected override void OnCreate(Bundle savedInstanceState)
         {
             
@@ -43,18 +43,18 @@ namespace DalleVan
 		
             var imageUrl = this.Intent.GetStringExtra("imageUrl");
 
-            this._panoramaFullSCreenWebView = new WebView(this);
+            this._panoramaFullScreenWebView = new WebView(this);
             ImageButton backIcon = new ImageButton(this);
-            this._panoramaFullSCreenWebView.Settings.JavaScriptEnabled = true;
-            this._panoramaFullSCreenWebView.Settings.AllowFileAccessFromFileURLs = true;
-            this._panoramaFullSCreenWebView.Settings.DomStorageEnabled = true;
-            this._panoramaFullSCreenWebView.Settings.AllowUniversalAccessFromFileURLs = false;
-            this._panoramaFullSCreenWebView.Settings.BuiltInZoomControls = false;
-            this._panoramaFullSCreenWebView.SetWebChromeClient(new WebChromeClient());
+            this._panoramaFullScreenWebView.Settings.JavaScriptEnabled = true;
+            this._panoramaFullScreenWebView.Settings.AllowFileAccessFromFileURLs = true;
+            this._panoramaFullScreenWebView.Settings.DomStorageEnabled = true;
+            this._panoramaFullScreenWebView.Settings.AllowUniversalAccessFromFileURLs = false;
+            this._panoramaFullScreenWebView.Settings.BuiltInZoomControls = false;
+            this._panoramaFullScreenWebView.SetWebChromeClient(new WebChromeClient());
 
-            _panoramaFullSCreenWebView.LoadUrl(imageUrl);
-            SetContentView(_panoramaFullSCreenWebView);
-            _panoramaFullSCreenWebView.AddView(backIcon);
+            _panoramaFullScreenWebView.LoadUrl(imageUrl);
+            SetContentView(_panoramaFullScreenWebView);
+            _panoramaFullScreenWebView.AddView(backIcon);
             backIcon.SetBackgroundColor(global::Android.Graphics.Color.Transparent);
             backIcon.SetImageResource(Resource.Drawable.collapse);
             backIcon.SetPadding(10, 10, 10, 10);
@@ -739,9 +739,9 @@ namespace DalleVan
             if (!Directory.Exists(fileDir))
                 Directory.CreateDirectory(fileDir);
             var url = new System.Uri(fileUrl);
-            String[] fileIdSplitUrl = url.AbsolutePath.Split("/".ToCharArray());
-            var contentId = fileIdSplitUrl[fileIdSplitUrl.Length - 2];
-            var documentName = fileIdSplitUrl[fileIdSplitUrl.Length - 1];
+            String[] urlPathSegments = url.AbsolutePath.Split("/".ToCharArray());
+            var contentId = urlPathSegments[urlPathSegments.Length - 2];
+            var documentName = urlPathSegments[urlPathSegments.Length - 1];
             var filePathInput = Path.Combine(_basePath, CONTENTS_FILES_DIR, contentId, fileId.ToString());
 
             var fileInput = Path.Combine(filePathInput, documentName);
