@@ -117,7 +117,7 @@ namespace DalleVan.ModalViewLayouts
         RelativeLayout _header;
         LinearLayout _linearImageContainer;
 
-        List<int> _locationsWidthList;
+        List<int> _locationsXList;
         List<View> _carouselImageList;
         int _imagesCount;
 
@@ -200,7 +200,7 @@ namespace DalleVan.ModalViewLayouts
         {
             _context = context;
 
-            _locationsWidthList = new List<int>();
+            _locationsXList = new List<int>();
             _carouselImageList = new List<View>();
         }
 
@@ -291,11 +291,11 @@ namespace DalleVan.ModalViewLayouts
             _shareIcon.Click += (object c, EventArgs e) =>
             {
                 (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
-                Intent searchIntent = new Intent();
-                searchIntent.SetAction(Intent.ActionSend);
-                searchIntent.PutExtra(Intent.ExtraText, ShareContentText);
-                searchIntent.SetType("text/plain");
-                Context.StartActivity(searchIntent);
+                Intent shareIntent = new Intent();
+                shareIntent.SetAction(Intent.ActionSend);
+                shareIntent.PutExtra(Intent.ExtraText, ShareContentText);
+                shareIntent.SetType("text/plain");
+                Context.StartActivity(shareIntent);
             };
 
             _shareSocial = FindViewById<ImageButton>(Resource.Id.shareSocial);
@@ -304,11 +304,11 @@ namespace DalleVan.ModalViewLayouts
             _shareSocial.Click += (object c, EventArgs e) =>
             {
                 (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
-                Intent searchIntent = new Intent();
-                searchIntent.SetAction(Intent.ActionSend);
-                searchIntent.PutExtra(Intent.ExtraText, ShareContentText);
-                searchIntent.SetType("text/plain");
-                Context.StartActivity(searchIntent);
+                Intent shareIntent = new Intent();
+                shareIntent.SetAction(Intent.ActionSend);
+                shareIntent.PutExtra(Intent.ExtraText, ShareContentText);
+                shareIntent.SetType("text/plain");
+                Context.StartActivity(shareIntent);
             };
 
 
@@ -402,8 +402,8 @@ namespace DalleVan.ModalViewLayouts
                     _contactWebSiteLayout.Click += _contactWebSiteClick = (c, e) =>
                     {
                         (_context as MainTransacterActivity).IsOnPauseFromIntent = true;
-                        Android.Net.Uri url2 = Android.Net.Uri.Parse(infoContent.WebViewUrl);
-                        Intent intent = new Intent(Intent.ActionView, url2);
+                        Android.Net.Uri webSiteUri = Android.Net.Uri.Parse(infoContent.WebViewUrl);
+                        Intent intent = new Intent(Intent.ActionView, webSiteUri);
                         _context.StartActivity(intent);
                     };
                 }
@@ -510,8 +510,8 @@ namespace DalleVan.ModalViewLayouts
                         // ActionDial opens the dialer with the number filled in, without placing
                         // the call.
                         Android.Net.Uri number = Android.Net.Uri.Parse("tel:" + _currentInfoContent.PhoneNumber);
-                        Intent iprofile = new Intent(Intent.ActionDial, number);
-                        _context.StartActivity(iprofile);
+                        Intent dialIntent = new Intent(Intent.ActionDial, number);
+                        _context.StartActivity(dialIntent);
                     };
                 }
                 else
@@ -631,13 +631,13 @@ namespace DalleVan.ModalViewLayouts
 
                 // Only the host part of the URL is shown. The host is null when the URL is
                 // malformed or has no scheme.
-                String urlWouthHttp = GetDomainName(_currentInfoContent.WebViewUrl);
+                String domainName = GetDomainName(_currentInfoContent.WebViewUrl);
 
                 ((Activity)_context).RunOnUiThread(() =>
                 {
                     Typeface font = Typeface.CreateFromAsset(_context.Assets, "fonts/OpenSans-Regular.ttf");
                     _daltalorWebSite.Typeface = font;
-                    _daltalorWebSite.Text = urlWouthHttp;
+                    _daltalorWebSite.Text = domainName;
                 });
 
                 _daltalorWebSite.Click -= _daltalorWebSiteClick;
@@ -1045,32 +1045,32 @@ namespace DalleVan.ModalViewLayouts
             int correctionLeft = 0;
             int[] locations = new int[2];
 
-            _locationsWidthList.Clear();
+            _locationsXList.Clear();
             for (int i = 0; i < _carouselImageList.Count; i++)
             {
                 _carouselImageList[i].GetLocationOnScreen(locations);
-                _locationsWidthList.Add(locations[0]);
+                _locationsXList.Add(locations[0]);
             }
 
             // If no image after the first starts right of x 0, correctionLeft stays 0 and the
             // scroll does nothing.
             for (int gridTempIndex = 0; gridTempIndex < _carouselImageList.Count; gridTempIndex++)
             {
-                if (_locationsWidthList[gridTempIndex] > 0 && gridTempIndex > 0)
+                if (_locationsXList[gridTempIndex] > 0 && gridTempIndex > 0)
                 {
                     // The previous image starts at or left of the edge, so its width minus the
                     // absolute offset is the part still on screen.
-                    int previousWidth = _carouselImageList[gridTempIndex - 1].Width - System.Math.Abs(_locationsWidthList[gridTempIndex - 1]);
-                    int currentWidth = _carouselImageList[gridTempIndex].Width - _locationsWidthList[gridTempIndex];
+                    int previousWidth = _carouselImageList[gridTempIndex - 1].Width - System.Math.Abs(_locationsXList[gridTempIndex - 1]);
+                    int currentWidth = _carouselImageList[gridTempIndex].Width - _locationsXList[gridTempIndex];
 
                     if (previousWidth > currentWidth)
                     {
-                        correctionLeft = _locationsWidthList[gridTempIndex - 1];
+                        correctionLeft = _locationsXList[gridTempIndex - 1];
                         break;
                     }
                     else
                     {
-                        correctionLeft = _locationsWidthList[gridTempIndex];
+                        correctionLeft = _locationsXList[gridTempIndex];
                         break;
                     }
                 }
