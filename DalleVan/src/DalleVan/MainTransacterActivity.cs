@@ -2038,7 +2038,7 @@ namespace DalleVan
 
         {
 
-            // In the shown code the orientation field is assigned only at its declaration, so this
+            // In this class the orientation field is assigned only at its declaration, so this
             // portrait branch is evaluated on every call. A roll strictly between -30 and 30
             // degrees is settled here by the sign of the pitch alone.
             if (orientation == ORIENTATION_PORTRAIT || orientation == ORIENTATION_PORTRAIT_REVERSE)
