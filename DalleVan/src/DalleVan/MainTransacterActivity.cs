@@ -197,8 +197,8 @@ namespace DalleVan
             // Width in density-independent pixels decides the layout: 1200 px at density 2.0 gives
             // 600 dp, which is enough for two panes and a landscape lock; 1080 px at 3.0 gives 360
             // dp and stays single-pane portrait.
-            float scale = Resources.DisplayMetrics.WidthPixels / Resources.DisplayMetrics.Density;
-            if (scale >= 600f)
+            float widthDp = Resources.DisplayMetrics.WidthPixels / Resources.DisplayMetrics.Density;
+            if (widthDp >= 600f)
             {
                 _twoPane = true;
                 RequestedOrientation = ScreenOrientation.SensorLandscape;
@@ -338,13 +338,13 @@ namespace DalleVan
                         // fragments do not compete for the camera.
                         if (_currentFragment != null && _currentFragment is AppRecognitionFragment)
                             if (((AppRecognitionFragment)_currentFragment).IsRecognizing)
-                                ((RecognitionFragment)((AppRecognitionFragment)_currentFragment)).StopRecognition();
+                                ((AppRecognitionFragment)_currentFragment).StopRecognition();
                         InitGeoFragment();
                     }
                     break;
-                // This request code is not one of the constants above. On success it resumes the
-                // geo intent of the info layout currently shown, if there is one.
-                case 14:
+                // The info layout's own geo request code. On success it resumes the geo intent of
+                // the info layout currently shown, if there is one.
+                case DalleVan.ModalViewLayouts.InfoContentLayout.REQUEST_GEO_PERMISSION_ID:
                     permissionDenied = grantResults.Length == 0;
 
                     foreach (Android.Content.PM.Permission result in grantResults)
@@ -367,7 +367,7 @@ namespace DalleVan
         {
             string[] menuItems = Resources.GetStringArray(Resource.Array.daltalor_menu_items);
             DaltalorMenuListAdapter adapter = new DaltalorMenuListAdapter(this, Resource.Layout.DaltalorMenuListView_Item, menuItems);
-            listView.Adapter = (IListAdapter)adapter;
+            listView.Adapter = adapter;
 
             SetListViewHeightBasedOnItems(listView, adapter);
 
@@ -491,9 +491,9 @@ namespace DalleVan
                 if (!string.IsNullOrEmpty(skin.HeaderLogoUrl))
                 {
                     Bitmap logo = null;
-                    var logob = await ContentProvider.GetFileAsync(skin.HeaderLogoUrl, skin.Id, true, false);
-                    if (logob != null && logob.Length > 0)
-                        logo = BitmapFactory.DecodeByteArray(logob, 0, logob.Length);
+                    var logoBytes = await ContentProvider.GetFileAsync(skin.HeaderLogoUrl, skin.Id, true, false);
+                    if (logoBytes != null && logoBytes.Length > 0)
+                        logo = BitmapFactory.DecodeByteArray(logoBytes, 0, logoBytes.Length);
                     if (logo != null)
                     {
                         _toolbarViewController.SetIcon(new BitmapDrawable(logo));
@@ -662,23 +662,23 @@ namespace DalleVan
         protected virtual void RegisterModalViewLayouts()
         {
 
-            InfoContentLayout some_content = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
-            some_content._showAugmentedGeolocation = false;
-            RegisterModalViewLayout(1, some_content);
+            InfoContentLayout infoContentLayout1 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
+            infoContentLayout1._showAugmentedGeolocation = false;
+            RegisterModalViewLayout(1, infoContentLayout1);
 
-            InfoContentLayout some_content1 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
-            some_content1._showAugmentedGeolocation = false;
-            RegisterModalViewLayout(3, some_content1);
+            InfoContentLayout infoContentLayout3 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
+            infoContentLayout3._showAugmentedGeolocation = false;
+            RegisterModalViewLayout(3, infoContentLayout3);
 
-            InfoContentLayout some_content2 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
-            some_content2._showAugmentedGeolocation = false;
-            RegisterModalViewLayout(4, some_content2);
+            InfoContentLayout infoContentLayout4 = (InfoContentLayout)LayoutInflater.Inflate(Resource.Layout.InfoContentLayout, null);
+            infoContentLayout4._showAugmentedGeolocation = false;
+            RegisterModalViewLayout(4, infoContentLayout4);
 
 
-            HabitationContentLayout some_content3 = (HabitationContentLayout)LayoutInflater.Inflate(Resource.Layout.HabitationContentLayout, null);
-            some_content3._showAugmentedGeolocation = true;
-            some_content3._showNavigator = false;
-            RegisterModalViewLayout(5, some_content3);
+            HabitationContentLayout habitationContentLayout = (HabitationContentLayout)LayoutInflater.Inflate(Resource.Layout.HabitationContentLayout, null);
+            habitationContentLayout._showAugmentedGeolocation = true;
+            habitationContentLayout._showNavigator = false;
+            RegisterModalViewLayout(5, habitationContentLayout);
 
         }
         protected void RegisterModalViewLayout(int contentView, IContentLayout layout)
@@ -719,7 +719,7 @@ namespace DalleVan
             }
             if (_currentFragment != null && _currentFragment is AppRecognitionFragment)
                 if (((AppRecognitionFragment)_currentFragment).IsRecognizing)
-                    ((RecognitionFragment)((AppRecognitionFragment)_currentFragment)).StopRecognition();
+                    ((AppRecognitionFragment)_currentFragment).StopRecognition();
 
             HideModalView();
 
@@ -1286,7 +1286,6 @@ namespace DalleVan
 
         public async Task ShowModalViewContent(Content contentToShow, bool loadSkin, string markerId)
         {
-            var view = _layout;
             _layout = await CreateContentView(contentToShow, loadSkin, markerId, true);
 
             if (_modalViewIsShowingAnotherContent == false)
@@ -1355,9 +1354,9 @@ namespace DalleVan
                 ((DalleVan.ModalViewLayouts.InfoContentLayout)layout).LogoPattern = _logoPattern;
             }
             await ((IContentLayout)layout).ShowContent(new ShowContentParameters(contentToShow, null, markerId));
-            // A found skin is applied to the content layout (mended: it reached only the action bar,
-            // so the panel header and the PDF toolbar never took it) and also to the action bar.
-            // Without one, the default app skin is restored.
+            // A found skin is applied to the content layout, so the panel header and the PDF
+            // toolbar take it, and also to the action bar. Without one, the default app skin is
+            // restored.
             if (skinToShow != null && layout is IContentLayout)
             {
                 await ((IContentLayout)layout).ChangeSkin(new ChangeSkinParameters(skinToShow, 0));
@@ -1537,11 +1536,11 @@ namespace DalleVan
                 InitRecognitionFragment();
             };
 
-            Typeface robotoMedium = Typeface.CreateFromAsset(Assets, "fonts/OpenSans-Regular.ttf");
+            Typeface openSansRegular = Typeface.CreateFromAsset(Assets, "fonts/OpenSans-Regular.ttf");
             textTitle.Text = content.Title.ToUpperInvariant();
-            textTitle.Typeface = robotoMedium;
+            textTitle.Typeface = openSansRegular;
             textBody.Text = content.Description;
-            textBody.Typeface = robotoMedium;
+            textBody.Typeface = openSansRegular;
 
             if (header.Parent != null)
             {
@@ -1565,7 +1564,6 @@ namespace DalleVan
         {
             if (!_twoPane)
                 LockDrawer();
-            var layout = _layout;
             _layout = await CreateContentView(contentToShow, true, markerId, false);
 
             if (_layout.Parent != null)
@@ -1811,8 +1809,6 @@ namespace DalleVan
 
         public bool OnNavigationItemSelected(IMenuItem menuItem)
         {
-            int id = menuItem.ItemId;
-
             
             return true;
         }
@@ -1931,7 +1927,7 @@ namespace DalleVan
             {
                 goToPageDetail();
             }
-            else if (pageCode == 10003)
+            else if (pageCode == HabitationContentLayout.GEO_PAGE_CODE)
             {
                 goGeoFragment();
             }
@@ -2042,7 +2038,7 @@ namespace DalleVan
 
         {
 
-            // In the shown code the orientation field is assigned only at its declaration, so this
+            // In this class the orientation field is assigned only at its declaration, so this
             // portrait branch is evaluated on every call. A roll strictly between -30 and 30
             // degrees is settled here by the sign of the pitch alone.
             if (orientation == ORIENTATION_PORTRAIT || orientation == ORIENTATION_PORTRAIT_REVERSE)
