@@ -1017,7 +1017,7 @@ namespace DalleVan
         }
         private void SaveDatabase()
         {
-            var inFilePath = Provider.GetSqlite(this).GetDatabasePath("pikkart.db");
+            var inFilePath = Provider.GetSqlite(this).GetDatabasePath(GartaTo.Commons.Data.LocalStorage.DB_NAME);
         }
 
         public void HideModalView()
