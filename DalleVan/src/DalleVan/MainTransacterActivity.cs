@@ -791,7 +791,7 @@ namespace DalleVan
             
         }
 
-        Android.App.Fragment _geoFragmentFragment;
+        Android.App.Fragment _geoFragment;
 
         public void InitGeoFragment()
         {
@@ -803,9 +803,9 @@ namespace DalleVan
                 if (_currentFragment != null)
                     transaction.Hide(_currentFragment).Remove(_currentFragment).Commit();
             }
-            _geoFragmentFragment = new AppGeoFragment();
+            _geoFragment = new AppGeoFragment();
             ShowToolBar();
-            ChangeFragment(_geoFragmentFragment);
+            ChangeFragment(_geoFragment);
             UnlockDrawer();
             _isInRecognition = false;
 
